@@ -1,0 +1,170 @@
+namespace SOLLAVO.Reports
+{
+	using SOLLAVO.Data;
+	using System.Windows;
+	using SOLLAVO.DrawElements;
+
+	public class JoistBeamConnectionReportData : AssemblyReportData
+	{
+		private SOLLAVO.Controls.JoistBeamConnectionControlModel model;
+
+		public JoistBeamConnectionReportData(SOLLAVO.Data.JoistBeamConnection jbc, SOLLAVO.Controls.JoistBeamConnectionControlModel model) : base(jbc)
+		{
+			this.model = model;
+		}
+
+		public SOLLAVO.Data.JoistBeamConnection Assembly
+		{
+			get
+			{
+				// The as-cast yields null when the base assembly is not a JoistBeamConnection, and
+				// every property below then throws on access.
+				return base.Assembly as JoistBeamConnection;
+			}
+		}
+
+		public bool IsTappingDepthVisible
+		{
+			get
+			{
+				// Tapping depth is shown only when screws are placed by distance.
+				return Assembly.ScrewPosition == ScrewPosition.Distance;
+			}
+		}
+
+		public int NbScrews
+		{
+			get
+			{
+				// Crossed pairs put two screws at each grid position, so 3 horizontal by 4
+				// vertical crossed gives 24 screws, not 12.
+				return Result.NbScrewsH * Result.NbScrewsV * ((Assembly.ScrewPairOrientation == ScrewPairOrientation.Crossed) ? 2 : 1);
+			}
+		}
+
+		public override bool IsAutoCalc
+		{
+			get
+			{
+				// Point loads are not auto-calculated.
+				return !Assembly.Loads.IsPointLoadType;
+			}
+		}
+
+		public override bool IsLinearLoadAutoCalc
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public override string ScrewMember1Name
+		{
+			get
+			{
+				return TellaRa.Common.Localization.LocalizedString.GetByIDS("SOLLAVO_JBC.Rep.StringSupportStructureEN", "SOLLAVO_JBC.Rep.StringSupportStructureDE");
+			}
+		}
+
+		public override string ScrewMember2Name
+		{
+			get
+			{
+				return TellaRa.Common.Localization.LocalizedString.GetByIDS("SOLLAVO_JBC.Rep.StringLedgerJoistEN", "SOLLAVO_JBC.Rep.StringHauptrahmenEN");
+			}
+		}
+
+		public override string ScrewMember3Name
+		{
+			get
+			{
+				return TellaRa.Common.Localization.LocalizedString.GetByIDS("SOLLAVO_JBC.Rep.StringSMSHangerEN", "SOLLAVO_JBC.Rep.StringHaengerEN");
+			}
+		}
+
+		public System.Drawing.Bitmap MainDrawing
+		{
+			// Every read builds a new control and renders it again, so repeated reads repeat the
+			// whole cost.
+			get
+			{
+				Size size = new Size(1422.0, 609.0);
+				
+				JBCDrawingControl drawing = new JBCDrawingControl(size);
+				drawing.DataContext = model;
+				drawing.ViewName = "SOLLAVO_JBC.Rep.DrawingMain";
+				drawing.ViewProperties = JBCDrawingControl.printDrawingProp;
+				drawing.RotateX = 15.0;
+				drawing.RotateY = -40.0;
+				drawing.TextSize = 16;
+
+				// The control must be laid out, measured and arranged before rendering, since
+				// RenderTargetBitmap draws only an arranged visual.
+				drawing.UpdateLayout();
+				drawing.Adjust(0.85);
+				drawing.Refresh();
+				drawing.Measure(size);
+				drawing.Arrange(new Rect(size));
+
+				// At 96 DPI one device-independent unit is one pixel, so the bitmap is exactly
+				// size.Width by size.Height pixels.
+				System.Windows.Media.Imaging.RenderTargetBitmap bitmap = new System.Windows.Media.Imaging.RenderTargetBitmap((int)size.Width, (int)size.Height, 96d, 96d, System.Windows.Media.PixelFormats.Pbgra32);
+				bitmap.Render(drawing);
+				return GetBitmap(bitmap);
+			}
+		}
+
+		public System.Drawing.Bitmap FrontDrawing
+		{
+			get
+			{
+				Size size = new Size(1114.0, 406.0);
+
+				JBCDrawingControl drawing = new JBCDrawingControl(size);
+				drawing.DataContext = model;
+				drawing.ViewName = "SOLLAVO_JBC.Rep.DrawingFront";
+				drawing.ViewProperties = JBCDrawingControl.printDrawingProp;
+				drawing.RotateX = 0.0;
+				drawing.RotateY = -90.0;
+				drawing.TextSize = 16;
+
+				drawing.UpdateLayout();
+				drawing.Adjust(0.85);
+				drawing.Refresh();
+				drawing.Measure(size);
+				drawing.Arrange(new Rect(size));
+
+				System.Windows.Media.Imaging.RenderTargetBitmap bitmap = new System.Windows.Media.Imaging.RenderTargetBitmap((int)size.Width, (int)size.Height, 96d, 96d, System.Windows.Media.PixelFormats.Pbgra32);
+				bitmap.Render(drawing);
+				return GetBitmap(bitmap);
+			}
+		}
+
+		public System.Drawing.Bitmap TopDrawing
+		{
+			get
+			{
+				Size size = new Size(1114.0, 406.0);
+
+				JBCDrawingControl drawing = new JBCDrawingControl(size);
+				drawing.DataContext = model;
+				drawing.ViewName = "SOLLAVO_JBC.Rep.DrawingTop";
+				drawing.ViewProperties = JBCDrawingControl.printDrawingProp;
+				drawing.RotateX = 90.0;
+				drawing.RotateY = -90.0;
+				drawing.TextSize = 16;
+
+				drawing.UpdateLayout();
+				drawing.Adjust("Beam", 0.85);
+				drawing.Refresh();
+				drawing.Measure(size);
+				drawing.Arrange(new Rect(size));
+
+				System.Windows.Media.Imaging.RenderTargetBitmap bitmap = new System.Windows.Media.Imaging.RenderTargetBitmap((int)size.Width, (int)size.Height, 96d, 96d, System.Windows.Media.PixelFormats.Pbgra32);
+				bitmap.Render(drawing);
+				return GetBitmap(bitmap);
+			}
+		}
+	}
+}

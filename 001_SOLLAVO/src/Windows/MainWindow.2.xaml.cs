@@ -1,0 +1,264 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
+using System.Windows;
+using System.Windows.Navigation;
+using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Printing;
+using DevExpress.XtraReports.UI;
+using TellaRa.Common.Localization;
+using TellaRa.Common.Windows;
+using TellaRa.Common.Windows.InteractionRequest;
+using SFS.Properties;
+
+namespace SOLLAVO.Windows
+{
+	#region Print Preview Window
+
+	/// <summary>
+	/// Interaction logic for PrintPreviewWindow.xaml
+	/// </summary>
+	public sealed partial class PrintPreviewWindow : TellaRa.Common.Windows.Window
+	{
+		public void SetReport(XtraReport report)
+		{
+			// Each call replaces the viewer's model with one built for the new report.
+			_pdfViewer.Model = new XtraReportPreviewModel(report);
+		}
+	}
+
+	#endregion
+
+	#region Project Design Preferences Window
+
+	/// <summary>
+	/// Interaction logic for ProjectDesignPreferencesWindow.xaml
+	/// </summary>
+	public sealed partial class ProjectDesignPreferencesWindow : TellaRa.Common.Windows.Window
+	{
+	}
+
+	#endregion
+
+	/// <summary>
+	/// Interaction logic for QuickConfigWindow.xaml
+	/// </summary>
+	public partial class QuickConfigWindow : TellaRa.Common.Windows.Window
+	{
+		public void Localize(EventArgs e)
+		{
+			WindowLocalizer.Localize(this);
+			// These suffixes are appended to whatever the labels hold. Running them again without
+			// localizing first would add a second colon or asterisk.
+			lblUserName.Content += ":";
+			lblUserCompany.Content += ":";
+			this.lblPhone.Content += ":";
+			this.lblEmail.Content += ":";
+			this.lblFieldsOnPrintout.Text = "* " + lblFieldsOnPrintout.Text;
+		}
+
+		private void QuickConfigWindow_Loaded(object sender, RoutedEventArgs e)
+		{
+			// The call is queued on the dispatcher, so AppStarted runs only after the Loaded
+			// handler has returned and the window is on screen.
+			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).AppStarted()));
+		}
+	}
+	
+	public class QuickConfigWindowModel : TellaRa.Common.Windows.ViewModelBase
+	{
+		public InteractionRequest RelocalizeRequest { get; private set; }
+
+		/// <summary>
+		/// Each read wraps Language.All in a new read-only view.
+		/// </summary>
+		public ReadOnlyCollection<TellaRa.Common.Localization.Language> Languages { get { return new ReadOnlyCollection<TellaRa.Common.Localization.Language>(TellaRa.Common.Localization.Language.All); } }
+
+		public TellaRa.Common.Localization.Language Language
+		{
+			get { return TellaRa.Common.Localization.Localization.CurrentLanguage; }
+			set
+			{
+				// The code is stored first, then the language is switched, and only then is the
+				// view asked to relocalize so it reads strings in the new language. A null value
+				// throws here before anything changes.
+				Settings.Default.Language = value.Code;
+				TellaRa.Common.Localization.Localization.CurrentLanguage = value;
+				this.RelocalizeRequest.Raise();
+			}
+		}
+
+		public ReadOnlyCollection<iProXpress.Data.CountryCode> CountryCodes { get { return new ReadOnlyCollection<iProXpress.Data.CountryCode>(iProXpress.Data.CountryCode.All); } }
+		public iProXpress.Data.CountryCode CountryCode
+		{
+			get { return iProXpress.Data.CountryCode.FindByID(Settings.Default.DesignCode); }
+			set
+			{
+				// Nothing is stored or raised when the ID is unchanged. A null value throws on
+				// value.ID.
+				if (Settings.Default.DesignCode != value.ID)
+				{
+					Settings.Default.DesignCode = value.ID;
+					this.RaisePropertyChanged("DesignCode");
+				}
+			}
+		}
+
+		public string UserName
+		{
+			get { return Settings.Default.UserName; }
+			set
+			{
+				if (Settings.Default.UserName != value)
+				{
+					Settings.Default.UserName = value;
+					this.RaisePropertyChanged("UserName");
+				}
+			}
+		}
+
+		public string UserCompany
+		{
+			get { return Settings.Default.UserCompany; }
+			set
+			{
+				if (Settings.Default.UserCompany != value)
+				{
+					Settings.Default.UserCompany = value;
+					this.RaisePropertyChanged("UserCompany");
+				}
+			}
+		}
+
+		public string UserAddress
+		{
+			get { return Settings.Default.UserAddress; }
+			set
+			{
+				if (Settings.Default.UserAddress != value)
+				{
+					Settings.Default.UserAddress = value;
+					this.RaisePropertyChanged("UserAddress");
+				}
+			}
+		}
+
+		public string UserCity
+		{
+			get { return Settings.Default.UserCity; }
+			set
+			{
+				if (Settings.Default.UserCity != value)
+				{
+					Settings.Default.UserCity = value;
+					this.RaisePropertyChanged("UserCity");
+				}
+			}
+		}
+
+		public string UserCountry
+		{
+			get { return Settings.Default.UserCountry; }
+			set
+			{
+				if (Settings.Default.UserCountry != value)
+				{
+					Settings.Default.UserCountry = value;
+					this.RaisePropertyChanged("UserCountry");
+				}
+			}
+		}
+
+		public string UserPhone
+		{
+			get { return Settings.Default.UserPhone; }
+			set
+			{
+				if (Settings.Default.UserPhone != value)
+				{
+					Settings.Default.UserPhone = value;
+					this.RaisePropertyChanged("UserPhone");
+				}
+			}
+		}
+
+		public string UserFax
+		{
+			get { return Settings.Default.UserFax; }
+			set
+			{
+				if (Settings.Default.UserFax != value)
+				{
+					Settings.Default.UserFax = value;
+					this.RaisePropertyChanged("UserFax");
+				}
+			}
+		}
+
+		public string UserEmail
+		{
+			get { return Settings.Default.UserEmail; }
+			set
+			{
+				if (Settings.Default.UserEmail != value)
+				{
+					Settings.Default.UserEmail = value;
+					this.RaisePropertyChanged("UserEmail");
+				}
+			}
+		}
+
+		/// <summary>
+		/// OK stays disabled while the stored design code matches no country code.
+		/// </summary>
+		[DependsOn("CountryCode")]
+		public bool IsOkEnabled { get { return this.CountryCode != null; } }
+	}
+	
+	#region Registration Window
+
+	/// <summary>
+	/// Interaction logic for RegistrationWindow.xaml
+	/// </summary>
+	public sealed partial class RegistrationWindow : TellaRa.Common.Windows.Window
+	{
+		#region Class Event Handling Methods
+
+		private void RegistrationWindow_Loaded(object sender, RoutedEventArgs e)
+		{
+			// The call is queued on the dispatcher, so AppStarted runs only after the Loaded
+			// handler has returned and the window is on screen.
+			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).AppStarted()));
+		}
+
+		private void RegisteredHyperlink_RequestedNavigate(object sender, RequestNavigateEventArgs e)
+		{
+			// The address opens in the shell's default handler. Marking the event handled stops it
+			// from routing further.
+			Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+			e.Handled = true;
+		}
+
+		private void OkButton_Click(object sender, RoutedEventArgs e)
+		{
+			App application = App.GetInstance();
+			// When Register returns false, an error message is shown over this window.
+			if (!application.Register(this.keyPasswordEdit.Text))
+			{
+				DXMessageBox.Show(this, LocalizedString.GetByIDS("Message_Cannot_Activated"), App.GetTitle(), MessageBoxButton.OK, MessageBoxImage.Error);
+				e.Handled = true;
+			}
+		}
+
+		private void keyPasswordEdit_EditValueChanged(object sender, EditValueChangedEventArgs e)
+		{
+			// OK is enabled only while the key box has text.
+			this.okButton.IsEnabled = !string.IsNullOrEmpty(this.keyPasswordEdit.Text);
+		}
+
+		#endregion
+	}
+
+	#endregion
+}

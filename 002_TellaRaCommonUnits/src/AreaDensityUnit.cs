@@ -1,0 +1,39 @@
+namespace TellaRa.Common.Units
+{
+    using System;
+    using System.Linq;
+
+    [Serializable]
+    public partial class AreaDensityUnit : Unit
+    {
+        /// <summary>
+        /// Single unit, so storage and display always match. The factor of 1 means no conversion
+        /// takes place.
+        /// </summary>
+        private static readonly AreaDensityUnit[] units =
+            {
+               new AreaDensityUnit(0, "/m\u00B2", 1, 0.01, 2, RemoveEndZeroMode.KeepZero, 
+                                  new[] {"/m\u00B2", "psm"})
+            };
+
+        internal static AreaDensityUnit[] Units
+        {
+            get { return units; }
+        }
+
+        internal static AreaDensityUnit StorageUnit
+        {
+            get { return AreaDensityUnit.perM2; }
+        }
+
+        public static AreaDensityUnit perM2 { get { return units[0]; } }
+
+        /// <summary>
+        /// First throws InvalidOperationException for any ID other than 0.
+        /// </summary>
+        public static implicit operator AreaDensityUnit(int i)
+        {
+            return units.First(u => u.ID == i);
+        }
+    }
+}
