@@ -12,4 +12,44 @@ internal sealed class ResourceHelper {
     private static global::System.Resources.ResourceManager resourceMan;
     
     private static global::System.Globalization.CultureInfo resourceCulture;
+    
+    /// <summary>
+    ///   Returns the cached ResourceManager instance used by this class.
+    /// </summary>
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal static global::System.Resources.ResourceManager ResourceManager {
+        get {
+            if (object.ReferenceEquals(resourceMan, null)) {
+                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ResourceHelper", typeof(ResourceHelper).Assembly);
+                resourceMan = temp;
+            }
+            return resourceMan;
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized resource of type System.Drawing.Image.
+    /// </summary>
+    internal static global::System.Drawing.Image Empty {
+        get {
+            return GetImage("Empty");
+        }
+    }
+    
+    internal static global::System.Drawing.Image GetWaitingImage() {
+        return GetImage("Waiting");
+    }
+    
+    internal static global::System.Drawing.Image GetSuccessImage() {
+        return GetImage("Success");
+    }
+    
+    internal static global::System.Drawing.Image GetErrorImage() {
+        return GetImage("Error");
+    }
+    
+    private static global::System.Drawing.Image GetImage(string name) {
+        byte[] data = ((byte[])(ResourceManager.GetObject(name, resourceCulture)));
+        return global::System.Drawing.Image.FromStream(new global::System.IO.MemoryStream(data));
+    }
 }

@@ -19,6 +19,11 @@ namespace Updater
     private ProgressBar progressBar;
     private LabelControl titleLabel;
 
+    public UpdateControl()
+    {
+      InitializeComponent();
+    }
+
     /// <summary>
     /// titleLabel must exist before Text is assigned, because the setter writes to it.
     /// </summary>

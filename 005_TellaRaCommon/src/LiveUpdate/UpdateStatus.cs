@@ -1,0 +1,11 @@
+namespace TellaRa.Common.LiveUpdate
+{
+	public enum UpdateStatus
+	{
+		None,
+		Downloading,
+		Downloaded,
+		Canceled,
+		Error
+	}
+}
