@@ -1,0 +1,136 @@
+using System;
+using System.Xml.Serialization;
+using iProXpress.Data;
+
+namespace SOLLAVO.Data
+{
+	/// <summary>
+	/// What the assembly kinds share: a name, the project, and the design state. Design runs
+	/// the kind's input through SFSDesign and the engine; any change of input clears the design
+	/// through Invalidate. A kind needs a public parameterless constructor for the project file.
+	/// </summary>
+	public abstract class Assembly
+	{
+		private string name;
+		private DesignStatus isDesigned = DesignStatus.Not_Designed;
+
+		public event EventHandler NameChanged;
+
+		/// <summary>
+		/// Raised at the end of Design, DesignDetail and Invalidate, on the caller's thread.
+		/// </summary>
+		public event EventHandler IsDesignedChanged;
+
+		protected Assembly()
+		{
+			IsValid = true;
+		}
+
+		/// <summary>
+		/// A new assembly, added to the project.
+		/// </summary>
+		protected Assembly(Project project)
+			: this()
+		{
+			project.Assemblies.Add(this);
+		}
+
+		public string Name
+		{
+			get { return name; }
+			set
+			{
+				if (name != value)
+				{
+					name = value;
+					if (Project != null) Project.Modified = true;
+					NameChanged?.Invoke(this, EventArgs.Empty);
+				}
+			}
+		}
+
+		[XmlIgnore]
+		public Project Project { get; internal set; }
+
+		[XmlIgnore]
+		public DesignStatus IsDesigned
+		{
+			get { return isDesigned; }
+		}
+
+		/// <summary>
+		/// Set by the assembly's model just before Design: an invalid input is not designed.
+		/// </summary>
+		[XmlIgnore]
+		public bool IsValid { get; set; }
+
+		[XmlIgnore]
+		public bool IsDetailed { get; protected set; }
+
+		[XmlIgnore]
+		public bool IsPrintable { get; protected set; }
+
+		[XmlIgnore]
+		public DesignResult DesignResult { get; protected set; }
+
+		/// <summary>
+		/// Designs the assembly through the engine. An invalid input, or an engine that fails,
+		/// leaves it not designed with an unknown result.
+		/// </summary>
+		public virtual void Design()
+		{
+			DesignFile output = null;
+			if (IsValid && SFSDesign.Design(this, out output) == 0)
+			{
+				DesignResult = ReadDesignOutput(output);
+				isDesigned = DesignStatus.Designed;
+			}
+			else
+			{
+				DesignResult = DesignResult.Unknown;
+				isDesigned = DesignStatus.Not_Designed;
+			}
+			IsDetailed = false;
+			IsPrintable = false;
+			IsDesignedChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Designs when not designed yet; a designed assembly is then printable.
+		/// </summary>
+		public virtual void DesignDetail()
+		{
+			if (isDesigned != DesignStatus.Designed)
+				Design();
+			IsDetailed = isDesigned == DesignStatus.Designed;
+			IsPrintable = IsDetailed;
+			IsDesignedChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Clears the design after a change of input and marks the project modified.
+		/// </summary>
+		public void Invalidate()
+		{
+			if (Project != null) Project.Modified = true;
+			if (isDesigned == DesignStatus.Not_Designed && !IsDetailed)
+				return;
+			isDesigned = DesignStatus.Not_Designed;
+			DesignResult = DesignResult.Unknown;
+			IsDetailed = false;
+			IsPrintable = false;
+			IsDesignedChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Adds the kind's sections to the engine's input: [input], at least one [loadcase] and
+		/// at least one [candidate]. SFSDesign has written the [assembly] section.
+		/// </summary>
+		protected internal abstract void WriteDesignInput(DesignFile input);
+
+		/// <summary>
+		/// Reads the engine's output into the kind's results and gives their summary.
+		/// </summary>
+		protected internal abstract DesignResult ReadDesignOutput(DesignFile output);
+	}
+}

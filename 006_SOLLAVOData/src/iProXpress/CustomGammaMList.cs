@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace iProXpress.Data
+{
+	public class CustomGammaMList : List<CustomGammaM>
+	{
+	}
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+
+namespace iProXpress.Data
+{
+	/// <summary>
+	/// A load-duration class. The instances are the catalogue's own, so List.Contains and == find
+	/// them by reference.
+	/// </summary>
+	public class DesignDOL
+	{
+		internal static List<DesignDOL> all = new List<DesignDOL>();
+
+		public static List<DesignDOL> All
+		{
+			get { return all; }
+		}
+
+		public static DesignDOL Permanent { get { return FindByID(1); } }
+		public static DesignDOL LongTerm { get { return FindByID(2); } }
+		public static DesignDOL MediumTerm { get { return FindByID(3); } }
+		public static DesignDOL ShortTerm { get { return FindByID(4); } }
+		public static DesignDOL Instantaneous { get { return FindByID(5); } }
+
+		public int ID { get; private set; }
+		public string Name { get; private set; }
+
+		internal DesignDOL(XElement e)
+		{
+			ID = (int)e.Attribute("ID");
+			Name = (string)e.Attribute("Name");
+		}
+
+		public static DesignDOL FindByID(int id)
+		{
+			return all.Find(d => d.ID == id);
+		}
+
+		public override string ToString()
+		{
+			return Name;
+		}
+	}
+}

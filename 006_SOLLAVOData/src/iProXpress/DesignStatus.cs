@@ -1,0 +1,8 @@
+namespace iProXpress.Data
+{
+	public enum DesignStatus
+	{
+		Not_Designed,
+		Designed
+	}
+}
