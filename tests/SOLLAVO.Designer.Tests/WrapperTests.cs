@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using SOLLAVO.Designer.Example;
+using SOLLAVO.Data;
 using Xunit;
 
 namespace SOLLAVO.Designer.Tests
@@ -29,10 +29,9 @@ namespace SOLLAVO.Designer.Tests
 			string fileIn = Path.Combine(folder, "in.txt"), fileOut = Path.Combine(folder, "out.txt");
 			if (input != null)
 				File.WriteAllText(fileIn, input);
-			int ptrIn = LowMemory.AllocAnsi(fileIn), ptrOut = LowMemory.AllocAnsi(fileOut);
-			uint res = Wrapper.Design(ptrIn, ptrOut);
-			LowMemory.Free(ptrIn);
-			LowMemory.Free(ptrOut);
+			uint res;
+			using (LowMemory ptrIn = LowMemory.FromString(fileIn), ptrOut = LowMemory.FromString(fileOut))
+				res = Wrapper.Design(ptrIn.Address, ptrOut.Address);
 
 			results = new List<Dictionary<string, string>>();
 			if (File.Exists(fileOut))
@@ -47,9 +46,11 @@ namespace SOLLAVO.Designer.Tests
 		[Fact]
 		public void Design_OneCandidatePassesOneFails()
 		{
-			int database = LowMemory.AllocAnsi(typeof(Wrapper).Assembly.Location), models = LowMemory.Alloc(new byte[] { 1, 0, 0, 0 });
-			Assert.Equal(0u, Wrapper.InitEngDB(database, 6, 1, 0));
-			Assert.Equal(0u, Wrapper.InitScrewsDB(database, 1, models, 100, 600, 20));
+			using (LowMemory database = LowMemory.FromString(typeof(Wrapper).Assembly.Location), models = LowMemory.FromInts(new[] { 1 }))
+			{
+				Assert.Equal(0u, Wrapper.InitEngDB(database.Address, 6, 1, 0));
+				Assert.Equal(0u, Wrapper.InitScrewsDB(database.Address, 1, models.Address, 100, 600, 20));
+			}
 
 			Assert.Equal(0u, Design(Assembly + LoadCases + Candidate(1, 2) + Candidate(2, 4), out var results));
 
@@ -57,8 +58,6 @@ namespace SOLLAVO.Designer.Tests
 			Assert.Equal(0u, Wrapper.KillEngDB());
 			// The engine is found beside the wrapper and, with no version resource, has no version.
 			Assert.Null(Wrapper.DesignerVersion);
-			LowMemory.Free(database);
-			LowMemory.Free(models);
 			Assert.Equal(2, results.Count);
 			Assert.Equal(new[] { "1", "Withdrawal", "2", "Fail" }, new[] { results[0]["candidate"], results[0]["check"], results[0]["loadcase"], results[0]["status"] });
 			Assert.Equal(22.5 / (2 * 12.4 * 0.9 / 1.3), double.Parse(results[0]["ratio"], System.Globalization.CultureInfo.InvariantCulture), 6);
@@ -80,9 +79,8 @@ namespace SOLLAVO.Designer.Tests
 		[Fact]
 		public void Kill_BeforeAnyLoad_ReturnsNonZero()
 		{
-			int missing = LowMemory.AllocAnsi(Path.Combine(folder, "missing.txt"));
-			Assert.NotEqual(0u, Wrapper.InitEngDB(missing, 6, 1, 0));
-			LowMemory.Free(missing);
+			using (LowMemory missing = LowMemory.FromString(Path.Combine(folder, "missing.txt")))
+				Assert.NotEqual(0u, Wrapper.InitEngDB(missing.Address, 6, 1, 0));
 
 			Assert.NotEqual(0u, Wrapper.KillEngDB());
 			Assert.NotEqual(0u, Wrapper.KillScrewsDB());
