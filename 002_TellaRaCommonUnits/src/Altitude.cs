@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Altitude>))]
     public partial class Altitude : LengthBase<AltitudeUnit, Altitude>
     {
+        public Altitude()
+        {
+        }
+
+        public Altitude(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Both integer and floating values are taken as being in the storage unit.
         /// </summary>
@@ -20,11 +29,11 @@ namespace TellaRa.Common.Units
         }
 
         /// <summary>
-        /// Imperial altitudes are shown in decimal feet unless another unit is set.
+        /// Imperial input such as 1500' is read in inches, as for every other length.
         /// </summary>
         protected override AltitudeUnit DefaultImperialUnit
         {
-            get { return AltitudeUnit.DecimalFeet; }
+            get { return AltitudeUnit.DecimalInches; }
         }
     }
 }

@@ -6,6 +6,16 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class AltitudeUnit : Unit
     {
+        private AltitudeUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
+        private AltitudeUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, string[] allDisplayStringsForParsing, Func<double, double> fconv, Func<double, double> fconvBack)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing, fconv, fconvBack)
+        {
+        }
+
         /// <summary>
         /// Storage unit is millimetres, at index 0. The entries are looked up by position and by
         /// ID, so keep each ID equal to its index. The fourth argument is the display precision and
@@ -65,7 +75,7 @@ namespace TellaRa.Common.Units
         /// </summary>
         public static implicit operator AltitudeUnit(int i)
         {
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
 
         /// <summary>
@@ -80,19 +90,19 @@ namespace TellaRa.Common.Units
 
             // Converts the stored value into this unit first, so 254 mm becomes 10 inches before
             // formatting.
-            decimal convertedValue = (decimal) this.GetConverter().Invoke(storedValue);
+            decimal convertedValue = (decimal) FconvBack(storedValue);
 
             if (this == AltitudeUnit.DecimalInches)
-                return UnitFormatter.FormatDecimalInches(convertedValue, precision, numDecDigits);
+                return convertedValue.AsLengthStringParseable(precision, numDecDigits);
             
             if (this == AltitudeUnit.FractionalInches)
-                return UnitFormatter.FormatFractionalInches(convertedValue, Precision, NumDecDigits);
+                return convertedValue.AsFractionalLengthString(Precision, NumDecDigits);
 
             if (this == AltitudeUnit.DecimalFeetInches)
-                return UnitFormatter.FormatDecimalFeetInches(convertedValue, precision, numDecDigits);
+                return convertedValue.AsFeetInchesEngineeringLengthStringParseable(precision, numDecDigits);
             
             if (this == AltitudeUnit.FractionalFeetInches)
-                return UnitFormatter.FormatFractionalFeetInches(convertedValue, Precision, NumDecDigits);
+                return convertedValue.AsFractionalFeetInchesEngineeringString(Precision, NumDecDigits);
 
             return base.Format(storedValue, showUnit, precision, numDecDigits);
         }

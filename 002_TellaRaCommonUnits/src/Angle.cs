@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Angle>))]
     public partial class Angle : TypeUnit<AngleUnit, Angle>
     {
+        public Angle()
+        {
+        }
+
+        public Angle(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Numbers are read as degrees, the storage unit.
         /// </summary>

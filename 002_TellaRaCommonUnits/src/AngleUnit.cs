@@ -6,6 +6,16 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class AngleUnit : Unit
     {
+        private AngleUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
+        private AngleUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, string[] allDisplayStringsForParsing, Func<double, double> fconv, Func<double, double> fconvBack)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing, fconv, fconvBack)
+        {
+        }
+
         /// <summary>
         /// Storage unit is degrees. The empty alias lets a bare number parse as degrees.
         /// </summary>
@@ -46,7 +56,7 @@ namespace TellaRa.Common.Units
         /// </summary>
         public static implicit operator AngleUnit(int i)
         {
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Area>))]
     public partial class Area : TypeUnit<AreaUnit, Area>
     {
+        public Area()
+        {
+        }
+
+        public Area(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Numbers are taken as square metres, the storage unit.
         /// </summary>

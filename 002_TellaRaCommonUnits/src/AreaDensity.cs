@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<AreaDensity>))]
     public partial class AreaDensity : TypeUnit<AreaDensityUnit, AreaDensity>
     {
+        public AreaDensity()
+        {
+        }
+
+        public AreaDensity(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Numbers are taken in the only unit, per square metre.
         /// </summary>

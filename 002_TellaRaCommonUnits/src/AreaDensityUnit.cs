@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class AreaDensityUnit : Unit
     {
+        private AreaDensityUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Single unit, so storage and display always match. The factor of 1 means no conversion
         /// takes place.
@@ -33,7 +38,7 @@ namespace TellaRa.Common.Units
         /// </summary>
         public static implicit operator AreaDensityUnit(int i)
         {
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

@@ -8,6 +8,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<AreaLoad>))]
     public partial class AreaLoad : TypeUnit<AreaLoadUnit, AreaLoad>, ILoadTypeUnit
     {
+        public AreaLoad()
+        {
+        }
+
+        public AreaLoad(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Numbers are taken as kN/m², the storage unit.
         /// </summary>

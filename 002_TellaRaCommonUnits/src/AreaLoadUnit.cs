@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class AreaLoadUnit : Unit
     {
+        private AreaLoadUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Factors are units per kN/m², so 1 kN/m² is 1000 N/m² and 0.001 N/mm².
         /// </summary>
@@ -48,7 +53,7 @@ namespace TellaRa.Common.Units
         /// </summary>
         public static implicit operator AreaLoadUnit(int i)
         {
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

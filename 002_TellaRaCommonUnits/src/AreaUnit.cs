@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class AreaUnit : Unit
     {
+        private AreaUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Storage unit is square metres. The empty alias lets a bare number parse as m².
         /// </summary>
@@ -40,7 +45,7 @@ namespace TellaRa.Common.Units
         /// </summary>
         public static implicit operator AreaUnit(int i)
         {
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Deflection>))]
     public partial class Deflection : LengthBase<DeflectionUnit, Deflection>
     {
+        public Deflection()
+        {
+        }
+
+        public Deflection(object o)
+            : base(o)
+        {
+        }
+
         public static implicit operator Deflection(int i)
         {
             return new Deflection(i);

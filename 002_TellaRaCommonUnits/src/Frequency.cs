@@ -9,6 +9,15 @@ namespace TellaRa.Common.Units
 	public partial class Frequency
 		: TypeUnit<FrequencyUnit, Frequency>
 	{
+		public Frequency()
+		{
+		}
+
+		public Frequency(object o)
+			: base(o)
+		{
+		}
+
 		/// <summary>
 		/// An int or double becomes a frequency value through the constructor taking a number.
 		/// </summary>

@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
 	public partial class FrequencyUnit
 		: Unit
 	{
+		private FrequencyUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+			: base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+		{
+		}
+
 		internal static FrequencyUnit[] Units
 		{
 			get { return units; }

@@ -9,6 +9,15 @@ namespace TellaRa.Common.Units
 	public partial class Length
 		: LengthBase<LengthUnit, Length>
 	{
+		public Length()
+		{
+		}
+
+		public Length(object o)
+			: base(o)
+		{
+		}
+
 		public static implicit operator Length(int i)
 		{
 			return new Length(i);
@@ -45,9 +54,9 @@ namespace TellaRa.Common.Units
 		{
 			get
 			{
-				return Unit == Units.LengthUnit.Meters
-				       || Unit == Units.LengthUnit.Centimeters
-				       || Unit == Units.LengthUnit.Millimeters
+				return Unit == LengthUnit.Meters
+				       || Unit == LengthUnit.Centimeters
+				       || Unit == LengthUnit.Millimeters
 				       	? UnitSystem.Metric
 				       	: UnitSystem.Imperial;
 			}

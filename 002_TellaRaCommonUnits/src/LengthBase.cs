@@ -15,6 +15,20 @@ namespace TellaRa.Common.Units
 			FIS
 		}
 
+		protected LengthBase()
+		{
+		}
+
+		protected LengthBase(object o)
+			: base(o)
+		{
+		}
+
+		protected LengthBase(object o, TUnit u)
+			: base(o, u)
+		{
+		}
+
 		private static InputModeEnum defaultInputMode = InputModeEnum.Standard;
 		
 		public static InputModeEnum DefaultInputMode

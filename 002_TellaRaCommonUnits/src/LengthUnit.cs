@@ -6,6 +6,16 @@ namespace TellaRa.Common.Units
 	public partial class LengthUnit
 		: Unit
 	{
+		private LengthUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+			: base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+		{
+		}
+
+		private LengthUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, string[] allDisplayStringsForParsing, Func<double, double> fconv, Func<double, double> fconvBack)
+			: base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing, fconv, fconvBack)
+		{
+		}
+
 		internal static LengthUnit[] Units
 		{
 			get { return units; }
@@ -104,7 +114,7 @@ namespace TellaRa.Common.Units
 
 			// The value is converted to the display unit as a decimal, so the imperial string
 			// helpers work on exact inch values.
-			var dStoredValue = (decimal) GetConvertFromBase()(storedValue);
+			var dStoredValue = (decimal) FconvBack(storedValue);
 
 			if (this == DecimalInches) return dStoredValue.AsLengthStringParseable(precision, numDecDigits);
 			// The fractional branches read this unit's Precision and NumDecDigits properties, not

@@ -9,6 +9,15 @@ namespace TellaRa.Common.Units
 	public partial class LinearLoad
 		: TypeUnit<LinearLoadUnit, LinearLoad>, ILoadTypeUnit
 	{
+		public LinearLoad()
+		{
+		}
+
+		public LinearLoad(object o)
+			: base(o)
+		{
+		}
+
 		public static implicit operator LinearLoad(int i)
 		{
 			return new LinearLoad(i);

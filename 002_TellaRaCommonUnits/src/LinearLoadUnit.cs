@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
 	public partial class LinearLoadUnit
 		: Unit
 	{
+		private LinearLoadUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+			: base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+		{
+		}
+
 		internal static LinearLoadUnit[] Units
 		{
 			get { return units; }

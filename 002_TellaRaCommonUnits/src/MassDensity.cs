@@ -9,6 +9,15 @@ namespace TellaRa.Common.Units
 	public partial class MassDensity
 		: TypeUnit<MassDensityUnit, MassDensity>
 	{
+		public MassDensity()
+		{
+		}
+
+		public MassDensity(object o)
+			: base(o)
+		{
+		}
+
 		/// <summary>
 		/// An int or double becomes a density value through the constructor taking a number.
 		/// </summary>

@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
 	public partial class MassDensityUnit
 		: Unit
 	{
+		private MassDensityUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+			: base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+		{
+		}
+
 		internal static MassDensityUnit[] Units
 		{
 			get { return units; }

@@ -9,6 +9,15 @@ namespace TellaRa.Common.Units
 	public partial class Moment
 		: TypeUnit<MomentUnit, Moment>
 	{
+		public Moment()
+		{
+		}
+
+		public Moment(object o)
+			: base(o)
+		{
+		}
+
 		/// <summary>
 		/// An int or double becomes a moment value through the constructor taking a number.
 		/// </summary>

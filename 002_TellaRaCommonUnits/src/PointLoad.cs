@@ -9,6 +9,15 @@ namespace TellaRa.Common.Units
 	public partial class PointLoad
 		: TypeUnit<PointLoadUnit, PointLoad>, ILoadTypeUnit
 	{
+		public PointLoad()
+		{
+		}
+
+		public PointLoad(object o)
+			: base(o)
+		{
+		}
+
 		public static implicit operator PointLoad(int i)
 		{
 			return new PointLoad(i);

@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class PointLoadUnit : Unit
     {
+        private PointLoadUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Each factor is units per storage unit, so 1 kN shows as about 224.81 lbs and 1000 N. IDs
         /// must stay unique because the int conversion looks them up by ID.
@@ -30,7 +35,7 @@ namespace TellaRa.Common.Units
         public static implicit operator PointLoadUnit(int i)
         {
             // First throws InvalidOperationException for an unknown ID rather than returning null.
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Ratio>))]
     public partial class Ratio : TypeUnit<RatioUnit, Ratio>
     {
+        public Ratio()
+        {
+        }
+
+        public Ratio(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Ints and doubles convert straight to a Ratio value; the value passed in is taken as
         /// stored.

@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class RatioUnit : Unit
     {
+        private RatioUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Stored as a plain number; Percent multiplies by 100, so 0.25 shows as 25 with one
         /// decimal.
@@ -25,7 +30,7 @@ namespace TellaRa.Common.Units
         public static implicit operator RatioUnit(int i)
         {
             // An unknown ID throws from First instead of giving null.
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

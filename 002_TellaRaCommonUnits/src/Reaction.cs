@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Reaction>))]
     public partial class Reaction : TypeUnit<ReactionUnit, Reaction>
     {
+        public Reaction()
+        {
+        }
+
+        public Reaction(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Ints and doubles convert straight to a Reaction value; the value passed in is taken as
         /// stored.

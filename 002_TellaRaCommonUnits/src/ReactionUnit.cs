@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class ReactionUnit : Unit
     {
+        private ReactionUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Factors are per kN; lbs shows whole numbers only, because precision is 1 with 0
         /// decimals, unlike point loads.
@@ -30,7 +35,7 @@ namespace TellaRa.Common.Units
         public static implicit operator ReactionUnit(int i)
         {
             // An ID missing from the table makes First throw.
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

@@ -7,6 +7,20 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Spacing>))]
     public partial class Spacing : LengthBase<SpacingUnit, Spacing>
     {
+        public Spacing()
+        {
+        }
+
+        public Spacing(object o)
+            : base(o)
+        {
+        }
+
+        public Spacing(object o, SpacingUnit u)
+            : base(o, u)
+        {
+        }
+
         /// <summary>
         /// Ints and doubles become Spacing values, read as the stored unit, millimetres.
         /// </summary>

@@ -6,6 +6,16 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class SpacingUnit : Unit
     {
+        private SpacingUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
+        private SpacingUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, string[] allDisplayStringsForParsing, Func<double, double> fconv, Func<double, double> fconvBack)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing, fconv, fconvBack)
+        {
+        }
+
         /// <summary>
         /// Imperial rows have factor 0 and convert through the lambdas instead, using the exact
         /// 25.4 mm per inch in decimal math. 10 in is stored as 254 mm; 1 ft is stored as 304.8 mm.
@@ -41,7 +51,7 @@ namespace TellaRa.Common.Units
         public static implicit operator SpacingUnit(int i)
         {
             // An unknown ID throws from First.
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
 
         /// <summary>
@@ -52,14 +62,14 @@ namespace TellaRa.Common.Units
         {
             // Return early, because casting NaN to decimal would throw.
             if (double.IsNaN(storedValue)) return double.NaN.ToString();
-            decimal value = (decimal)ConverterForward(storedValue);
+            decimal value = (decimal)FconvBack(storedValue);
 
-            if (this == DecimalInches) return Utility.InchToStringDecimal(value, precision, numDecDigits);
+            if (this == DecimalInches) return value.AsLengthStringParseable(precision, numDecDigits);
             // Fractional formats use the unit's own precision and digit count, 1/16 inch, and
             // ignore the arguments passed in.
-            if (this == FractionalInches) return Utility.InchToStringFraction(value, Precision, NumDecDigits);
-            if (this == DecimalFeetInches) return Utility.InchToStringDecimalFeet(value, precision, numDecDigits);
-            if (this == FractionalFeetInches) return Utility.InchToStringFInch(value, Precision, NumDecDigits);
+            if (this == FractionalInches) return value.AsFractionalLengthString(Precision, NumDecDigits);
+            if (this == DecimalFeetInches) return value.AsFeetInchesEngineeringLengthStringParseable(precision, numDecDigits);
+            if (this == FractionalFeetInches) return value.AsFractionalFeetInchesEngineeringString(Precision, NumDecDigits);
             return base.Format(storedValue, showUnit, precision, numDecDigits);
         }
     }

@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Speed>))]
     public partial class Speed : TypeUnit<SpeedUnit, Speed>
     {
+        public Speed()
+        {
+        }
+
+        public Speed(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Ints and doubles convert straight to a Speed in m/s.
         /// </summary>

@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class SpeedUnit : Unit
     {
+        private SpeedUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Factors are per m/s: 10 m/s shows as 36 km/h and about 22.37 miles/h.
         /// </summary>
@@ -29,7 +34,7 @@ namespace TellaRa.Common.Units
         public static implicit operator SpeedUnit(int i)
         {
             // First throws when no unit has this ID.
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

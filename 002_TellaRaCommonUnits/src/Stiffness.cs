@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Stiffness>))]
     public partial class Stiffness : TypeUnit<StiffnessUnit, Stiffness>
     {
+        public Stiffness()
+        {
+        }
+
+        public Stiffness(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Ints and doubles convert straight to a Stiffness in the stored unit, kN/mm.
         /// </summary>

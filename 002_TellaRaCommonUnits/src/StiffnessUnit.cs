@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class StiffnessUnit : Unit
     {
+        private StiffnessUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Extra strings are alternate symbols for the same row. lb/in is shown whole, since
         /// precision is 1, and its factor is relative to kN/mm.
@@ -29,7 +34,7 @@ namespace TellaRa.Common.Units
         public static implicit operator StiffnessUnit(int i)
         {
             // An unknown ID throws from First.
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

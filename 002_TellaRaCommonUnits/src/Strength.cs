@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Strength>))]
     public partial class Strength : TypeUnit<StrengthUnit, Strength>
     {
+        public Strength()
+        {
+        }
+
+        public Strength(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Ints and doubles convert straight to a Strength in kN.
         /// </summary>

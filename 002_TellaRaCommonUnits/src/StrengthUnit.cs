@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class StrengthUnit : Unit
     {
+        private StrengthUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Same factors as reactions: lbs shows whole pounds, and N is 1000 per kN.
         /// </summary>
@@ -29,7 +34,7 @@ namespace TellaRa.Common.Units
         public static implicit operator StrengthUnit(int i)
         {
             // First throws for an ID that is not in the table.
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

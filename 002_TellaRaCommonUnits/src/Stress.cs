@@ -7,6 +7,15 @@ namespace TellaRa.Common.Units
     [TypeConverter(typeof(TypeUnitConverter<Stress>))]
     public partial class Stress : TypeUnit<StressUnit, Stress>
     {
+        public Stress()
+        {
+        }
+
+        public Stress(object o)
+            : base(o)
+        {
+        }
+
         /// <summary>
         /// Ints and doubles convert straight to a Stress in N/mm².
         /// </summary>

@@ -6,6 +6,11 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class StressUnit : Unit
     {
+        private StressUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
         /// <summary>
         /// Factors are per N/mm²: 1 N/mm² gives 1e6 N/m² or Pa, 1000 kPa, 1 MPa and 0.001 kN/mm².
         /// Rows 2 and 3, and rows 0 and 5, hold equal factors, so those pairs differ only in
@@ -39,7 +44,7 @@ namespace TellaRa.Common.Units
         public static implicit operator StressUnit(int i)
         {
             // Unknown IDs throw from First rather than returning null.
-            return units.First(u => u.ID == i);
+            return units.First(u => u.Value == i);
         }
     }
 }

@@ -583,11 +583,11 @@ namespace TellaRa.Common.Units
 			{
 				if (convertFromUnit == null)
 				{
-					Value = (double)(decimal)fromValue;
+					Value = fromValue;
 				}
 				else
 				{
-					Value = convertFromUnit.ConvertToBase(fromValue);
+					Value = convertFromUnit.Fconv(fromValue);
 				}
 			}
 			// the value could not be assigned, NaN
@@ -636,9 +636,9 @@ namespace TellaRa.Common.Units
 				s = s.Substring(match.Index);
 				foreach (TUnit localunit in Units)
 				{
-					if (localunit.possibleStringValues != null)
+					if (localunit.AllDisplayStringsForParsing != null)
 					{
-						foreach (string localunitstr in localunit.possibleStringValues)
+						foreach (string localunitstr in localunit.AllDisplayStringsForParsing)
 						{
 							// Later matches overwrite earlier ones, so when several units share a
 							// spelling the last in Units wins.
@@ -662,7 +662,7 @@ namespace TellaRa.Common.Units
 		/// </summary>
 		public double ValueIn(TUnit unit)
 		{
-			return unit.ConvertFromBase(Value);
+			return unit.FconvBack(Value);
 		}
 
 		/// <summary>
@@ -684,7 +684,7 @@ namespace TellaRa.Common.Units
 			TTypeUnit rounded = new TTypeUnit();
 			// The rounded result is a new instance following the default unit; this instance's
 			// explicit unit, precision and digits are not carried over.
-			rounded.InitFrom(Unit.Round(Value, precision));
+			rounded.InitFrom(Unit.FloatRound(Value, precision));
 			return rounded;
 		}
 

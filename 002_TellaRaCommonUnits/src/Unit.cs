@@ -31,6 +31,30 @@ namespace TellaRa.Common.Units
         public int NumDecDigits { get { return numDecDigits; } private set { numDecDigits = value; } }
         public bool BlankBeforeUnit { get { return blankBeforeUnit; } set { blankBeforeUnit = value; } }
 
+        internal Unit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : this(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing, null, null)
+        {
+        }
+
+        /// <summary>
+        /// Without converters the unit scales by storeConvFactor, the number of this unit in one
+        /// storage unit (0.1 cm per mm); units with a factor of 0 pass both converters. Every unit
+        /// is registered in Units.AllUnits.
+        /// </summary>
+        internal Unit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, string[] allDisplayStringsForParsing, Func<double, double> fconv, Func<double, double> fconvBack)
+        {
+            Value = value;
+            DisplayString = displayString;
+            StoreConvFactor = storeConvFactor;
+            Precision = precision;
+            NumDecDigits = numDecDigits;
+            RemoveEndZero = removeEndZero;
+            AllDisplayStringsForParsing = allDisplayStringsForParsing;
+            Fconv = fconv ?? (x => double.IsNaN(x) ? double.NaN : (double)((decimal)x / storeConvFactor));
+            FconvBack = fconvBack ?? (x => double.IsNaN(x) ? double.NaN : (double)((decimal)x * storeConvFactor));
+            Units.AllUnits.Add(this);
+        }
+
         /// <summary>
         /// Lets a unit be used wherever its integer id is expected, e.g. in a switch or as a stored
         /// setting.
@@ -111,7 +135,7 @@ namespace TellaRa.Common.Units
                 switch (RemoveEndZero)
                 {
                     case RemoveEndZeroMode.KeepZero:
-                        displayFormat = "{0:0.0" + numDecDigits + "}{1}";
+                        displayFormat = "{0:F" + numDecDigits + "}{1}";
                         break;
                     case RemoveEndZeroMode.RemoveZero:
                         // Picks the fewest decimals that show the value exactly, capped at
@@ -121,14 +145,14 @@ namespace TellaRa.Common.Units
                         {
                             if (Math.Floor(convertedVal * (decimal)Math.Pow(10, i)) == convertedVal * (decimal)Math.Pow(10, i))
                             {
-                                displayFormat = "{0:0.0" + i + "}{1}";
+                                displayFormat = "{0:F" + i + "}{1}";
                                 break;
                             }
                         }
 
                         if (displayFormat == null)
                         {
-                            displayFormat = "{0:0.0" + numDecDigits + "}{1}";
+                            displayFormat = "{0:F" + numDecDigits + "}{1}";
                         }
 
                         break;
@@ -139,7 +163,7 @@ namespace TellaRa.Common.Units
                         }
                         else
                         {
-                            displayFormat = "{0:0.0" + numDecDigits + "}{1}";
+                            displayFormat = "{0:F" + numDecDigits + "}{1}";
                         }
 
                         break;
@@ -149,7 +173,7 @@ namespace TellaRa.Common.Units
                 // the full numDecDigits.
                 if (displayFormat == null)
                 {
-                    displayFormat = "{0:0.0" + numDecDigits + "}{1}";
+                    displayFormat = "{0:F" + numDecDigits + "}{1}";
                 }
 
                 result = string.Format(displayFormat, convertedVal, showUnit ? blank + DisplayString : string.Empty);

@@ -6,6 +6,20 @@ namespace TellaRa.Common.Units
     [Serializable, TypeConverter(typeof(TypeUnitConverter<WidthDepth>))]
     public partial class WidthDepth : LengthBase<WidthDepthUnit, WidthDepth>
     {
+        public WidthDepth()
+        {
+        }
+
+        public WidthDepth(object o)
+            : base(o)
+        {
+        }
+
+        public WidthDepth(object o, WidthDepthUnit u)
+            : base(o, u)
+        {
+        }
+
         /// <summary>
         /// Used as the unit when an imperial default is needed for widths and depths.
         /// </summary>

@@ -6,6 +6,16 @@ namespace TellaRa.Common.Units
     [Serializable]
     public partial class WidthDepthUnit : Unit
     {
+        private WidthDepthUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, params string[] allDisplayStringsForParsing)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing)
+        {
+        }
+
+        private WidthDepthUnit(int value, string displayString, decimal storeConvFactor, double precision, int numDecDigits, RemoveEndZeroMode removeEndZero, string[] allDisplayStringsForParsing, Func<double, double> fconv, Func<double, double> fconvBack)
+            : base(value, displayString, storeConvFactor, precision, numDecDigits, removeEndZero, allDisplayStringsForParsing, fconv, fconvBack)
+        {
+        }
+
         /// <summary>
         /// The array index equals each unit's id, which the static properties below rely on. Metric
         /// units convert by factor from millimetres; the inch and feet entries convert with 25.4 mm
@@ -15,7 +25,7 @@ namespace TellaRa.Common.Units
         {
             new WidthDepthUnit(0, "mm", 1,       1d, 0, RemoveEndZeroMode.RemoveZero, new string[]{"mm"}),
             new WidthDepthUnit(1, "cm", 0.1m,    0.1, 1, RemoveEndZeroMode.RemoveZero, new string[]{"cm"}),
-            new WidthDepthUnit(2, "m",  0.001m, 0.01, 2, RemoveEndZeroMode.RemoveZero, new []{"m", Translator.Meters}),
+            new WidthDepthUnit(2, "m",  0.001m, 0.01, 2, RemoveEndZeroMode.RemoveZero, new []{"m", "Meters"}),
 
             new WidthDepthUnit(3, "in", 0,       0.001, 3, RemoveEndZeroMode.RemoveZero, null, value => double.IsNaN(value) ? double.NaN : (double)((decimal)value * 25.4m), value => double.IsNaN(value) ? double.NaN : (double)((decimal)value / 25.4m)),
             new WidthDepthUnit(4, "in", 0,       0.0625, 0, RemoveEndZeroMode.RemoveZero, null, value => double.IsNaN(value) ? double.NaN : (double)((decimal)value * 25.4m), value => double.IsNaN(value) ? double.NaN : (double)((decimal)value / 25.4m)),
@@ -46,7 +56,7 @@ namespace TellaRa.Common.Units
         }
 
         /// <summary>
-        /// Imperial units format the value in inches through InchFormatHelper; metric units go
+        /// Imperial units format the value in inches through UnitFormatter; metric units go
         /// through the base format.
         /// </summary>
         public override string Format(double storedValue, bool showUnit, double precision, int numDecDigits) 
@@ -60,24 +70,24 @@ namespace TellaRa.Common.Units
 
             if (this == DecimalInches)
             {
-                return InchFormatHelper.FormatDecimalInches(val, precision, numDecDigits); 
+                return val.AsLengthStringParseable(precision, numDecDigits); 
             }
 
             if (this == FractionalInches)
             {
                 // The fractional units use this unit's own Precision and NumDecDigits and ignore
                 // the ones passed in, keeping the 1/16 inch grid fixed.
-                return InchFormatHelper.FormatFractionalInches(val, Precision, NumDecDigits); 
+                return val.AsFractionalLengthString(Precision, NumDecDigits); 
             }
 
             if (this == DecimalFeetInches)
             {
-                return InchFormatHelper.FormatDecimalFeetInches(val, precision, numDecDigits); 
+                return val.AsFeetInchesEngineeringLengthStringParseable(precision, numDecDigits); 
             }
 
             if (this == FractionalFeetInches)
             {
-                return InchFormatHelper.FormatFractionalFeetInches(val, Precision, NumDecDigits); 
+                return val.AsFractionalFeetInchesEngineeringString(Precision, NumDecDigits); 
             }
 
             return base.Format(storedValue, showUnit, precision, numDecDigits);
