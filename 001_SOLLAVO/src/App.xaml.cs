@@ -1,16 +1,14 @@
-using TellaRa.Common.Draw;
 using TellaRa.Common.Licences;
 using TellaRa.Common.LiveUpdate;
 using TellaRa.Common.Localization;
 using TellaRa.Common.ProxySettings;
-using TellaRa.Common.Tools;
 using TellaRa.Common.Units;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.PivotGrid;
 using iProXpress.Data;
-using SFS.Data;
-using SFS.Properties;
+using SOLLAVO.Data;
+using SOLLAVO.Properties;
 using SOLLAVO.Windows;
 using System;
 using System.Collections.Generic;
@@ -24,7 +22,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using TellaRa.Common.Windows;
 
 namespace SOLLAVO
 {
@@ -56,8 +53,8 @@ namespace SOLLAVO
         /// </summary>
         public static string ApplicationCompanyName_LongName { get { return Settings.Default.CompanyName != string.Empty ? Settings.Default.CompanyName : "DRAROZO"; } }
         public static string ApplicationName_ShortName { get { return Settings.Default.ProductName != string.Empty ? Settings.Default.ProductName : "DRAROZO"; } }
-        public static string ApplicationVersion { get { Version vI = Assembly.GetExecutingAssembly().GetName().Version; return "v" + vI.Major + "." + vI.Minor + "." + vI.Build; } }
-        public static string ApplicationVersionSimple { get { return Assembly.GetExecutingAssembly().GetName().Version.ToString(); } }
+        public static string ApplicationVersion { get { Version vI = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version; return "v" + vI.Major + "." + vI.Minor + "." + vI.Build; } }
+        public static string ApplicationVersionSimple { get { return System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(); } }
 
         /// <summary>
         /// The value is stored in encoded form so that CheckUserRegistrationPassword can decode it
@@ -392,7 +389,7 @@ namespace SOLLAVO
 
             // Localization is initialised before a language is chosen. The handler is attached so
             // that every later language change also resets the thread culture.
-            Localization.Init();
+            TellaRa.Common.Localization.Localization.Init();
             Language.CurrentLanguageChanged += new EventHandler(Application_DefaultCulture);
 
             // The language falls back in order: the saved code, then ID 1, then the first language
@@ -496,9 +493,9 @@ namespace SOLLAVO
                 SpacingUnit spacingUnit = (SpacingUnit)Settings.Default.SpacingUnit;
                 AngleUnit angleUnit = (AngleUnit)Settings.Default.AngleUnit;
                 // All three load units come from the single LoadUnit setting.
-                PointLoadUnit pointLoadUnit = UserSettingsWindow.LoadUnit.UnitsWithDecimal((UserSettingsWindow.LoadUnit.enu)Settings.Default.LoadUnit).PointUnit();
-                LinearLoadUnit linearLoadUnit = UserSettingsWindow.LoadUnit.UnitsWithDecimal((UserSettingsWindow.LoadUnit.enu)Settings.Default.LoadUnit).LinearUnit();
-                AreaLoadUnit areaLoadUnit = UserSettingsWindow.LoadUnit.UnitsWithDecimal((UserSettingsWindow.LoadUnit.enu)Settings.Default.LoadUnit).AreaUnit();
+                PointLoadUnit pointLoadUnit = UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Settings.Default.LoadUnit).PointLoadUnit;
+                LinearLoadUnit linearLoadUnit = UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Settings.Default.LoadUnit).LinearLoadUnit;
+                AreaLoadUnit areaLoadUnit = UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Settings.Default.LoadUnit).AreaLoadUnit;
                 MomentUnit momentUnit = (MomentUnit)Settings.Default.MomentUnit;
                 StressUnit pressureUnit = (StressUnit)Settings.Default.PressureUnit;
                 // The screw model filter setting is read from the settings only when
@@ -534,12 +531,12 @@ namespace SOLLAVO
                                 }
                             }
                             Settings.Default.CustomGammaMValues = customGammaMValues;
-                            Settings.Default.CustomSFSGammaMTax = SFSGammaM.Tax;
-                            Settings.Default.CustomSFSGammaMPax = SFSGammaM.Pax;
-                            Settings.Default.CustomSFSGammaMV = SFSGammaM.V;
-                            Settings.Default.CustomSFSGammaMMy = SFSGammaM.My;
-                            Settings.Default.CustomSFSGammaMT = SFSGammaM.T;
-                            Settings.Default.CustomSFSGammaMC = SFSGammaM.C;
+                            Settings.Default.CustomSOLLAVOGammaMTax = SFSGammaM.Tax;
+                            Settings.Default.CustomSOLLAVOGammaMPax = SFSGammaM.Pax;
+                            Settings.Default.CustomSOLLAVOGammaMV = SFSGammaM.V;
+                            Settings.Default.CustomSOLLAVOGammaMMy = SFSGammaM.My;
+                            Settings.Default.CustomSOLLAVOGammaMT = SFSGammaM.T;
+                            Settings.Default.CustomSOLLAVOGammaMC = SFSGammaM.C;
                         }
                         mustQuit = false;
                     }
@@ -612,14 +609,14 @@ namespace SOLLAVO
                             _splashScreen.Show();
                         }
                         if (window.DialogResult == true)
-                            ClearRegistrationPassword(((DevExpress.Xpf.Editors.TextEditBase)window.txtRegistrationPassword).Text);
+                            ClearRegistrationPassword(((DevExpress.Xpf.Editors.TextEditBase)window.keyPasswordEdit).Text);
                     }
 
                    
                     // StartupUri is set inside the Startup handler, and WPF opens the window it
                     // names only after this handler returns. So the main window appears only on
                     // this path, and every other path ends in Shutdown.
-                    StartupUri = new Uri("MainWindow.xaml", UriKind.Relative);
+                    StartupUri = new Uri("Windows/MainWindow.xaml", UriKind.Relative);
                 }
                 else
                     Shutdown();

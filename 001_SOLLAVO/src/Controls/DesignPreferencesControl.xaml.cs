@@ -6,13 +6,18 @@ using System.Windows.Controls;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Windows;
 using iProXpress.Data;
-using SFS.Data;
+using SOLLAVO.Data;
 using ValidationResult = TellaRa.Common.Windows.ValidationResult;
 
 namespace SOLLAVO.Controls
 {
     public sealed partial class DesignPreferencesControl : UserControl
     {
+        public DesignPreferencesControl()
+        {
+            InitializeComponent();
+        }
+
         #region Private Handlers
 
         void rbGammaM_Click(object sender, RoutedEventArgs e)

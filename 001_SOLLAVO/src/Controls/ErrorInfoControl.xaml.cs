@@ -25,6 +25,11 @@ namespace SOLLAVO.Controls
 
         public event EventHandler<ErrorClickedEventArgs> ErrorClicked;
 
+        public ErrorInfoControl()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// With no subscribers the click is dropped silently.
         /// </summary>
@@ -93,6 +98,21 @@ namespace SOLLAVO.Controls
             if (((Label)sender).DataContext is ValidationResult)
             {
                 this.RaiseErrorClicked((ValidationResult)((Label)sender).DataContext);
+            }
+        }
+
+        /// <summary>
+        /// Every descendant of the given type in the visual tree, depth first.
+        /// </summary>
+        private static IEnumerable<T> FindVisualChildren<T>(DependencyObject parent) where T : DependencyObject
+        {
+            for (int i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(parent); i++)
+            {
+                DependencyObject child = System.Windows.Media.VisualTreeHelper.GetChild(parent, i);
+                if (child is T)
+                    yield return (T)child;
+                foreach (T descendant in FindVisualChildren<T>(child))
+                    yield return descendant;
             }
         }
 

@@ -6,7 +6,7 @@ using System.Windows;
 using TellaRa.Common;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {
@@ -38,7 +38,7 @@ namespace SOLLAVO.Controls
 		private Action<object> action2;
 
 		public ItemLibraryModel(List<T> _itemsSource, Action<T> _setDelegate, Predicate<T> _equalsDelegate, T _userDefinedItem, 
-			Action<object> _saveCommandExecuteDelegate, Func<bool> _saveCommandCanExecuteDelegate)
+			Action<object> _saveCommandExecuteDelegate, Func<bool> _saveCommandCanExecuteDelegate = null)
 		{
 			this.itemsSource = _itemsSource;
 			this.setDelegate = _setDelegate;
@@ -48,8 +48,8 @@ namespace SOLLAVO.Controls
 			// The user-defined entry always sits at index 0, ahead of the library items.
 			this.items.Insert(0, userDefinedItem);
 			// Save is enabled only while the user-defined entry itself is selected, compared by
-			// reference, and the caller's check also allows it.
-			this.saveCommand = new DelegateCommand(_saveCommandExecuteDelegate, (a) => (object)userDefinedItem == (object)selectedItem && _saveCommandCanExecuteDelegate());
+			// reference, and the caller's check, if any, also allows it.
+			this.saveCommand = new DelegateCommand(_saveCommandExecuteDelegate, (a) => (object)userDefinedItem == (object)selectedItem && (_saveCommandCanExecuteDelegate == null || _saveCommandCanExecuteDelegate()));
 
 			// The user-defined entry is skipped, and the first library item that equalsDelegate
 			// accepts wins. If none matches, the user-defined entry is selected.

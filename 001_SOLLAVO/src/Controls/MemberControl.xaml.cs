@@ -10,12 +10,16 @@ using TellaRa.Common.Localization;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using iProXpress.Data;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {
     public sealed partial class MemberControl : UserControl
     {
+        public MemberControl()
+        {
+            InitializeComponent();
+        }
     }
 
     /// <summary>
@@ -36,6 +40,26 @@ namespace SOLLAVO.Controls
         private bool lengthAsWidthDepth;
         private bool isWidthVisible;
         private bool isHeightVisible;
+        private string descriptionIDS;
+
+        /// <summary>
+        /// Shows the member's material, grade and species; the lists offered are those of
+        /// UpdateMaterialList, the grades those of the member's material.
+        /// </summary>
+        public MemberControlModel(ViewModelBase parent, string nameIDS, AssemblyMember member, string descriptionIDS, string defaultName)
+            : base(parent, nameIDS)
+        {
+            this.member = member;
+            this.nameIDS = nameIDS;
+            this.descriptionIDS = descriptionIDS;
+            this.defaultName = defaultName;
+            this.showMaterial = true;
+            materials = MemberMaterialProperties.FindAvailableMaterialsExceptType(MemberFactorType.FactorC)
+                                                .Where(m => MemberMaterialProperties.FindAvailableGradesByMaterial(m).Count > 0)
+                                                .ToList();
+            grades = member.Material != null ? MemberMaterialProperties.FindAvailableGradesByMaterial(member.Material) : new List<MemberGrade>();
+            species = MemberWoodSpecie.All;
+        }
 
         public void UpdateMaterialList()
         {
@@ -109,6 +133,13 @@ namespace SOLLAVO.Controls
         {
             get { return LocalizedString.GetByIDS(nameIDS, defaultName); }
             set {}
+        }
+        /// <summary>
+        /// The member's description text, by its localization key.
+        /// </summary>
+        public string Description
+        {
+            get { return LocalizedString.GetByIDS(descriptionIDS, descriptionIDS); }
         }
         public bool ShowMaterial
         {

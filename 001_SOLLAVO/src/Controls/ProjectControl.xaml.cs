@@ -2,14 +2,9 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using TellaRa.Controls.Wpf.WizardControls;
-using DevExpress.Xpf.Printing;
-using DevExpress.XtraPrinting;
-using SFS.Localizations;
 using iProXpress.Data;
 using SOLLAVO.Windows;
-using TellaRa.iProSuite.LoadWizards;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {
@@ -19,6 +14,11 @@ namespace SOLLAVO.Controls
     public sealed partial class ProjectControl : UserControl, IDisposable
 	{
         private Project m_Project;
+
+        public ProjectControl()
+        {
+            InitializeComponent();
+        }
 
         public Project Project 
         {
@@ -49,18 +49,6 @@ namespace SOLLAVO.Controls
                     // into the project.
                     this.countryCodeEditor.SelectedItem = this.m_Project.CountryCode;
                 }
-            }
-        }
-
-        /// <summary>
-        /// Null unless this control sits inside a MainWindow; the size and bracket buttons need
-        /// that host.
-        /// </summary>
-        public MainWindow MainWindow
-        {
-            get
-            {
-                return this.ParentWindow as MainWindow;
             }
         }
 
@@ -178,41 +166,6 @@ namespace SOLLAVO.Controls
                 if (_Model.SFSGammaMC != this.m_Project.CustomSFSGammaMC)
                     this.m_Project.CustomSFSGammaMC = _Model.SFSGammaMC;
             }
-        }
-        
-        private void btnAddSize_Click(object sender, RoutedEventArgs e)
-        {
-            this.MainWindow.AddSizes();
-        }
-
-        private void btnEditSizes_Click(object sender, RoutedEventArgs e)
-        {
-            this.MainWindow.EditSizes();
-        }
-
-        private void btnDeleteSize_Click(object sender, RoutedEventArgs e)
-        {
-            this.MainWindow.DeleteSizes();
-        }
-
-        private void btnAddBracket_Click(object sender, RoutedEventArgs e)
-        {
-            this.MainWindow.AddBrackets();
-        }
-
-        private void btnEditBracket_Click(object sender, RoutedEventArgs e)
-        {
-            this.MainWindow.EditBrackets();
-        }
-
-        private void btnDeleteBracket_Click(object sender, RoutedEventArgs e)
-        {
-            this.MainWindow.DeleteBrackets();
-        }
-
-        private void btnAddLayout_Click(object sender, RoutedEventArgs e)
-        {
-            this.MainWindow.AddTrendColors();
         }
 
         #endregion

@@ -12,6 +12,40 @@ namespace SOLLAVO.Controls
 {
     public sealed partial class ProjectCustomerControl : UserControl, IDisposable
     {
+        public ProjectCustomerControl()
+        {
+            InitializeComponent();
+            // Each new model's requests become the name dialog and the replace confirmation.
+            DataContextChanged += (sender, e) =>
+            {
+                ProjectControlModel model = e.NewValue as ProjectControlModel;
+                if (model != null)
+                {
+                    model.CustomerNameRequest.Raised += CustomerNameRequest_Raised;
+                    model.ReplaceConfirmationRequest.Raised += ReplaceConfirmationRequest_Raised;
+                }
+            };
+        }
+
+        /// <summary>
+        /// The customer is saved under the name entered only when the dialog is closed with OK.
+        /// </summary>
+        private void CustomerNameRequest_Raised(object sender, InteractionRequestedEventArgs e)
+        {
+            AskForNameWindow window = new AskForNameWindow();
+            window.DataContext = e.Context;
+            window.Owner = System.Windows.Window.GetWindow(this);
+            if (window.ShowDialog() == true)
+                e.Callback();
+        }
+
+        private void ReplaceConfirmationRequest_Raised(object sender, InteractionRequestedEventArgs e)
+        {
+            ShowMessageBoxContext context = (ShowMessageBoxContext)e.Context;
+            if (DevExpress.Xpf.Core.DXMessageBox.Show(System.Windows.Window.GetWindow(this), context.Text, context.Caption, context.Button, context.Icon, context.DefaultResult) == context.CallbackResult)
+                e.Callback();
+        }
+
         private Project project = null;
         public Project Project
         {
@@ -252,7 +286,7 @@ namespace SOLLAVO.Controls
                     this.ReplaceConfirmationRequest.Raise(new ShowMessageBoxContext
                     {
                         Text = LocalizedString.GetByIDS("Cmn-ReplaceItem", "ReplaceItemWithSameName"),
-                        Caption = ((App)Application.Current).Title,
+                        Caption = App.ApplicationName_ShortName,
                         Button = MessageBoxButton.YesNo,
                         CallbackResult = MessageBoxResult.Yes,
                         DefaultResult = MessageBoxResult.No,

@@ -3,13 +3,18 @@ using System.Windows;
 using System.Windows.Controls;
 
 using TellaRa.Common.Units;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {
     public sealed partial class ProjectDetailsControl: UserControl, IDisposable
     {
         private Project project;
+
+        public ProjectDetailsControl()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Assigning fills every editor from the project; assigning null drops the link but leaves

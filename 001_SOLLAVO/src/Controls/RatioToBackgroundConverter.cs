@@ -6,8 +6,8 @@ using System.Windows.Media;
 namespace SOLLAVO.Controls
 {
     /// <summary>
-    /// Colours a Ratio: negative means no value (transparent), 0 to 1 green, above 1 up to
-    /// MaximalValue amber, beyond that red. Anything that is not a Ratio is transparent.
+    /// Colours a PassFailRatio: negative means no value (transparent), 0 to 1 green, above 1 up to
+    /// MaximalValue amber, beyond that red. Anything that is not a PassFailRatio is transparent.
     /// </summary>
     public sealed class RatioToBackgroundConverter : MarkupExtension, IValueConverter
     {
@@ -21,8 +21,8 @@ namespace SOLLAVO.Controls
 
         public Object Convert(Object value, Type targetType, Object parameter, System.Globalization.CultureInfo culture)
         {
-            if (value is Ratio) {
-                Ratio ratio = (Ratio)value;
+            if (value is PassFailRatio) {
+                PassFailRatio ratio = (PassFailRatio)value;
                 if (ratio.Value < 0)
                     return Brushes.Transparent;
                 else if (ratio.Value <= 1D)

@@ -14,8 +14,8 @@ namespace SOLLAVO.Controls
 
         public Object Convert(Object value, Type targetType, Object parameter, System.Globalization.CultureInfo culture)
         {
-            if (value is Ratio) {
-                Ratio ratio = (Ratio)value;
+            if (value is PassFailRatio) {
+                PassFailRatio ratio = (PassFailRatio)value;
                 // A negative ratio means no value and shows the localized "n/a" text.
                 if (ratio.Value < 0)
                     return LocalizedString.GetByIDS("ObracunStatus.Text.NotAvailable", "n/a");                

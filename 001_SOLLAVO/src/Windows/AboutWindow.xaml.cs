@@ -12,6 +12,12 @@ namespace SOLLAVO.Windows
     /// </summary>
     public sealed partial class AboutWindow : TellaRa.Common.Windows.Window
     {
+        public AboutWindow()
+        {
+            InitializeComponent();
+            TellaRa.Common.Localization.WindowLocalizer.Localize(this);
+        }
+
         private void CloseButton_Click(object sender, RoutedEventArgs e)
         {
             Close();

@@ -8,6 +8,19 @@ namespace SOLLAVO.Windows
     /// </summary>
     public sealed partial class AskForNameWindow : TellaRa.Common.Windows.Window
     {
+        public AskForNameWindow()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// OK is enabled only while the model's OkCommand allows it.
+        /// </summary>
+        private void OkButton_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            DialogResult = true;
+        }
+
         private void nameTextBox_Loaded(object sender, System.Windows.RoutedEventArgs e)
         {
             // Moves focus away from the window itself to the next focusable element once it is

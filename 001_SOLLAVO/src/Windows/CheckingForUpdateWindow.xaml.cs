@@ -3,7 +3,6 @@ using TellaRa.Common.Localization;
 using TellaRa.Common.Licences;
 using System;
 using System.Windows;
-using TellaRa.iProSuite.LoadWizards.Data;
 
 
 namespace SOLLAVO.Windows
@@ -13,6 +12,12 @@ namespace SOLLAVO.Windows
     /// </summary>
     public sealed partial class CheckingForUpdateWindow : TellaRa.Common.Windows.Window
     {
+        public CheckingForUpdateWindow()
+        {
+            InitializeComponent();
+            WindowLocalizer.Localize(this);
+        }
+
         public UpdateList Updates { get; private set; }
 
         private void CheckingForUpdateWindow_Loaded(object sender, RoutedEventArgs e)
@@ -21,12 +26,13 @@ namespace SOLLAVO.Windows
             // still runs on the UI thread and blocks it until it returns.
             Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    // An empty invoice ID is sent when no licence information is loaded.
-                    string invoiceID = App.Infos != null ? App.Infos.GetInfo<string>(LicenceFile.InfosEnum.SoftwareActivationInvoiceID, string.Empty) : string.Empty;
+                    // An empty licence key is sent when no licence information is loaded, as at
+                    // start-up (software 4 is this program).
+                    string licenceKey = App.LicenceFile != null ? App.LicenceFile.GetInfo<string>(LicenceFile.InfosEnum.LicenceKey, string.Empty) : string.Empty;
                     if (Properties.Settings.Default.UserInstallType)
-                        Updates = LiveUpdate.GetUpdates(App.Connection.Proxy, Language.Current, TellaRa.Data.OnlineLib.MachineInfos.MachineTypeEnum.DeskTop3, Properties.Settings.Default.LiveUpdateBuildID, invoiceID, Data.Config.CommonDBFolder, String.Empty, App.ClientID, true, true);
+                        Updates = LiveUpdate.GetUpdates(App.ProxySettings.Proxy, TellaRa.Common.Localization.Language.Current, 4, Properties.Settings.Default.LiveUpdateBuildID, licenceKey, Data.Config.CommonDBFolder, String.Empty, App.SupportDisplayAllMessages, true, true);
                     else
-                        Updates = LiveUpdate.GetUpdates(App.Connection.Proxy, Language.Current, TellaRa.Data.OnlineLib.MachineInfos.MachineTypeEnum.DeskTop3, Properties.Settings.Default.LiveUpdateBuildID, invoiceID, Data.Config.CommonDBFolder, String.Empty, App.ClientID);
+                        Updates = LiveUpdate.GetUpdates(App.ProxySettings.Proxy, TellaRa.Common.Localization.Language.Current, 4, Properties.Settings.Default.LiveUpdateBuildID, licenceKey, Data.Config.CommonDBFolder, String.Empty, App.SupportDisplayAllMessages);
                     // A null result is treated like an empty list. When updates exist, the window
                     // closes itself and the caller reads Updates.
                     if (Updates != null && Updates.Updates.Count > 0)

@@ -1,6 +1,5 @@
 using System.Windows;
 using TellaRa.Common.Localization;
-using DevExpress.XtraRichEdit;
 using System.IO;
 
 namespace SOLLAVO.Windows
@@ -15,10 +14,10 @@ namespace SOLLAVO.Windows
             InitializeComponent();
             WindowLocalizer.Localize(this);
             // Reuses the main window's icon, so the main window must already exist.
-            this.Icon = App.OptionsWindow.MainWindow.Icon;
+            this.Icon = Application.Current.MainWindow.Icon;
 
             // The path is fixed, so the English RTF file is loaded whatever the current language.
-            string licenseAgreementFilePath = Path.Combine(App.CommonDocumentFolder, @"License_RTF/License_EN.rtf");
+            string licenseAgreementFilePath = Path.Combine(App.ApplicationPath, @"License_RTF/License_EN.rtf");
             licenseTextBox.LoadDocument(licenseAgreementFilePath);
         }
 

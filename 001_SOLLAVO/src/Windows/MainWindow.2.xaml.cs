@@ -5,31 +5,13 @@ using System.Windows;
 using System.Windows.Navigation;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Printing;
-using DevExpress.XtraReports.UI;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Windows;
 using TellaRa.Common.Windows.InteractionRequest;
-using SFS.Properties;
+using SOLLAVO.Properties;
 
 namespace SOLLAVO.Windows
 {
-	#region Print Preview Window
-
-	/// <summary>
-	/// Interaction logic for PrintPreviewWindow.xaml
-	/// </summary>
-	public sealed partial class PrintPreviewWindow : TellaRa.Common.Windows.Window
-	{
-		public void SetReport(XtraReport report)
-		{
-			// Each call replaces the viewer's model with one built for the new report.
-			_pdfViewer.Model = new XtraReportPreviewModel(report);
-		}
-	}
-
-	#endregion
-
 	#region Project Design Preferences Window
 
 	/// <summary>
@@ -37,6 +19,21 @@ namespace SOLLAVO.Windows
 	/// </summary>
 	public sealed partial class ProjectDesignPreferencesWindow : TellaRa.Common.Windows.Window
 	{
+		public ProjectDesignPreferencesWindow()
+		{
+			InitializeComponent();
+			WindowLocalizer.Localize(this);
+		}
+
+		private void OkButton_Click(object sender, RoutedEventArgs e)
+		{
+			// The window stays open while the preferences are invalid, and the messages say why.
+			SOLLAVO.Controls.DesignPreferencesControlModel model = (SOLLAVO.Controls.DesignPreferencesControlModel)DataContext;
+			if (model.IsValid)
+				DialogResult = true;
+			else
+				DXMessageBox.Show(this, string.Join(Environment.NewLine, model.ValidationErrors), Title, MessageBoxButton.OK, MessageBoxImage.Error);
+		}
 	}
 
 	#endregion
@@ -46,6 +43,19 @@ namespace SOLLAVO.Windows
 	/// </summary>
 	public partial class QuickConfigWindow : TellaRa.Common.Windows.Window
 	{
+		public QuickConfigWindow()
+		{
+			InitializeComponent();
+			Localize(EventArgs.Empty);
+			// The model asks for the texts again once the user has picked another language.
+			DataContextChanged += (sender, e) => ((QuickConfigWindowModel)DataContext).RelocalizeRequest.Raised += (s, args) => Localize(args);
+		}
+
+		private void OkButton_Click(object sender, RoutedEventArgs e)
+		{
+			DialogResult = true;
+		}
+
 		public void Localize(EventArgs e)
 		{
 			WindowLocalizer.Localize(this);
@@ -60,14 +70,19 @@ namespace SOLLAVO.Windows
 
 		private void QuickConfigWindow_Loaded(object sender, RoutedEventArgs e)
 		{
-			// The call is queued on the dispatcher, so AppStarted runs only after the Loaded
+			// The call is queued on the dispatcher, so the splash closes only after the Loaded
 			// handler has returned and the window is on screen.
-			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).AppStarted()));
+			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).CloseSplashScreen()));
 		}
 	}
 	
 	public class QuickConfigWindowModel : TellaRa.Common.Windows.ViewModelBase
 	{
+		public QuickConfigWindowModel()
+		{
+			RelocalizeRequest = new InteractionRequest();
+		}
+
 		public InteractionRequest RelocalizeRequest { get; private set; }
 
 		/// <summary>
@@ -100,7 +115,7 @@ namespace SOLLAVO.Windows
 				if (Settings.Default.DesignCode != value.ID)
 				{
 					Settings.Default.DesignCode = value.ID;
-					this.RaisePropertyChanged("DesignCode");
+					this.RaisePropertyChanged("CountryCode");
 				}
 			}
 		}
@@ -223,13 +238,19 @@ namespace SOLLAVO.Windows
 	/// </summary>
 	public sealed partial class RegistrationWindow : TellaRa.Common.Windows.Window
 	{
+		public RegistrationWindow()
+		{
+			InitializeComponent();
+			WindowLocalizer.Localize(this);
+		}
+
 		#region Class Event Handling Methods
 
 		private void RegistrationWindow_Loaded(object sender, RoutedEventArgs e)
 		{
-			// The call is queued on the dispatcher, so AppStarted runs only after the Loaded
+			// The call is queued on the dispatcher, so the splash closes only after the Loaded
 			// handler has returned and the window is on screen.
-			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).AppStarted()));
+			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).CloseSplashScreen()));
 		}
 
 		private void RegisteredHyperlink_RequestedNavigate(object sender, RequestNavigateEventArgs e)
@@ -242,13 +263,16 @@ namespace SOLLAVO.Windows
 
 		private void OkButton_Click(object sender, RoutedEventArgs e)
 		{
-			App application = App.GetInstance();
-			// When Register returns false, an error message is shown over this window.
-			if (!application.Register(this.keyPasswordEdit.Text))
+			App application = App.Current;
+			// When the key is refused, an error message is shown over this window. An accepted key
+			// closes it with a true DialogResult, and the caller stores the key.
+			if (!application.CheckRegistrationPassword(this.keyPasswordEdit.Text))
 			{
-				DXMessageBox.Show(this, LocalizedString.GetByIDS("Message_Cannot_Activated"), App.GetTitle(), MessageBoxButton.OK, MessageBoxImage.Error);
+				DXMessageBox.Show(this, LocalizedString.GetByIDS("Message_Cannot_Activated"), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Error);
 				e.Handled = true;
 			}
+			else
+				DialogResult = true;
 		}
 
 		private void keyPasswordEdit_EditValueChanged(object sender, EditValueChangedEventArgs e)

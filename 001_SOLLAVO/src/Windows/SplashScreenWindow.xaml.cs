@@ -40,6 +40,17 @@ namespace SOLLAVO.Windows
 			}
 		}
 
+		/// <summary>
+		/// Takes the version text's place, font and colour in their invariant text forms, as the
+		/// settings keep them ("x,y", a family name, a weight name, "#AARRGGBB").
+		/// </summary>
+		public SplashScreenWindow(string iconPath, string versionText, string versionLocation, string fontFamily, double fontSize,
+			string fontWeight, string fontColor)
+			: this(iconPath, versionText, Point.Parse(versionLocation), new FontFamily(fontFamily), fontSize,
+				(FontWeight)new FontWeightConverter().ConvertFromInvariantString(fontWeight), (Color)ColorConverter.ConvertFromString(fontColor))
+		{
+		}
+
 		#endregion SplashScreenWindow
 	}
 }

@@ -180,7 +180,7 @@ namespace SOLLAVO.Windows
 
 			// Hidden rather than Collapsed, so the group keeps its space in the layout when custom
 			// settings are not available.
-			m_FixingsGB.Visibility = (App.CanSeeCustomSettings() ? System.Windows.Visibility.Visible : System.Windows.Visibility.Hidden);
+			m_FixingsGB.Visibility = (App.ResetSettings ? System.Windows.Visibility.Visible : System.Windows.Visibility.Hidden);
 			m_DisableScrewModelFilterChBx.IsChecked = Properties.Settings.Default.RoofInsulationFixingDisableScrewModelFilter;
 
 			m_InsulationTypeColumn.Items.Clear();
@@ -240,7 +240,7 @@ namespace SOLLAVO.Windows
 			m_LiveUpdateLastCheckLbl.Content = LocalizedString.GetByIDS("7D773BFB-7D01-4483-94BC-3A1E8EF77213", "2C1F29A9-AE7F-4968-B9E4-601D36A0F286", Properties.Settings.Default.LiveUpdateLastCheck.ToShortDateString());
 
 			//initialize proxy settings
-			m_ProxySettingsControlModel = new ProxySettingsControlModel(App.GetProxySettings());
+			m_ProxySettingsControlModel = new ProxySettingsControlModel(App.ProxySettings);
 			m_ProxySettingsControl.DataContext = m_ProxySettingsControlModel;
 
 			m_LiveUpdateCheckAtStartupChBx.IsChecked = Properties.Settings.Default.LiveUpdateCheckAtStartup;
@@ -353,7 +353,7 @@ namespace SOLLAVO.Windows
 			// A null selection is treated as SI.
 			if (unitSystem == null)
 			{
-				unitSystem = UnitSystem.Find(TellaRa.Common.Units.UnitSystem.SI);
+				unitSystem = UnitSystem.Find(TellaRa.Common.Units.UnitSystem.Metric);
 			}
 
 			LengthUnit previouslySelectedLengthUnit = (LengthUnit)m_LengthUnitCB.SelectedItem;
@@ -412,7 +412,7 @@ namespace SOLLAVO.Windows
 			// Length input mode applies only to Imperial. Under SI the box is disabled and
 			// cleared, so OK stores 0. Under Imperial it is reloaded from the stored setting,
 			// which discards any unsaved tick.
-			if (unitSystem.Value == TellaRa.Common.Units.UnitSystem.SI)
+			if (unitSystem.Value == TellaRa.Common.Units.UnitSystem.Metric)
 			{
 				m_LengthInputModeBtnChBx.IsEnabled = false;
 				m_LengthInputModeBtnChBx.IsChecked = false;
@@ -649,34 +649,34 @@ namespace SOLLAVO.Windows
 				Properties.Settings.Default.CustomPassFailLimit = m_DesignPreferencesControlModel.CustomPassFailLimit;
 				designSettingsChanged = true;
 			}
-			if (m_DesignPreferencesControlModel.SOLLAVOGammaMTax != Properties.Settings.Default.CustomSOLLAVOGammaMTax)
+			if (m_DesignPreferencesControlModel.SFSGammaMTax != Properties.Settings.Default.CustomSOLLAVOGammaMTax)
 			{
-				Properties.Settings.Default.CustomSOLLAVOGammaMTax = m_DesignPreferencesControlModel.SOLLAVOGammaMTax;
+				Properties.Settings.Default.CustomSOLLAVOGammaMTax = m_DesignPreferencesControlModel.SFSGammaMTax;
 				designSettingsChanged = true;
 			}
-			if (m_DesignPreferencesControlModel.SOLLAVOGammaMPax != Properties.Settings.Default.CustomSOLLAVOGammaMPax)
+			if (m_DesignPreferencesControlModel.SFSGammaMPax != Properties.Settings.Default.CustomSOLLAVOGammaMPax)
 			{
-				Properties.Settings.Default.CustomSOLLAVOGammaMPax = m_DesignPreferencesControlModel.SOLLAVOGammaMPax;
+				Properties.Settings.Default.CustomSOLLAVOGammaMPax = m_DesignPreferencesControlModel.SFSGammaMPax;
 				designSettingsChanged = true;
 			}
-			if (m_DesignPreferencesControlModel.SOLLAVOGammaMV != Properties.Settings.Default.CustomSOLLAVOGammaMV)
+			if (m_DesignPreferencesControlModel.SFSGammaMV != Properties.Settings.Default.CustomSOLLAVOGammaMV)
 			{
-				Properties.Settings.Default.CustomSOLLAVOGammaMV = m_DesignPreferencesControlModel.SOLLAVOGammaMV;
+				Properties.Settings.Default.CustomSOLLAVOGammaMV = m_DesignPreferencesControlModel.SFSGammaMV;
 				designSettingsChanged = true;
 			}
-			if (m_DesignPreferencesControlModel.SOLLAVOGammaMMy != Properties.Settings.Default.CustomSOLLAVOGammaMMy)
+			if (m_DesignPreferencesControlModel.SFSGammaMMy != Properties.Settings.Default.CustomSOLLAVOGammaMMy)
 			{
-				Properties.Settings.Default.CustomSOLLAVOGammaMMy = m_DesignPreferencesControlModel.SOLLAVOGammaMMy;
+				Properties.Settings.Default.CustomSOLLAVOGammaMMy = m_DesignPreferencesControlModel.SFSGammaMMy;
 				designSettingsChanged = true;
 			}
-			if (m_DesignPreferencesControlModel.SOLLAVOGammaMT != Properties.Settings.Default.CustomSOLLAVOGammaMT)
+			if (m_DesignPreferencesControlModel.SFSGammaMT != Properties.Settings.Default.CustomSOLLAVOGammaMT)
 			{
-				Properties.Settings.Default.CustomSOLLAVOGammaMT = m_DesignPreferencesControlModel.SOLLAVOGammaMT;
+				Properties.Settings.Default.CustomSOLLAVOGammaMT = m_DesignPreferencesControlModel.SFSGammaMT;
 				designSettingsChanged = true;
 			}
-			if (m_DesignPreferencesControlModel.SOLLAVOGammaMC != Properties.Settings.Default.CustomSOLLAVOGammaMC)
+			if (m_DesignPreferencesControlModel.SFSGammaMC != Properties.Settings.Default.CustomSOLLAVOGammaMC)
 			{
-				Properties.Settings.Default.CustomSOLLAVOGammaMC = m_DesignPreferencesControlModel.SOLLAVOGammaMC;
+				Properties.Settings.Default.CustomSOLLAVOGammaMC = m_DesignPreferencesControlModel.SFSGammaMC;
 				designSettingsChanged = true;
 			}
 
@@ -810,7 +810,7 @@ namespace SOLLAVO.Windows
 			Properties.Settings.Default.LiveUpdateCheckAtStartup = (bool)(m_LiveUpdateCheckAtStartupChBx.IsChecked);
 
 			//save proxy settings
-			App.SetProxySettings(m_ProxySettingsControlModel.ProxySettings);
+			App.ProxySettings = m_ProxySettingsControlModel.ProxySettings;
 
 			// Shown only for design code and design preference changes, before the window closes.
 			if (designSettingsChanged)
@@ -1004,8 +1004,8 @@ namespace SOLLAVO.Windows
 			public static void InitializeCollection()
 			{
                 All.Clear();
-                All.Add(new AngleUnit(TellaRa.Common.Units.AngleUnit.Degree, LocalizedString.GetByIDS("CCE32659-5FC2-496E-8653-A0F909676851", "B3B2EF4C-ABD9-44E3-9E7D-872920F17B27"), TellaRa.Common.Units.UnitSystem.SI));
-                All.Add(new AngleUnit(TellaRa.Common.Units.AngleUnit.Percent, LocalizedString.GetByIDS("EEF80AE9-6553-44CB-9317-15D2A363396E", "DAF3FE85-33AB-428F-9EDC-6FB649106F69"), TellaRa.Common.Units.UnitSystem.SI));
+                All.Add(new AngleUnit(TellaRa.Common.Units.AngleUnit.Degree, LocalizedString.GetByIDS("CCE32659-5FC2-496E-8653-A0F909676851", "B3B2EF4C-ABD9-44E3-9E7D-872920F17B27"), TellaRa.Common.Units.UnitSystem.Metric));
+                All.Add(new AngleUnit(TellaRa.Common.Units.AngleUnit.Percent, LocalizedString.GetByIDS("EEF80AE9-6553-44CB-9317-15D2A363396E", "DAF3FE85-33AB-428F-9EDC-6FB649106F69"), TellaRa.Common.Units.UnitSystem.Metric));
                 All.Add(new AngleUnit(TellaRa.Common.Units.AngleUnit.Twelfth, LocalizedString.GetByIDS("37F42DA7-CF67-423D-A9F5-B8AA31792B7D", "7BC75A8B-C78A-4AF0-B9DC-DD2FC1314FF0"), TellaRa.Common.Units.UnitSystem.Imperial));
             }
 
@@ -1122,9 +1122,9 @@ namespace SOLLAVO.Windows
 			public static void InitializeCollection()
 			{
 				All.Clear();
-				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.Millimeters, LocalizedString.GetByIDS("6415B85D-395F-4AAC-A99A-F662CE83FC92", "EFA89986-EE5E-4FAF-9A85-334C2C811C5D"), TellaRa.Common.Units.UnitSystem.SI));
-				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.Centimeters, LocalizedString.GetByIDS("AFF8EE9F-90F3-402C-9E01-A960B6FDA76E", "5451687A-C1C2-4C52-963F-B0C64F568128"), TellaRa.Common.Units.UnitSystem.SI));
-				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.Meters, LocalizedString.GetByIDS("41903498-FA94-42B3-A1AE-15E80F131164", "71AFC37A-0330-4510-AA8A-E65C1830747A"), TellaRa.Common.Units.UnitSystem.SI));
+				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.Millimeters, LocalizedString.GetByIDS("6415B85D-395F-4AAC-A99A-F662CE83FC92", "EFA89986-EE5E-4FAF-9A85-334C2C811C5D"), TellaRa.Common.Units.UnitSystem.Metric));
+				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.Centimeters, LocalizedString.GetByIDS("AFF8EE9F-90F3-402C-9E01-A960B6FDA76E", "5451687A-C1C2-4C52-963F-B0C64F568128"), TellaRa.Common.Units.UnitSystem.Metric));
+				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.Meters, LocalizedString.GetByIDS("41903498-FA94-42B3-A1AE-15E80F131164", "71AFC37A-0330-4510-AA8A-E65C1830747A"), TellaRa.Common.Units.UnitSystem.Metric));
 				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.DecimalInches, LocalizedString.GetByIDS("55DAC2E5-A179-40B8-AA71-04347BF0CAC2", "CECDBC2D-AEF4-47B1-8588-EED2AC3CD728"), TellaRa.Common.Units.UnitSystem.Imperial));
 				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.FractionalInches, LocalizedString.GetByIDS("AE5049BF-FA05-4F85-9935-A2D2E68F33D2", "13E8355E-024D-4A97-893B-C854A84C8376"), TellaRa.Common.Units.UnitSystem.Imperial));
 				All.Add(new LengthUnit(TellaRa.Common.Units.LengthUnit.DecimalFeetInches, LocalizedString.GetByIDS("81C8B8BE-9F0B-4F23-9878-E6DD097E3F15", "F147997D-7060-4F36-A839-6F825AB2C2BC"), TellaRa.Common.Units.UnitSystem.Imperial));
@@ -1286,12 +1286,12 @@ namespace SOLLAVO.Windows
 			public static void InitializeCollection()
 			{
 				All.Clear();
-                All.Add(new LoadUnit(LoadUnit.LoadUnitType.NewtonNPerM2, LocalizedString.GetByIDS("CCF6495A-E827-4310-99ED-4317418CEBC4", "49340290-2E49-4C11-9A29-A112BD7F8050"), TellaRa.Common.Units.PointLoadUnit.N, TellaRa.Common.Units.LinearLoadUnit.NperM, TellaRa.Common.Units.AreaLoadUnit.NperM2, TellaRa.Common.Units.UnitSystem.SI));
-				All.Add(new LoadUnit(LoadUnit.LoadUnitType.kNperM2, LocalizedString.GetByIDS("789D4A2D-813F-4589-B400-DA2F2DCF65C8", "A2DD875C-9A67-4C97-8F2E-B8039B4754E8"), TellaRa.Common.Units.PointLoadUnit.kN, TellaRa.Common.Units.LinearLoadUnit.kNperM, TellaRa.Common.Units.AreaLoadUnit.kNperM2, TellaRa.Common.Units.UnitSystem.SI));
+                All.Add(new LoadUnit(LoadUnit.LoadUnitType.NewtonNPerM2, LocalizedString.GetByIDS("CCF6495A-E827-4310-99ED-4317418CEBC4", "49340290-2E49-4C11-9A29-A112BD7F8050"), TellaRa.Common.Units.PointLoadUnit.N, TellaRa.Common.Units.LinearLoadUnit.NperM, TellaRa.Common.Units.AreaLoadUnit.NperM2, TellaRa.Common.Units.UnitSystem.Metric));
+				All.Add(new LoadUnit(LoadUnit.LoadUnitType.kNperM2, LocalizedString.GetByIDS("789D4A2D-813F-4589-B400-DA2F2DCF65C8", "A2DD875C-9A67-4C97-8F2E-B8039B4754E8"), TellaRa.Common.Units.PointLoadUnit.kN, TellaRa.Common.Units.LinearLoadUnit.kNperM, TellaRa.Common.Units.AreaLoadUnit.kNperM2, TellaRa.Common.Units.UnitSystem.Metric));
 				All.Add(new LoadUnit(LoadUnit.LoadUnitType.LbsPsf, LocalizedString.GetByIDS("03EE82CC-F997-4E5D-9F76-1BFB82E6E0D6", "C408AE55-0677-4D14-B386-84D6CCC43F05"), TellaRa.Common.Units.PointLoadUnit.lbs, TellaRa.Common.Units.LinearLoadUnit.plf, TellaRa.Common.Units.AreaLoadUnit.psf, TellaRa.Common.Units.UnitSystem.Imperial));
-				All.Add(new LoadUnit(LoadUnit.LoadUnitType.NewtonNPerCM2, LocalizedString.GetByIDS("2972F4BB-F28B-485D-9488-6C74D9F1A311", "D44AA76B-2C91-4F83-8408-BE5708CBF926"), TellaRa.Common.Units.PointLoadUnit.N, TellaRa.Common.Units.LinearLoadUnit.NperCM, TellaRa.Common.Units.AreaLoadUnit.NperCM2, TellaRa.Common.Units.UnitSystem.SI));
-				All.Add(new LoadUnit(LoadUnit.LoadUnitType.kNperCM2, LocalizedString.GetByIDS("B7ECF274-C241-4493-B8BF-6CFC2C57DF15", "D7F9D37B-45C1-47E8-91AE-464F1458F934"), TellaRa.Common.Units.PointLoadUnit.kN, TellaRa.Common.Units.LinearLoadUnit.kNperCM, TellaRa.Common.Units.AreaLoadUnit.kNperCM2, TellaRa.Common.Units.UnitSystem.SI));
-				All.Add(new LoadUnit(LoadUnit.LoadUnitType.NewtonNPerMM2, LocalizedString.GetByIDS("C8E8FDB5-A833-444A-B127-689702CC8422", "6F88318D-B1C0-41D5-95DA-06ADBB963B72"), TellaRa.Common.Units.PointLoadUnit.N, TellaRa.Common.Units.LinearLoadUnit.NperMM, TellaRa.Common.Units.AreaLoadUnit.NperMM2, TellaRa.Common.Units.UnitSystem.SI));
+				All.Add(new LoadUnit(LoadUnit.LoadUnitType.NewtonNPerCM2, LocalizedString.GetByIDS("2972F4BB-F28B-485D-9488-6C74D9F1A311", "D44AA76B-2C91-4F83-8408-BE5708CBF926"), TellaRa.Common.Units.PointLoadUnit.N, TellaRa.Common.Units.LinearLoadUnit.NperCM, TellaRa.Common.Units.AreaLoadUnit.NperCM2, TellaRa.Common.Units.UnitSystem.Metric));
+				All.Add(new LoadUnit(LoadUnit.LoadUnitType.kNperCM2, LocalizedString.GetByIDS("B7ECF274-C241-4493-B8BF-6CFC2C57DF15", "D7F9D37B-45C1-47E8-91AE-464F1458F934"), TellaRa.Common.Units.PointLoadUnit.kN, TellaRa.Common.Units.LinearLoadUnit.kNperCM, TellaRa.Common.Units.AreaLoadUnit.kNperCM2, TellaRa.Common.Units.UnitSystem.Metric));
+				All.Add(new LoadUnit(LoadUnit.LoadUnitType.NewtonNPerMM2, LocalizedString.GetByIDS("C8E8FDB5-A833-444A-B127-689702CC8422", "6F88318D-B1C0-41D5-95DA-06ADBB963B72"), TellaRa.Common.Units.PointLoadUnit.N, TellaRa.Common.Units.LinearLoadUnit.NperMM, TellaRa.Common.Units.AreaLoadUnit.NperMM2, TellaRa.Common.Units.UnitSystem.Metric));
 			}
 
 			/// <summary>
@@ -1416,9 +1416,9 @@ namespace SOLLAVO.Windows
 			public static void InitializeCollection()
 			{
                 All.Clear();
-                All.Add(new MomentUnit(TellaRa.Common.Units.MomentUnit.N_M, LocalizedString.GetByIDS("9609B9D1-62E2-40B1-A371-0AD4BC5A79AA", "CF8FC077-9616-42CE-9EEF-F8E20A1459FE"), TellaRa.Common.Units.UnitSystem.SI));
-                All.Add(new MomentUnit(TellaRa.Common.Units.MomentUnit.dN_M, LocalizedString.GetByIDS("E0393F61-DB58-4C82-88FA-88F6D19D9C36", "27F3D1F4-AFE3-4726-A241-352A8792E241"), TellaRa.Common.Units.UnitSystem.SI));
-                All.Add(new MomentUnit(TellaRa.Common.Units.MomentUnit.kN_M, LocalizedString.GetByIDS("105341CB-424E-4339-A8A9-0FA338F86D27", "216ADBDC-61FA-477A-8325-A6850CFDBE00"), TellaRa.Common.Units.UnitSystem.SI));
+                All.Add(new MomentUnit(TellaRa.Common.Units.MomentUnit.N_M, LocalizedString.GetByIDS("9609B9D1-62E2-40B1-A371-0AD4BC5A79AA", "CF8FC077-9616-42CE-9EEF-F8E20A1459FE"), TellaRa.Common.Units.UnitSystem.Metric));
+                All.Add(new MomentUnit(TellaRa.Common.Units.MomentUnit.dN_M, LocalizedString.GetByIDS("E0393F61-DB58-4C82-88FA-88F6D19D9C36", "27F3D1F4-AFE3-4726-A241-352A8792E241"), TellaRa.Common.Units.UnitSystem.Metric));
+                All.Add(new MomentUnit(TellaRa.Common.Units.MomentUnit.kN_M, LocalizedString.GetByIDS("105341CB-424E-4339-A8A9-0FA338F86D27", "216ADBDC-61FA-477A-8325-A6850CFDBE00"), TellaRa.Common.Units.UnitSystem.Metric));
                 All.Add(new MomentUnit(TellaRa.Common.Units.MomentUnit.lbs_ft, LocalizedString.GetByIDS("643C45FF-4FB9-4619-B853-671E185E8D4A", "CADB93A9-1256-4AD4-9CA4-AA8E30F122F6"), TellaRa.Common.Units.UnitSystem.Imperial));
 			}
 
@@ -1527,12 +1527,12 @@ namespace SOLLAVO.Windows
 			public static void InitializeCollection()
 			{
                 All.Clear();
-                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.NperM2, LocalizedString.GetByIDS("48CC5D93-1D06-4B41-9A43-750A88A3BD13", "4052F306-6EAA-43B1-A1A9-B308B69B535C"), TellaRa.Common.Units.UnitSystem.SI));
-                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.NperMM2, LocalizedString.GetByIDS("45FCE1D1-AD64-438C-857C-E72E1F636F1B", "D49C75F6-5907-4284-9B94-4A922B483188"), TellaRa.Common.Units.UnitSystem.SI));
-                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.kNperMM2, LocalizedString.GetByIDS("E4A3A94C-4636-41FF-8CF2-8DB75718F5D2", "487F8886-504B-43E1-805A-313DA83260B4"), TellaRa.Common.Units.UnitSystem.SI));
-                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.Pa, LocalizedString.GetByIDS("812CF143-D92C-4F65-8843-65FD75B480FC", "F0E43299-1E3E-446C-B46A-AF87520B6CD6"), TellaRa.Common.Units.UnitSystem.SI));
-                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.kPa, LocalizedString.GetByIDS("0CFE96E2-8EDE-4603-9373-823CFACE0EA0", "99143C62-173E-4AEC-95F8-154F17AF6162"), TellaRa.Common.Units.UnitSystem.SI));
-                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.MPa, LocalizedString.GetByIDS("C4F49BD7-7070-4025-B09B-242879CEE191", "625D8766-4E0A-4D6C-B802-188CECB594D9"), TellaRa.Common.Units.UnitSystem.SI));
+                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.NperM2, LocalizedString.GetByIDS("48CC5D93-1D06-4B41-9A43-750A88A3BD13", "4052F306-6EAA-43B1-A1A9-B308B69B535C"), TellaRa.Common.Units.UnitSystem.Metric));
+                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.NperMM2, LocalizedString.GetByIDS("45FCE1D1-AD64-438C-857C-E72E1F636F1B", "D49C75F6-5907-4284-9B94-4A922B483188"), TellaRa.Common.Units.UnitSystem.Metric));
+                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.kNperMM2, LocalizedString.GetByIDS("E4A3A94C-4636-41FF-8CF2-8DB75718F5D2", "487F8886-504B-43E1-805A-313DA83260B4"), TellaRa.Common.Units.UnitSystem.Metric));
+                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.Pa, LocalizedString.GetByIDS("812CF143-D92C-4F65-8843-65FD75B480FC", "F0E43299-1E3E-446C-B46A-AF87520B6CD6"), TellaRa.Common.Units.UnitSystem.Metric));
+                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.kPa, LocalizedString.GetByIDS("0CFE96E2-8EDE-4603-9373-823CFACE0EA0", "99143C62-173E-4AEC-95F8-154F17AF6162"), TellaRa.Common.Units.UnitSystem.Metric));
+                All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.MPa, LocalizedString.GetByIDS("C4F49BD7-7070-4025-B09B-242879CEE191", "625D8766-4E0A-4D6C-B802-188CECB594D9"), TellaRa.Common.Units.UnitSystem.Metric));
                 All.Add(new PressureUnit(TellaRa.Common.Units.StressUnit.psi, LocalizedString.GetByIDS("C7071564-1C48-41E3-BBF6-BEF647B55C59", "92C4B2B4-F4D4-4ACF-B429-EE7D061111A8"), TellaRa.Common.Units.UnitSystem.Imperial));
 			}
 
@@ -1644,9 +1644,9 @@ namespace SOLLAVO.Windows
 			public static void InitializeCollection()
 			{
 				All.Clear();
-				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.Millimeters, LocalizedString.GetByIDS("634FE518-0797-4428-8D17-3F6FA5BADE49", "EFA89986-EE5E-4FAF-9A85-334C2C811C5D"), TellaRa.Common.Units.UnitSystem.SI));
-				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.Centimeters, LocalizedString.GetByIDS("AFB7A17F-AF65-4A9A-9B53-39F46075E5F4", "5451687A-C1C2-4C52-963F-B0C64F568128"), TellaRa.Common.Units.UnitSystem.SI));
-				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.Meters, LocalizedString.GetByIDS("B466E120-F42E-4D3E-8D6C-00F27980EB2F", "71AFC37A-0330-4510-AA8A-E65C1830747A"), TellaRa.Common.Units.UnitSystem.SI));
+				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.Millimeters, LocalizedString.GetByIDS("634FE518-0797-4428-8D17-3F6FA5BADE49", "EFA89986-EE5E-4FAF-9A85-334C2C811C5D"), TellaRa.Common.Units.UnitSystem.Metric));
+				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.Centimeters, LocalizedString.GetByIDS("AFB7A17F-AF65-4A9A-9B53-39F46075E5F4", "5451687A-C1C2-4C52-963F-B0C64F568128"), TellaRa.Common.Units.UnitSystem.Metric));
+				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.Meters, LocalizedString.GetByIDS("B466E120-F42E-4D3E-8D6C-00F27980EB2F", "71AFC37A-0330-4510-AA8A-E65C1830747A"), TellaRa.Common.Units.UnitSystem.Metric));
 				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.DecimalInches, LocalizedString.GetByIDS("544201D3-E013-4FB7-82D4-F01B403C64E0", "CECDBC2D-AEF4-47B1-8588-EED2AC3CD728"), TellaRa.Common.Units.UnitSystem.Imperial));
 				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.FractionalInches, LocalizedString.GetByIDS("E68665DD-CE92-40F6-A107-60547A40E2E8", "13E8355E-024D-4A97-893B-C854A84C8376"), TellaRa.Common.Units.UnitSystem.Imperial));
 				All.Add(new SpacingUnit(TellaRa.Common.Units.SpacingUnit.DecimalFeetInches, LocalizedString.GetByIDS("48FFB068-A968-4800-8DD9-4B01DAB2C6F1", "F147997D-7060-4F36-A839-6F825AB2C2BC"), TellaRa.Common.Units.UnitSystem.Imperial));
@@ -1754,7 +1754,7 @@ namespace SOLLAVO.Windows
 			public static void InitializeCollection()
 			{
 				All.Clear();
-				All.Add(new UnitSystem(TellaRa.Common.Units.UnitSystem.SI, LocalizedString.GetByIDS("CD024738-C78F-43C5-AEB3-B6F27B35C8B9", "A0E115E0-52BB-48F7-A1A3-D5FBDEACD78B")));
+				All.Add(new UnitSystem(TellaRa.Common.Units.UnitSystem.Metric, LocalizedString.GetByIDS("CD024738-C78F-43C5-AEB3-B6F27B35C8B9", "A0E115E0-52BB-48F7-A1A3-D5FBDEACD78B")));
 				All.Add(new UnitSystem(TellaRa.Common.Units.UnitSystem.Imperial, LocalizedString.GetByIDS("CE25F8C5-9A18-4874-B5B0-2081EF605A43", "29D752D4-21C5-45C5-AE1E-CF5774E369B9")));
 			}
 
@@ -1763,7 +1763,7 @@ namespace SOLLAVO.Windows
 			/// </summary>
 			public static void UpdateNames()
 			{
-				Find(TellaRa.Common.Units.UnitSystem.SI).m_Name = LocalizedString.GetByIDS("CD024738-C78F-43C5-AEB3-B6F27B35C8B9", "A0E115E0-52BB-48F7-A1A3-D5FBDEACD78B");
+				Find(TellaRa.Common.Units.UnitSystem.Metric).m_Name = LocalizedString.GetByIDS("CD024738-C78F-43C5-AEB3-B6F27B35C8B9", "A0E115E0-52BB-48F7-A1A3-D5FBDEACD78B");
 				Find(TellaRa.Common.Units.UnitSystem.Imperial).m_Name = LocalizedString.GetByIDS("CE25F8C5-9A18-4874-B5B0-2081EF605A43", "29D752D4-21C5-45C5-AE1E-CF5774E369B9");
 			}
 
@@ -1855,8 +1855,8 @@ namespace SOLLAVO.Windows
 			public static void InitializeCollection()
 			{
 				All.Clear();
-				All.Add(new WidthDepthUnit(TellaRa.Common.Units.WidthDepthUnit.Millimeters, LocalizedString.GetByIDS("A2FD8A79-2FF9-43F1-BB1D-1A2813F5F0CC", "EFA89986-EE5E-4FAF-9A85-334C2C811C5D"), TellaRa.Common.Units.UnitSystem.SI));
-				All.Add(new WidthDepthUnit(TellaRa.Common.Units.WidthDepthUnit.Centimeters, LocalizedString.GetByIDS("D903D774-231B-41B5-844C-79F52D0D4409", "5451687A-C1C2-4C52-963F-B0C64F568128"), TellaRa.Common.Units.UnitSystem.SI));
+				All.Add(new WidthDepthUnit(TellaRa.Common.Units.WidthDepthUnit.Millimeters, LocalizedString.GetByIDS("A2FD8A79-2FF9-43F1-BB1D-1A2813F5F0CC", "EFA89986-EE5E-4FAF-9A85-334C2C811C5D"), TellaRa.Common.Units.UnitSystem.Metric));
+				All.Add(new WidthDepthUnit(TellaRa.Common.Units.WidthDepthUnit.Centimeters, LocalizedString.GetByIDS("D903D774-231B-41B5-844C-79F52D0D4409", "5451687A-C1C2-4C52-963F-B0C64F568128"), TellaRa.Common.Units.UnitSystem.Metric));
 				All.Add(new WidthDepthUnit(TellaRa.Common.Units.WidthDepthUnit.DecimalInches, LocalizedString.GetByIDS("503453F0-4FC1-4600-9A00-CC5D4B4EC169", "CECDBC2D-AEF4-47B1-8588-EED2AC3CD728"), TellaRa.Common.Units.UnitSystem.Imperial));
 				All.Add(new WidthDepthUnit(TellaRa.Common.Units.WidthDepthUnit.FractionalInches, LocalizedString.GetByIDS("6222D6D2-61DE-48B7-B488-24F644ADCA28", "13E8355E-024D-4A97-893B-C854A84C8376"), TellaRa.Common.Units.UnitSystem.Imperial));
 			}
