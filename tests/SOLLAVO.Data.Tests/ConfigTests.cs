@@ -38,5 +38,16 @@ namespace SOLLAVO.Data.Tests
 
 			Assert.Equal(expected, Catalogue.Init(file, buildCode));
 		}
+
+		[Fact]
+		public void CustomGammaMValuesCompareByTheirValues()
+		{
+			CustomGammaMList saved = new CustomGammaMList { new CustomGammaM { MaterialID = 1, Value = 1.3 } };
+
+			// The user settings store the list only when these differ.
+			Assert.True(saved == new CustomGammaMList { new CustomGammaM { MaterialID = 1, Value = 1.3 } });
+			Assert.True(saved != new CustomGammaMList { new CustomGammaM { MaterialID = 1, Value = 1.25 } });
+			Assert.True(saved != new CustomGammaMList());
+		}
 	}
 }
