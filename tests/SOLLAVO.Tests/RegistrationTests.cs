@@ -1,3 +1,5 @@
+using System;
+using System.Security.Cryptography;
 using SOLLAVO.Properties;
 using TellaRa.Common.Licences;
 using Xunit;
@@ -18,15 +20,23 @@ namespace SOLLAVO.Tests
 			Assert.False(PasswordHash.ValidatePassword(PasswordHash.DecodePassword(Default("UserRegistrationPassword")), Default("RegistrationPassword")));
 		}
 
+		// A build's stored hash: "iterations:salt:hash", PBKDF2-SHA1, salt and hash in base 64.
+		private static string Hash(string password, byte[] salt)
+		{
+			using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 1000))
+				return "1000:" + Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(20));
+		}
+
 		[Fact]
 		public void OnlyThePasswordOfTheHashValidates()
 		{
-			string hash = PasswordHash.HashPassword("s3cret");
+			string hash = Hash("s3cret", new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
 
 			Assert.True(PasswordHash.ValidatePassword(PasswordHash.DecodePassword(PasswordHash.EncodePassword("s3cret")), hash));
 			Assert.False(PasswordHash.ValidatePassword("S3cret", hash));
 			Assert.False(PasswordHash.ValidatePassword(string.Empty, hash));
-			Assert.NotEqual(hash, PasswordHash.HashPassword("s3cret"));
+			// The salt takes part: the same hash under another salt is refused.
+			Assert.False(PasswordHash.ValidatePassword("s3cret", "1000:CAcGBQQDAgE=" + hash.Substring(hash.LastIndexOf(':'))));
 		}
 
 		[Theory]

@@ -12,21 +12,6 @@ namespace TellaRa.Common.Licences
 	/// </summary>
 	public static class PasswordHash
 	{
-		private const int SaltSize = 16;
-		private const int HashSize = 20;
-		private const int Iterations = 10000;
-
-		/// <summary>
-		/// A new hash of the password with a random salt.
-		/// </summary>
-		public static string HashPassword(string password)
-		{
-			byte[] salt = new byte[SaltSize];
-			using (RandomNumberGenerator random = RandomNumberGenerator.Create())
-				random.GetBytes(salt);
-			return Iterations.ToString(CultureInfo.InvariantCulture) + ":" + Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(Derive(password, salt, Iterations));
-		}
-
 		/// <summary>
 		/// True when the password gives the stored hash. An empty password, or a hash that is
 		/// empty or not of the form above, never validates.
@@ -84,7 +69,7 @@ namespace TellaRa.Common.Licences
 			}
 		}
 
-		private static byte[] Derive(string password, byte[] salt, int iterations, int size = HashSize)
+		private static byte[] Derive(string password, byte[] salt, int iterations, int size)
 		{
 			using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, iterations))
 				return pbkdf2.GetBytes(size);
