@@ -46,19 +46,9 @@ namespace SOLLAVO.Data
 			{
 				return double.Parse(this[key], CultureInfo.InvariantCulture);
 			}
-
-			public int GetInt(string key)
-			{
-				return int.Parse(this[key], CultureInfo.InvariantCulture);
-			}
 		}
 
 		private readonly List<Section> sections = new List<Section>();
-
-		public List<Section> Sections
-		{
-			get { return sections; }
-		}
 
 		public Section Add(string name)
 		{

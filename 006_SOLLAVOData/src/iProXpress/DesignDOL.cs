@@ -16,9 +16,6 @@ namespace iProXpress.Data
 			get { return all; }
 		}
 
-		public static DesignDOL Permanent { get { return FindByID(1); } }
-		public static DesignDOL LongTerm { get { return FindByID(2); } }
-		public static DesignDOL MediumTerm { get { return FindByID(3); } }
 		public static DesignDOL ShortTerm { get { return FindByID(4); } }
 		public static DesignDOL Instantaneous { get { return FindByID(5); } }
 
