@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using iProXpress.Data;
+using TellaRa.Common.Units;
 
 namespace SOLLAVO.Data
 {
@@ -13,6 +14,9 @@ namespace SOLLAVO.Data
 	{
 		private string name;
 		private DesignStatus isDesigned = DesignStatus.Not_Designed;
+		private AssemblyLoads loads;
+		private Length beamSpan = new Length();
+		private Spacing beamSpacing = new Spacing();
 
 		public event EventHandler NameChanged;
 
@@ -24,6 +28,7 @@ namespace SOLLAVO.Data
 		protected Assembly()
 		{
 			IsValid = true;
+			Loads = new AssemblyLoads();
 		}
 
 		/// <summary>
@@ -51,6 +56,30 @@ namespace SOLLAVO.Data
 
 		[XmlIgnore]
 		public Project Project { get; internal set; }
+
+		/// <summary>
+		/// The loads; the project file keeps them with the assembly.
+		/// </summary>
+		public AssemblyLoads Loads
+		{
+			get { return loads; }
+			set { loads = value; loads.Assembly = this; }
+		}
+
+		/// <summary>
+		/// Span and spacing of the beam, over which characteristic linear and area loads act.
+		/// </summary>
+		public Length BeamSpan
+		{
+			get { return beamSpan; }
+			set { if (beamSpan != value) { beamSpan = value; Invalidate(); } }
+		}
+
+		public Spacing BeamSpacing
+		{
+			get { return beamSpacing; }
+			set { if (beamSpacing != value) { beamSpacing = value; Invalidate(); } }
+		}
 
 		[XmlIgnore]
 		public DesignStatus IsDesigned

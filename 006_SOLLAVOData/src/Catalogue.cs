@@ -25,6 +25,8 @@ namespace SOLLAVO.Data
 			MemberMaterialProperties.grades = root.Elements("Grades").Elements("MemberGrade").Select(e => new MemberGrade(e)).ToList();
 			MemberWoodSpecie.all = root.Elements("WoodSpecies").Elements("MemberWoodSpecie").Select(e => new MemberWoodSpecie(e)).ToList();
 			DesignDOL.all = root.Elements("DesignDOLs").Elements("DesignDOL").Select(e => new DesignDOL(e)).ToList();
+			ServiceClass.all = root.Elements("ServiceClasses").Elements("ServiceClass").Select(e => new ServiceClass(e)).ToList();
+			DesignCategory.all = root.Elements("DesignCategories").Elements("DesignCategory").Select(e => new DesignCategory(e)).ToList();
 			DesignApplication.catalogue = root.Elements("DesignApplications").Elements("DesignApplication").Select(e => new DesignApplication(e)).ToList();
 			InsulationType.all = root.Elements("InsulationTypes").Elements("InsulationType").Select(e => new InsulationType(e)).ToList();
 			DeadLoadType.all = root.Elements("DeadLoadTypes").Elements("DeadLoadType").Select(e => new DeadLoadType(e)).ToList();
