@@ -4,7 +4,7 @@ using System.Linq;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using iProXpress.Data;
-using SFS.Data;
+using SOLLAVO.Data;
 using System.Collections.ObjectModel;
 
 namespace SOLLAVO.Controls

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using TellaRa.Common.Converters;
-using TellaRa.iProSuite.LoadWizards.PermVarLoads;
 using DevExpress.Xpf.Editors;
 
 namespace SOLLAVO.Controls

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -9,6 +12,20 @@ namespace TellaRa.Common.Localization
 		/// The text an element had before it was first localized: the default of its key.
 		/// </summary>
 		private static readonly DependencyProperty DefaultTextProperty = DependencyProperty.RegisterAttached("DefaultText", typeof(string), typeof(WindowLocalizer));
+
+		/// <summary>
+		/// Properties of user controls that hold elements outside the logical tree.
+		/// </summary>
+		private static readonly List<KeyValuePair<Type, Func<object, UIElement>>> userControlProperties = new List<KeyValuePair<Type, Func<object, UIElement>>>();
+
+		/// <summary>
+		/// Localizes, with the control, the elements that this property of a user control holds.
+		/// </summary>
+		public static void AddLocalizedUserControlProperty<T>(Expression<Func<T, UIElement>> property)
+		{
+			Func<T, UIElement> getter = property.Compile();
+			userControlProperties.Add(new KeyValuePair<Type, Func<object, UIElement>>(typeof(T), o => getter((T)o)));
+		}
 
 		/// <summary>
 		/// Gives the window (its title) and each named element in it (a label's or button's content,
@@ -54,6 +71,12 @@ namespace TellaRa.Common.Localization
 				DependencyObject dependencyObject = child as DependencyObject;
 				if (dependencyObject != null)
 					Localize(className, dependencyObject);
+				foreach (KeyValuePair<Type, Func<object, UIElement>> property in userControlProperties)
+				{
+					UIElement held = property.Key.IsInstanceOfType(child) ? property.Value(child) : null;
+					if (held != null)
+						Localize(className, held);
+				}
 			}
 		}
 
