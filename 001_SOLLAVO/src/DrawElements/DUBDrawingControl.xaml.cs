@@ -5,7 +5,6 @@ namespace SOLLAVO.DrawElements {
 	using System.Windows.Input;
 	using TellaRa.Common.Draw;
 	using TellaRa.Common.Draw.Library;
-	using SFS.Types;
 	
 	
 	/// <summary>

@@ -534,7 +534,7 @@ namespace SOLLAVO.DrawElements
 		/// Every screw added to Elements is also kept here, so a change in the result colour can
 		/// recolour them without rebuilding the layout.
 		/// </summary>
-		readonly List<SOLLAVOScrew> Screws = new List<SOLLAVOScrew>();
+		readonly List<SFSScrew> Screws = new List<SFSScrew>();
 
 
 		/// <summary>
@@ -562,7 +562,7 @@ namespace SOLLAVO.DrawElements
 
 			if (Screws != null)
 			{
-				foreach (SOLLAVOScrew screw in Screws)
+				foreach (SFSScrew screw in Screws)
 				{
 					screw.Color = color;
 				}
@@ -603,7 +603,7 @@ namespace SOLLAVO.DrawElements
 			// 30° projects 100, so half is 50, and Member2Height 120 gives 70.
 			double MemberOutHeight = Member2Height - offsetSOLLAVOScrew * screwAngleCos / 2;
 
-			SOLLAVOScrew screw;
+			SFSScrew screw;
 			double tmpOffsetY, tmpOffsetZ;
 
 			if (ScrewPosition == -1)
@@ -677,7 +677,7 @@ namespace SOLLAVO.DrawElements
 				{
 					tmpOffsetY = offsetY;
 					tmpOffsetZ = offsetZ;
-					screw = new SOLLAVOScrew
+					screw = new SFSScrew
 					{
 						Screw = this.Screw,
 						OffsetX = screwsRowOffsetX,
@@ -690,7 +690,7 @@ namespace SOLLAVO.DrawElements
 
 					// Mirror of the previous screw across Z = 0, with the angle reflected, so both
 					// ends of the connection get the same pattern.
-					screw = new SOLLAVOScrew
+					screw = new SFSScrew
 					{
 						Screw = this.Screw,
 						OffsetX = screwsRowOffsetX,
@@ -706,7 +706,7 @@ namespace SOLLAVO.DrawElements
 						// Outer pair, offset by A2S in X and by the screw's Z projection, angled
 						// the opposite way to the inner pair. Each position then holds four screws
 						// instead of two.
-						screw = new SOLLAVOScrew
+						screw = new SFSScrew
 						{
 							Screw = this.Screw,
 							OffsetX = screwsRowOffsetX + A2S,
@@ -717,7 +717,7 @@ namespace SOLLAVO.DrawElements
 						this.Screws.Add(screw);
 						Elements.Add(screw);
 
-						screw = new SOLLAVOScrew
+						screw = new SFSScrew
 						{
 							Screw = this.Screw,
 							OffsetX = screwsRowOffsetX + A2S,
@@ -752,7 +752,7 @@ namespace SOLLAVO.DrawElements
 					{
 						tmpOffsetY = offsetY;
 						tmpOffsetZ = offsetZ;
-						screw = new SOLLAVOScrew
+						screw = new SFSScrew
 						{
 							Screw = this.Screw,
 							OffsetX = screwsRowOffsetX,
@@ -763,7 +763,7 @@ namespace SOLLAVO.DrawElements
 						this.Screws.Add(screw);
 						Elements.Add(screw);
 	
-						screw = new SOLLAVOScrew
+						screw = new SFSScrew
 						{
 							Screw = this.Screw,
 							OffsetX = screwsRowOffsetX,
@@ -776,7 +776,7 @@ namespace SOLLAVO.DrawElements
 	
 						if ((Config == 1) && (NonStructMbr3 == false))
 						{
-							screw = new SOLLAVOScrew
+							screw = new SFSScrew
 							{
 								Screw = this.Screw,
 								OffsetX = screwsRowOffsetX + A2S,
@@ -787,7 +787,7 @@ namespace SOLLAVO.DrawElements
 							this.Screws.Add(screw);
 							Elements.Add(screw);
 	
-							screw = new SOLLAVOScrew
+							screw = new SFSScrew
 							{
 								Screw = this.Screw,
 								OffsetX = screwsRowOffsetX + A2S,

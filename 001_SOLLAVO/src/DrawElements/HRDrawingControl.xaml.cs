@@ -5,7 +5,7 @@ using System.Windows.Input;
 using TellaRa.Common.Draw;
 
 using SOLLAVO.DrawElements;
-using SFS.Properties;
+using SOLLAVO.Properties;
 
 namespace SOLLAVO.DrawElements
 {

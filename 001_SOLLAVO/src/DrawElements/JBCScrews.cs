@@ -12,11 +12,11 @@ using SOLLAVO.Data;
 
 namespace SOLLAVO.DrawElements {
     /// <summary>
-    /// Draws the screw layout of a joist-to-beam connection as SOLLAVOScrew elements. It rebuilds
+    /// Draws the screw layout of a joist-to-beam connection as SFSScrew elements. It rebuilds
     /// them whenever a geometry property changes and colours them from the design result.
     /// </summary>
     public class JBCScrews : DElement {
-        private readonly List<SOLLAVOScrew> screws = new List<SOLLAVOScrew>();
+        private readonly List<SFSScrew> screws = new List<SFSScrew>();
 
         public JBCScrews() {
         }
@@ -653,7 +653,7 @@ namespace SOLLAVO.DrawElements {
                 // skew 60 gives 30, and skew 90 gives 0.
                 double rotY = ScrewSkewOrientation == 0 ? 90 - SkewAngle : 0;
                 for (int col = 0; col < NbHorizontalScrewRows; col++) {
-                    SOLLAVOScrew screw = new SOLLAVOScrew() {
+                    SFSScrew screw = new SFSScrew() {
                         Screw = Screw,
                         OffsetX = a1,
                         OffsetY = b2,
@@ -667,7 +667,7 @@ namespace SOLLAVO.DrawElements {
                     // Steps to the second screw of the pair by ACS, measured along the skewed
                     // direction when orientation is 0.
                     a1 += ACS / (ScrewSkewOrientation == 1 ? 1 : Math.Sin(theta1));
-                    screw = new SOLLAVOScrew() {
+                    screw = new SFSScrew() {
                         Screw = Screw,
                         OffsetX = a1 - (ScrewSkewOrientation == 0 ? ls * 2 * Math.Cos(theta1) : 0),
                         OffsetY = b2,
@@ -727,7 +727,7 @@ namespace SOLLAVO.DrawElements {
                     // Example: y = -20 and A1V = 40 give -20, -60 and -100.
                     double rowY = y;
                     for (int row = 0; row < NbVerticalScrewRows; row++) {
-                        SOLLAVOScrew screw = new SOLLAVOScrew() {
+                        SFSScrew screw = new SFSScrew() {
                             Screw = Screw,
                             OffsetX = a1 - (ScrewSkewOrientation == 0 && ParallelScrewDrillMember == 1 ? ls * 2 * Math.Cos(theta1) : 0),
                             OffsetY = rowY,

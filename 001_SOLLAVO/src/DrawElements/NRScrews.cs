@@ -17,7 +17,7 @@ namespace SOLLAVO.DrawElements
 	{
 		#region Variables
 
-		List<SOLLAVOScrew> _screws;
+		List<SFSScrew> _screws;
 
 		#endregion
 
@@ -555,7 +555,7 @@ namespace SOLLAVO.DrawElements
 			// Status or IsResult change before then colours nothing.
 			if (_screws != null)
 			{
-				foreach (SOLLAVOScrew screw in _screws)
+				foreach (SFSScrew screw in _screws)
 				{
 					screw.Color = color;
 				}
@@ -582,7 +582,7 @@ namespace SOLLAVO.DrawElements
 			// only reaches the screws drawn now.
 			Clear();
 
-			_screws = new List<SOLLAVOScrew>();
+			_screws = new List<SFSScrew>();
 
 
 			// A length of 200 is used when no Screw is set, so the Hide offset still has a value
@@ -647,7 +647,7 @@ namespace SOLLAVO.DrawElements
 			// A2 60 and 3 rows, the screws sit at 40, 100 and 160.
 			for (int i = 0; i < NbParallelScrewRows; i++)
 			{
-				SOLLAVOScrew screw = new SOLLAVOScrew();
+				SFSScrew screw = new SFSScrew();
 
 				screw.Screw = Screw;
 				screw.OffsetX = a2c;

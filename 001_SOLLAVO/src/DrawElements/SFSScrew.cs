@@ -5,7 +5,7 @@ using System.Windows.Media;
 using System.Windows.Media.Media3D;
 using TellaRa.Common.Draw;
 using TellaRa.Common.Units;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.DrawElements {
     /// <summary>

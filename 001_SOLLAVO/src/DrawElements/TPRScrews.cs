@@ -298,7 +298,7 @@ namespace SOLLAVO.DrawElements {
 					screw.Color = color;
 		}
 
-		List<SOLLAVOScrew> mScrews;
+		List<SFSScrew> mScrews;
 
 		protected override void Update() {
 			// Changing defaults to true, so nothing is drawn until it is set to false. Setting it
@@ -308,7 +308,7 @@ namespace SOLLAVO.DrawElements {
 			// Drops the previous screws before rebuilding, so repeated updates do not stack
 			// copies.
 			Clear();
-			mScrews = new List<SOLLAVOScrew>();
+			mScrews = new List<SFSScrew>();
 			// Falls back to a length of 200 when no Screw is set, so the position-1 layout still
 			// has a value.
 			WidthDepth length = Screw == null ? (WidthDepth) 200 : Screw.Length;
@@ -345,7 +345,7 @@ namespace SOLLAVO.DrawElements {
 						offsetY = -TopHoleDistanceToBottom + TappingDepth;
 				}
 				for (int j = 0; j < NbParallelScrewRows; ++j) {
-					var screw = new SOLLAVOScrew() {
+					var screw = new SFSScrew() {
 						Screw = Screw,
 						OffsetX = offsetX,
 						OffsetY = offsetY,
