@@ -3,7 +3,7 @@ using TellaRa.Common.Draw;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
 using System.Windows;
-using SFS.Data;
+using SOLLAVO.Data;
 namespace SOLLAVO.DrawElements
 {
     public class CPRScrews : DElement
@@ -28,7 +28,7 @@ namespace SOLLAVO.DrawElements
         /// <summary>
         /// With IsResult defaulting to false, the element starts out blue.
         /// </summary>
-        public static readonly DependencyProperty StatusProperty = DependencyProperty.Register("Status", typeof(iProXpress.Data.DesignResult), typeof(CPRScrews), new UIPropertyMetadata(iProXpress.Data.DesignResult.Compliant, StatusPropertyChanged));
+        public static readonly DependencyProperty StatusProperty = DependencyProperty.Register("Status", typeof(iProXpress.Data.DesignResult), typeof(CPRScrews), new UIPropertyMetadata(iProXpress.Data.DesignResult.Pass, StatusPropertyChanged));
         public static readonly DependencyProperty IsResultProperty = DependencyProperty.Register("IsResult", typeof(bool), typeof(CPRScrews), new UIPropertyMetadata(false, IsResultPropertyChanged));
 
         private static void ChangingPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
@@ -214,10 +214,10 @@ namespace SOLLAVO.DrawElements
                 color = Colors.Blue;
             else
             {
-                // Compliant and Overridden share the same dark grey. Any other result is red.
-                if (Status == iProXpress.Data.DesignResult.Compliant)
+                // Pass and Warning share the same dark grey. Any other result is red.
+                if (Status == iProXpress.Data.DesignResult.Pass)
                     color = Color.FromRgb(25, 25, 25);
-                else if (Status == iProXpress.Data.DesignResult.Overridden)
+                else if (Status == iProXpress.Data.DesignResult.Warning)
                     color = Color.FromRgb(25, 25, 25);
                 else
                     color = Colors.Red;

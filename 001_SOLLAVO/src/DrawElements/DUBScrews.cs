@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using TellaRa.Common.Draw;
-using TellaRa.iProSuite.LoadWizards;
 using TellaRa.Common.Units;
 using iProXpress.Data;
 using SOLLAVO.Data;
@@ -484,7 +483,7 @@ namespace SOLLAVO.DrawElements
 		/// Status and IsResult only recolour the screws and never rebuild the geometry.
 		/// </summary>
 		public static readonly DependencyProperty StatusProperty =
-			DependencyProperty.Register("Status", typeof(DesignResult), typeof(DUBScrews), new UIPropertyMetadata(DesignResult.Done, OnStatusChanged));
+			DependencyProperty.Register("Status", typeof(DesignResult), typeof(DUBScrews), new UIPropertyMetadata(DesignResult.Pass, OnStatusChanged));
 
 		private static void OnStatusChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
@@ -539,7 +538,7 @@ namespace SOLLAVO.DrawElements
 
 		/// <summary>
 		/// Colour comes from the check state alone: blue when no result is shown, dark grey for
-		/// Done and DoneWithChange, red for any other DesignResult. Unlike Update, it runs even
+		/// Pass and Warning, red for any other DesignResult. Unlike Update, it runs even
 		/// while Changing is true.
 		/// </summary>
 		private void UpdateResult()
@@ -547,11 +546,11 @@ namespace SOLLAVO.DrawElements
 			Color color;
 			if (!IsResult)
 				color = Colors.Blue;
-			else if (Status == DesignResult.Done)
+			else if (Status == DesignResult.Pass)
 			{
 				color = Color.FromRgb(25, 25, 25);
 			}
-			else if (Status == DesignResult.DoneWithChange)
+			else if (Status == DesignResult.Warning)
 			{
 				color = Color.FromRgb(25, 25, 25);
 			}

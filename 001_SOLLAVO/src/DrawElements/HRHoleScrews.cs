@@ -1,5 +1,4 @@
 using TellaRa.Common.Units;
-using iProSuite.Presentation;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -7,7 +6,7 @@ using System.Windows.Media;
 
 namespace SOLLAVO.DrawElements
 {
-    using SFS.Data;
+    using SOLLAVO.Data;
     using TellaRa.Common.Draw;
     using iProXpress.Data;
 
@@ -65,7 +64,7 @@ namespace SOLLAVO.DrawElements
         /// Changing Status never rebuilds the geometry; only the colour is refreshed.
         /// </summary>
         public static readonly DependencyProperty StatusProperty = DependencyProperty.Register("Status", typeof(DesignResult), typeof(HRHoleScrews),
-            new UIPropertyMetadata(DesignResult.UsedForDesign, OnStatusChanged));
+            new UIPropertyMetadata(DesignResult.Pass, OnStatusChanged));
 
         public static readonly DependencyProperty IsResultProperty = DependencyProperty.Register("IsResult", typeof(bool), typeof(HRHoleScrews),
             new UIPropertyMetadata(false, OnIsResultChanged));
@@ -443,8 +442,8 @@ namespace SOLLAVO.DrawElements
         }
 
         /// <summary>
-        /// Input that is not a result is always blue, whatever Status holds. UsedForDesign and
-        /// Others share the same dark grey, and every other status is red.
+        /// Input that is not a result is always blue, whatever Status holds. Pass and
+        /// Warning share the same dark grey, and every other status is red.
         /// </summary>
         private void UpdateColor()
         {
@@ -453,11 +452,11 @@ namespace SOLLAVO.DrawElements
             {
                 color = Colors.Blue;
             }
-            else if (Status == DesignResult.UsedForDesign)
+            else if (Status == DesignResult.Pass)
             {
                 color = Color.FromRgb(25, 25, 25);
             }
-            else if (Status == DesignResult.Others)
+            else if (Status == DesignResult.Warning)
             {
                 color = Color.FromRgb(25, 25, 25);
             }

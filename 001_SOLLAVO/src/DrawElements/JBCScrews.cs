@@ -450,7 +450,7 @@ namespace SOLLAVO.DrawElements {
 
         /// <summary>
         /// Colours apply only to screws already built. Outside result mode screws are blue. Pass
-        /// and Check both use the dark grey 25, 25, 25, and every other result is red.
+        /// and Warning both use the dark grey 25, 25, 25, and every other result is red.
         /// </summary>
         private void UpdateColor() {
             Color color;
@@ -458,7 +458,7 @@ namespace SOLLAVO.DrawElements {
                 color = Colors.Blue;
             else if (Status == DesignResult.Pass)
                 color = Color.FromRgb(25, 25, 25);
-            else if (Status == DesignResult.Check)
+            else if (Status == DesignResult.Warning)
                 color = Color.FromRgb(25, 25, 25);
             else
                 color = Colors.Red;
@@ -506,7 +506,7 @@ namespace SOLLAVO.DrawElements {
 
             // The screw length is converted to a plain double through the unit type. A missing
             // Screw falls back to a length of 200, so a layout is still drawn.
-            double d = (double)(TypeUnit<WidthDepthUnit, WidthDepth>)(Screw == null ? (WidthDepth)200 : Screw.Length);
+            double d = (double)(TypeUnit<WidthDepthUnit, WidthDepth>)(Screw == null ? (WidthDepth)200 : (WidthDepth)Screw.Length);
 
             // Angles are stored in degrees and converted to radians for Math. Example: 45 becomes
             // 0.785.

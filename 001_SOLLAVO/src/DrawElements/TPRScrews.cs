@@ -250,7 +250,7 @@ namespace SOLLAVO.DrawElements {
 //
 		public static readonly DependencyProperty StatusProperty = DependencyProperty.Register(
 			"Status", typeof(DesignResult), typeof(TPRScrews),
-			new UIPropertyMetadata(DesignResult.OK, new PropertyChangedCallback(OnStatusChanged)));
+			new UIPropertyMetadata(DesignResult.Pass, new PropertyChangedCallback(OnStatusChanged)));
 
 		private static void OnStatusChanged(DependencyObject o, DependencyPropertyChangedEventArgs e) {
 			(o as TPRScrews)?.OnStatusChanged((DesignResult) e.OldValue, (DesignResult) e.NewValue);
@@ -288,9 +288,9 @@ namespace SOLLAVO.DrawElements {
 		}
 
 		private void UpdateColor() {
-			// A shown result is drawn dark grey for both OK and Warning, and red for any other
+			// A shown result is drawn dark grey for both Pass and Warning, and red for any other
 			// status. When no result is shown, the screws are blue whatever the status.
-			Color color = IsResult ? (Status == DesignResult.OK ? Color.FromRgb(25, 25, 25) : (Status == DesignResult.Warning) ? Color.FromRgb(25, 25, 25) : Colors.Red) : Colors.Blue;
+			Color color = IsResult ? (Status == DesignResult.Pass ? Color.FromRgb(25, 25, 25) : (Status == DesignResult.Warning) ? Color.FromRgb(25, 25, 25) : Colors.Red) : Colors.Blue;
 			// mScrews is null until the first rebuild, so a colour change before then does
 			// nothing.
 			if (mScrews != null)
