@@ -13,6 +13,7 @@ namespace SOLLAVO.Data
 	{
 		private string name;
 		private DesignStatus isDesigned = DesignStatus.Not_Designed;
+		private AssemblyScrewDesignResults results;
 
 		public event EventHandler NameChanged;
 
@@ -72,6 +73,20 @@ namespace SOLLAVO.Data
 
 		[XmlIgnore]
 		public DesignResult DesignResult { get; protected set; }
+
+		/// <summary>
+		/// The results of the last design, saved with the project; null before the first.
+		/// </summary>
+		public AssemblyScrewDesignResults Results
+		{
+			get { return results; }
+			set
+			{
+				results = value;
+				if (results != null)
+					results.Link(this);
+			}
+		}
 
 		/// <summary>
 		/// Designs the assembly through the engine. An invalid input, or an engine that fails,
