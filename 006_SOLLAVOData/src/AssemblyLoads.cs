@@ -35,6 +35,7 @@ namespace SOLLAVO.Data
 		private DesignCategory categoryOfUse;
 		private LoadsInputMode loadsInputMode = LoadsInputMode.Design;
 		private LoadTypeEnum loadType = LoadTypeEnum.PointLoad;
+		private LoadTypeEnum permVarLoadType = LoadTypeEnum.PointLoad;
 		private PointLoad design = new PointLoad();
 		private double permanent, variable;
 		private double permanentFactor = 1.35, variableFactor = 1.5;
@@ -114,6 +115,16 @@ namespace SOLLAVO.Data
 		{
 			get { return loadType; }
 			set { if (loadType != value) { loadType = value; Changed(); } }
+		}
+
+		/// <summary>
+		/// The unit of the permanent and variable loads, which the reports print.
+		/// </summary>
+		[XmlAttribute]
+		public LoadTypeEnum PermVarLoadType
+		{
+			get { return permVarLoadType; }
+			set { if (permVarLoadType != value) { permVarLoadType = value; Changed(); } }
 		}
 
 		[XmlIgnore]

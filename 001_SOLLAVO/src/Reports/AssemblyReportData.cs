@@ -95,7 +95,7 @@ namespace SOLLAVO.Reports
         {   // Design Result is VERY IMPORTANT here !! DO NOT use the Status
             // Unlike the note properties, which check Result for null, this requires
             // ActiveSolutionNbScrews to be set.
-            get { return assembly.Results.ActiveSolutionNbScrews.DesignResult == DesignResult.Failed; }
+            get { return assembly.Results.ActiveSolutionNbScrews.DesignResult == DesignResult.Fail; }
         }
 
         public string ServiceClass
@@ -215,7 +215,7 @@ namespace SOLLAVO.Reports
         {
             get
             {
-                return "SOLLAVO " + App.GetVersion() + " sfsdll " + SOLLAVODesign.DesignerVersion;
+                return "SOLLAVO " + App.ApplicationVersion + " sfsdll " + SFSDesign.DesignerVersion;
             }
         }
 

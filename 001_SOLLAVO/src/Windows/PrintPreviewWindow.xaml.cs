@@ -17,7 +17,7 @@ namespace SOLLAVO.Windows
 			WindowLocalizer.Localize(this);
 		}
 
-		public void SetReport(XtraReport report)
+		public void AddReport(XtraReport report)
 		{
 			// Each call replaces the viewer's model with one built for the new report.
 			_pdfViewer.Model = new XtraReportPreviewModel(report);

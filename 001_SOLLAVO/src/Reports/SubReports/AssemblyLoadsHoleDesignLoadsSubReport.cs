@@ -4,7 +4,6 @@ using System.Drawing.Printing;
 using TellaRa.Common.Windows;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using SFS.UI.ModelView.HoleDesign;
 
 namespace SOLLAVO.Reports.SubReports {
 	public partial class AssemblyLoadsHoleDesignLoadsSubReport : XtraReport {

@@ -35,6 +35,11 @@ namespace SOLLAVO.Reports.SubReports
         private DevExpress.XtraReports.UI.DetailReportBand DetailReport;
         private DevExpress.XtraReports.UI.DetailBand Detail1;
 
+        public AssemblyLoadsSubReport()
+        {
+            InitializeComponent();
+        }
+
         private void AssemblyLoadsSubReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {            
         }
@@ -44,7 +49,7 @@ namespace SOLLAVO.Reports.SubReports
             XRPictureBox pictureBox = new XRPictureBox();
             pictureBox.BackColor = System.Drawing.Color.FromArgb(241, 242, 243);
             pictureBox.Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Bottom;
-            pictureBox.Image = PictureObjects.ResourceManager.GetObject("UniqueObjectID" + variableID) as Image;
+            pictureBox.Image = Properties.Resources.ResourceManager.GetObject("UniqueObjectID" + variableID) as Image;
             pictureBox.Sizing = ImageSizeMode.ZoomImage;
             pictureBox.BeforePrint += new System.Drawing.Printing.PrintEventHandler(pictureBox_BeforePrint);
             cell.Controls.Add(pictureBox);
@@ -351,7 +356,7 @@ namespace SOLLAVO.Reports.SubReports
             // 
             // bindingSource
             // 
-            this.bindingSource.DataSource = typeof(SOLLAVO.AssemblyReportData);
+            this.bindingSource.DataSource = typeof(SOLLAVO.Reports.AssemblyReportData);
             // 
             // AssemblyLoadsSubReport
             // 

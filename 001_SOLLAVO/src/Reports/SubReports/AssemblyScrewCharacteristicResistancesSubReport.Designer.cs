@@ -133,7 +133,7 @@ namespace SOLLAVO.Reports.SubReports
         public AssemblyScrewCharacteristicResistancesSubReport()
         {
             this.InitializeComponent();      
-            this.fCanShrink = true;
+            this.CanShrink = true;
         }
         
         private void AssemblyScrewCharacteristicResistancesSubReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -287,7 +287,7 @@ namespace SOLLAVO.Reports.SubReports
 
                 if (!screw.Member3CharacteristicResistances.IsNull)
                 {
-                    Display3rdScrew = false;
+                    Display3rdScrew = true;
                 }
 
                 if ((double)screw.Member1CharacteristicResistances.My_Rk != 0

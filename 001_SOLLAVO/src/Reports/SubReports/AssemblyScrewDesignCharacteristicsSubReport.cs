@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System.Windows.Forms;
-using SFS.Translations;
+using SOLLAVO.Translations;
 
 namespace SOLLAVO.Reports.SubReports {
     /// <summary>
@@ -55,6 +55,10 @@ namespace SOLLAVO.Reports.SubReports {
         private XRTableCell xrTableCell7;
         private XRTableCell xrTableCell8;
 
+        public AssemblyScrewDesignCharacteristicsSubReport() {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Runs once before the subreport prints; each call adds one picture box to each of the
         /// four header cells.
@@ -75,7 +79,7 @@ namespace SOLLAVO.Reports.SubReports {
             XRPictureBox pictureBox = new XRPictureBox();
             // Same grey as the header row, so the box blends into it.
             pictureBox.BackColor = System.Drawing.Color.FromArgb(241, 242, 243);                                
-            pictureBox.Image = Translate.GetObject("Systemtilstand." + variableID) as System.Drawing.Image;
+            pictureBox.Image = Properties.Resources.ResourceManager.GetObject("Systemtilstand." + variableID) as System.Drawing.Image;
             pictureBox.Sizing = ImageSizeMode.ZoomImage;
             pictureBox.BeforePrint += new PrintEventHandler(pictureBox_BeforePrint);
             cell.Controls.Add(pictureBox);

@@ -322,7 +322,7 @@ namespace SOLLAVO.Reports.SubReports {
             // 
             // bindingSource
             // 
-            this.bindingSource.DataSource = typeof(SOLLAVO.Reports.SubReports.AssemblyReportData);
+            this.bindingSource.DataSource = typeof(SOLLAVO.Reports.AssemblyReportData);
             // 
             // AssemblySolutionSummarySubReport
             // 

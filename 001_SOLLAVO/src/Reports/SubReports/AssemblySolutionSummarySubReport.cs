@@ -1,11 +1,14 @@
 using System;
 using DevExpress.XtraReports.UI;
 using System.Drawing.Printing;
-using DevExpress.Data;
 using SOLLAVO.Data;
 
 namespace SOLLAVO.Reports.SubReports {
 	public partial class AssemblySolutionSummarySubReport : XtraReport {
+        public AssemblySolutionSummarySubReport() {
+            InitializeComponent();
+        }
+
         #region Events
 
         /// <summary>

@@ -1,4 +1,3 @@
-using TellaRa.iProSuite.LoadWizards;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 

@@ -52,6 +52,10 @@ namespace SOLLAVO.Reports.SubReports {
         private XRTableCell xrtcAxialCompressionMaxValue;
         private XRTableCell xrtcAxialCompressionFooter;
 
+        public AssemblySummaryScrewDesignSubReport() {
+            InitializeComponent();
+        }
+
         private void AssemblySummaryScrewDesignSubReport_BeforePrint(object sender, PrintEventArgs e) {
             var assemblyReport = (AssemblyReportData)this.MasterReport.GetCurrentRow();
 

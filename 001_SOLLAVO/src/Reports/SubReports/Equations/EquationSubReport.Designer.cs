@@ -1,7 +1,3 @@
-using C4pOd9X6Pg;
-using d8a9XRo90f;
-using cbelJicHey1;
-
 namespace SOLLAVO.Reports.SubReports.Equations
 {
     partial class EquationSubReport

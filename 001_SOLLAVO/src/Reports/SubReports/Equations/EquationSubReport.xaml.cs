@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
-using TellaRa.Common.Tools;
-using C4pOd9X6Pg;
+using SOLLAVO.Properties;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using SOLLAVO.Reports.Prototypes;
-using d8a9XRo90f;
-using cbelJicHey1;
+using EquationCheck = SOLLAVO.Reports.SubReports.Equations.EquationJob;
 
 namespace SOLLAVO.Reports.SubReports.Equations
 {
@@ -25,7 +22,7 @@ namespace SOLLAVO.Reports.SubReports.Equations
 
             InitializeComponent();
 
-            fCanShrink = true;
+            CanShrink = true;
         }
 
         /// <summary>
