@@ -22,10 +22,16 @@ namespace iProXpress.Data
 		public int ID { get; private set; }
 		public string Name { get; private set; }
 
+		/// <summary>
+		/// The modification factor kmod of timber in service classes 1 and 2 (EN 1995-1-1, Table 3.1).
+		/// </summary>
+		public double Kmod { get; private set; }
+
 		internal DesignDOL(XElement e)
 		{
 			ID = (int)e.Attribute("ID");
 			Name = (string)e.Attribute("Name");
+			Kmod = (double?)e.Attribute("Kmod") ?? 0;
 		}
 
 		public static DesignDOL FindByID(int id)

@@ -14,6 +14,11 @@ namespace iProXpress.Data
 		/// </summary>
 		public double Density { get; private set; }
 
+		/// <summary>
+		/// Characteristic compressive strength perpendicular to the grain fc,90,k in N/mm².
+		/// </summary>
+		public double Fc90k { get; private set; }
+
 		internal MemberGrade(XElement e)
 		{
 			ID = (int)e.Attribute("ID");
@@ -21,6 +26,7 @@ namespace iProXpress.Data
 			MaterialID = (int)e.Attribute("Material");
 			Available = (bool?)e.Attribute("Available") ?? true;
 			Density = (double?)e.Attribute("Density") ?? 0;
+			Fc90k = (double?)e.Attribute("Fc90k") ?? 0;
 		}
 
 		public static MemberGrade FindByID(int id)
