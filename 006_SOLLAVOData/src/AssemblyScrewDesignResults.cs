@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 using iProXpress.Data;
+using TellaRa.Common.Units;
 
 namespace SOLLAVO.Data
 {
@@ -97,6 +98,12 @@ namespace SOLLAVO.Data
 
 		[XmlIgnore]
 		public AssemblyDesignResult OptimumSolutionNbScrews { get; set; }
+
+		/// <summary>
+		/// True when the place needs no screws: the active solution is no product.
+		/// </summary>
+		[XmlAttribute]
+		public bool ActiveSolutionIsUnreinforced { get; set; }
 
 		/// <summary>
 		/// The active product and its layout as the project file keeps them: their indices, -1 for
@@ -221,6 +228,27 @@ namespace SOLLAVO.Data
 
 		[XmlAttribute]
 		public DesignResult DesignResult { get; set; }
+
+		/// <summary>
+		/// Rows of screws along the grain (N_0) and across it (N_90).
+		/// </summary>
+		[XmlAttribute]
+		public int N_0 { get; set; }
+
+		[XmlAttribute]
+		public int N_90 { get; set; }
+
+		/// <summary>
+		/// Spacings of the screws along (a1) and across (a2) the grain, and the distances of the
+		/// first screw row from the start (a1,cG) and the edge (a2,cG) of the zone, in mm.
+		/// </summary>
+		public WidthDepth Dist_a1_Mbr1 { get; set; }
+
+		public WidthDepth Dist_a1_cG_Mbr1 { get; set; }
+
+		public WidthDepth Dist_a2_Mbr1 { get; set; }
+
+		public WidthDepth Dist_a2_cG_Mbr1 { get; set; }
 
 		/// <summary>
 		/// The checks per load case, as the engine gave them.
