@@ -14,10 +14,10 @@ namespace SOLLAVO.Data
 	{
 		private string name;
 		private DesignStatus isDesigned = DesignStatus.Not_Designed;
+		private AssemblyScrewDesignResults results;
 		private AssemblyLoads loads;
 		private Length beamSpan = new Length();
 		private Spacing beamSpacing = new Spacing();
-		private AssemblyScrewDesignResults results;
 
 		public event EventHandler NameChanged;
 
