@@ -5,9 +5,6 @@ using TellaRa.Common.Draw.DElements;
 using System.Windows.Media.Media3D;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
-using TellaRa.iProSuite.LoadWizards;
-using SFS.Data;
-using TellaRa.Common.Tools;
 
 namespace SOLLAVO.Reports.Common
 {
