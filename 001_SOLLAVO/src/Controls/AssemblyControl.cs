@@ -18,8 +18,8 @@ namespace SOLLAVO.Controls
 	{
 		static AssemblyControl()
 		{
-			// The themed default style supplies the template holding the PART_ elements looked up
-			// in OnApplyTemplate.
+			// The default style (Themes/Generic.xaml, in the application's resources) supplies the
+			// template holding the PART_ elements looked up in OnApplyTemplate.
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(AssemblyControl), new FrameworkPropertyMetadata(typeof(AssemblyControl)));
 
 			WindowLocalizer.AddLocalizedUserControlProperty<AssemblyControl>(a => a.InfoPanelDesignedContent);
@@ -42,6 +42,7 @@ namespace SOLLAVO.Controls
 
 		public AssemblyControl()
 		{
+			SetResourceReference(StyleProperty, typeof(AssemblyControl));
 			DataContextChanged += ModelChanged;
 		}
 
