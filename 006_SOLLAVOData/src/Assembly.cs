@@ -60,10 +60,22 @@ namespace SOLLAVO.Data
 		/// <summary>
 		/// The loads; the project file keeps them with the assembly.
 		/// </summary>
+		[XmlIgnore]
 		public AssemblyLoads Loads
 		{
 			get { return loads; }
 			set { loads = value; loads.Assembly = this; }
+		}
+
+		/// <summary>
+		/// Loads, as the project file keeps them. The serializer reaches them under this name, so
+		/// that a kind may have loads of its own type under the name Loads (RoofInsulationFixing).
+		/// </summary>
+		[XmlElement("Loads")]
+		public AssemblyLoads AssemblyLoads
+		{
+			get { return Loads; }
+			set { Loads = value; }
 		}
 
 		/// <summary>

@@ -15,7 +15,7 @@ namespace SOLLAVO.Data
 	/// and the design code, so that PreLoad can read them alone.
 	/// </summary>
 	[XmlRoot("Project")]
-	public class Project
+	public partial class Project
 	{
 		public enum LoadResult
 		{
@@ -323,6 +323,7 @@ namespace SOLLAVO.Data
 			customSFSGammaMMy = p.customSFSGammaMMy;
 			customSFSGammaMT = p.customSFSGammaMT;
 			customSFSGammaMC = p.customSFSGammaMC;
+			CopyLoadWizardSettings(p);
 			assemblies.Clear();
 			foreach (Assembly assembly in p.assemblies.ToList())
 				assemblies.Add(assembly);

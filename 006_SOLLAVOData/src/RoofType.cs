@@ -1,0 +1,8 @@
+namespace SOLLAVO.Data
+{
+	public enum RoofType
+	{
+		DuoPitch,
+		MonoPitch
+	}
+}

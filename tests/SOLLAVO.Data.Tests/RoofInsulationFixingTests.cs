@@ -1,0 +1,115 @@
+using System.IO;
+using System.Linq;
+using iProXpress.Data;
+using TellaRa.Common.Units;
+using Xunit;
+
+namespace SOLLAVO.Data.Tests
+{
+	public class RoofInsulationFixingTests
+	{
+		private static RoofInsulationFixing NewFixing()
+		{
+			Catalogue.Init(Catalogue.ShippedFile);
+			Project project = new Project(false, null, 2, false, 1, -1, -1, -1, -1, -1, -1);
+			project.CountryCode = CountryCode.FindByID(6);
+			return new RoofInsulationFixing(project);
+		}
+
+		[Fact]
+		public void DesignFindsTheScrewsPerCounterBattenThroughTheEngine()
+		{
+			RoofInsulationFixing rif = NewFixing();
+			rif.Loads.UserDefinedWind = new AreaLoad(30);
+
+			rif.Design();
+
+			Assert.Equal(DesignStatus.Designed, rif.IsDesigned);
+			Assert.Equal(DesignResult.Pass, rif.DesignResult);
+			// Counter batten = rafter length = 5000 / cos 30°, on 0.8 m of rafter spacing.
+			double length = 5000 / System.Math.Cos(System.Math.PI / 6);
+			double area = length / 1000 * 0.8;
+			double uplift = 1.5 * 30 * area * 1000;
+			foreach (RIFResult result in rif.Results.AllResults)
+			{
+				double resistance = result.Screw.AxialCapacity * 0.9 / 1.3;
+				int needed = (int)System.Math.Ceiling(uplift / resistance);
+				Assert.Equal(needed <= 20 ? DesignResult.Pass : DesignResult.Fail, result.DesignResult);
+				Assert.Equal(needed <= 20 ? needed : 0, result.N_Screw_U);
+			}
+			RIFResult best = rif.Results.ActiveSolution;
+			Assert.Same(rif.Results.BestResult, best);
+			Assert.Equal("WRT-13-400", best.Screw.ID);
+			Assert.Equal(9, best.N_Screw_U);
+			Assert.Equal(1, best.N_Screw);
+			Assert.Equal(length / 9, best.MaxSpacing_S_U.Value, 6);
+			Assert.Same(best.CurrentFixingConfig.UpliftScrewsResults, best.FixingConfigA.Zone1UpliftScrewsResults);
+		}
+
+		[Fact]
+		public void AnInputErrorIsNotDesigned()
+		{
+			RoofInsulationFixing rif = NewFixing();
+			rif.Design();
+			Assert.NotEmpty(rif.Results.AllResults);
+
+			rif.RafterSpacing = new Spacing(200);
+			Assert.Equal(ValidityEnum.Error, rif.RafterSpacingValidity);
+			rif.Design();
+
+			Assert.Equal(DesignStatus.Not_Designed, rif.IsDesigned);
+			Assert.Empty(rif.Results.AllResults);
+			Assert.Null(rif.Results.ActiveSolution);
+		}
+
+		[Fact]
+		public void TheLastEnteredOfWidthAndRafterLengthWins()
+		{
+			RoofInsulationFixing rif = NewFixing();
+			rif.RoofType = RoofType.MonoPitch;
+			rif.RoofPitch = new Angle(60);
+
+			rif.RafterLength = new Length(4000);
+			Assert.Equal(2000, rif.BuildingWidth.Value, 6);
+			Assert.Equal(4000, rif.CounterBatten.Length.Value, 6);
+
+			rif.BuildingWidth = new Length(3000);
+			Assert.Equal(6000, rif.RafterLength.Value, 6);
+			Assert.Equal(10000 * 6000 / 1e6, rif.RoofArea.Value, 6);
+
+			rif.CounterBatten.Length = new Length(1000);
+			Assert.Equal(ValidityEnum.Horizontal, rif.CounterBatten.LengthValidity);
+			rif.CounterBatten.Length = new Length(7000);
+			Assert.Equal(ValidityEnum.Error, rif.CounterBatten.LengthValidity);
+		}
+
+		[Fact]
+		public void TheActiveSolutionAndTheInputsSurviveProjectSaveAndLoad()
+		{
+			RoofInsulationFixing rif = NewFixing();
+			Project project = rif.Project;
+			project.FileName = Path.Combine(Catalogue.TempFolder(), "rif." + Project.FileExtension);
+			project.EC5_Germany_Location = "Kassel";
+			rif.RafterLength = new Length(4500);
+			rif.Loads.UserDefinedSnow = new AreaLoad(1.2);
+			rif.Design();
+			rif.Results.ActiveSolution = rif.Results.AllResults.Last();
+
+			Assert.True(project.Save());
+			Project loaded = new Project();
+			loaded.FileName = project.FileName;
+			Assert.Equal(Project.LoadResult.OK, loaded.Load());
+
+			RoofInsulationFixing l = Assert.IsType<RoofInsulationFixing>(Assert.Single(loaded.Assemblies));
+			Assert.Equal("Kassel", loaded.EC5_Germany_Location);
+			Assert.Equal(RoofInsulationFixing.BuildingWidthInputModeEnum.RafterLengthInput, l.BuildingWidthInputMode);
+			Assert.Equal(4500, l.RafterLength.Value);
+			Assert.Equal(1.2, l.Loads.Snow.Value);
+			Assert.Same(RIFFixingConfig.A, l.FixingConfig);
+			Assert.Same(InsulationType.IncompressibleInsulation, l.Insulation.InsulationType);
+			Assert.Equal(rif.Results.AllResults.Last().Screw.ID, l.Results.ActiveSolution.Screw.ID);
+			Assert.Same(l, l.Results.ActiveSolution.RoofInsulationFixing);
+			Assert.Equal(rif.Results.ActiveSolution.N_Screw, l.Results.ActiveSolution.N_Screw);
+		}
+	}
+}
