@@ -204,7 +204,7 @@ namespace SOLLAVO.Controls {
 					m => { 
 						// The type is stored first. A user-defined dead load is stored as its
 						// absolute value, so -0.8 becomes 0.8, and any other type takes its own
-						// DefaultValue.
+						// DefaultValue, which the catalogue gives in N/m².
 						this.DeadLoadType = m.Type;
 						if (m.Type == DeadLoadType.UserDefined)
 							if ((double)m.UserDefinedLoad < 0)
@@ -212,7 +212,7 @@ namespace SOLLAVO.Controls {
 							else
 								this.DeadLoad = m.UserDefinedLoad;
 						else
-							this.DeadLoad = m.Type.DefaultValue;
+							this.DeadLoad = m.Type.DefaultValue / 1000;
 						this.RaisePropertyChanged("DeadLoadType", "DeadLoad", "IsSnowLoadWizardCommandVisible");
 					}
 				)
@@ -230,9 +230,9 @@ namespace SOLLAVO.Controls {
 								rif.Loads.EC5_Germany_WindLoadType,
 								rif.Project.EC5_Germany_Location,
 								rif.Project.EC5_Germany_WindLoadLocationSubZone,
-								rif.Loads.EC5_Germany_WindLoadSubZone,
-								rif.Loads.EC5_Germany_WindLoadRegion,
-								rif.Loads.EC5_Germany_WindLoadRegionSubZone,	
+								rif.Project.EC5_Germany_WindLoadSubZone,
+								rif.Project.EC5_Germany_WindLoadRegion,
+								rif.Project.EC5_Germany_WindLoadRegionSubZone,	
 								rif.Loads.UserDefinedWind,
 								rif.Project.Altitude
 							),
@@ -343,8 +343,8 @@ namespace SOLLAVO.Controls {
 							new TellaRa.iProSuite.LoadWizards.EC5_Germany.SnowLoadWizardWindowModel(
 								this.rif.Loads.EC5_Germany_SnowLoadType,
 								rif.Project.EC5_Germany_Location,
-								rif.Loads.EC5_Germany_SnowLoadZone,
-								rif.Loads.EC5_Germany_SnowLoadRegion,
+								rif.Project.EC5_Germany_SnowLoadZone,
+								rif.Project.EC5_Germany_SnowLoadRegion,
 								rif.Loads.UserDefinedSnow,
 								rif.Loads.EC5_Germany_AccidentalSnowLoadType,
 								rif.Loads.UserDefinedSnowAccidental,
@@ -649,6 +649,13 @@ namespace SOLLAVO.Controls {
 			this.WaitRequest.Wait();
 			this.RoofInsulationFixing.Design();
 			this.WaitRequest.Resume();
+		}
+
+		/// <summary>
+		/// Designs when not designed yet, so that the active solution can be printed.
+		/// </summary>
+		public override void DesignDetail() {
+			this.RoofInsulationFixing.DesignDetail();
 		}
 
 		/// <summary>
@@ -1172,7 +1179,7 @@ namespace SOLLAVO.Controls {
 				ReplaceConfirmationRequest.Raise(
 					new ShowMessageBoxContext {
 						Text = LocalizedString.GetByIDS("15_Replace_1", "15_Replace_2"),
-						Caption = App.AppTitle,
+						Caption = App.ApplicationName_ShortName,
 						Button = MessageBoxButton.YesNo,
 						CallbackResult = MessageBoxResult.Yes,
 						DefaultResult = MessageBoxResult.No,
@@ -1373,7 +1380,7 @@ namespace SOLLAVO.Controls {
 				ReplaceConfirmationRequest.Raise(
 					new ShowMessageBoxContext {
 						Text = LocalizedString.GetByIDS("15_Replace_1", "15_Replace_2"),
-						Caption = App.AppTitle,
+						Caption = App.ApplicationName_ShortName,
 						Button = MessageBoxButton.YesNo,
 						CallbackResult = MessageBoxResult.Yes,
 						DefaultResult = MessageBoxResult.No,
@@ -1544,7 +1551,7 @@ namespace SOLLAVO.Controls {
 				ReplaceConfirmationRequest.Raise(
 					new ShowMessageBoxContext {
 						Text = LocalizedString.GetByIDS("15_Replace_1", "15_Replace_2"),
-						Caption = App.AppTitle,
+						Caption = App.ApplicationName_ShortName,
 						Button = MessageBoxButton.YesNo,
 						CallbackResult = MessageBoxResult.Yes,
 						DefaultResult = MessageBoxResult.No,
@@ -1906,7 +1913,7 @@ namespace SOLLAVO.Controls {
 
 		public override bool IsDesigned {
 			get {
-				return this.RoofInsulationFixing.IsDesigned == DesignStatus.OK;
+				return this.RoofInsulationFixing.IsDesigned == DesignStatus.Designed;
 			}
 		}
 
@@ -1950,7 +1957,7 @@ namespace SOLLAVO.Controls {
 		public bool IsSelectedResultValid {
 			get {
 				if (this.rif.Results.ActiveSolution != null)
-					return this.rif.Results.ActiveSolution.DesignResult == DesignResult.OK;
+					return this.rif.Results.ActiveSolution.DesignResult == DesignResult.Pass;
 				return false;
 			}
 		}
@@ -2085,7 +2092,7 @@ namespace SOLLAVO.Controls {
 			MemberGrade counterBattenOldGrade = this.SelectedCounterBattenGrade;
 
 			this.counterBattenMaterials = MemberMaterialProperties.FindAvailableMaterialsExceptType(MemberFactorType.AluFactor).Where(m => MemberMaterialProperties.FindAvailableGradesByMaterial(m).Count > 0).ToList();
-			this.RaisePropertyChangedAndBind("CounterBattenMaterials");
+			this.RaisePropertyChanged("CounterBattenMaterials");
 
 			// The old material is matched by ID rather than by reference, so the equal entry from
 			// the refreshed list is selected. If the material no longer exists, the first
@@ -2096,7 +2103,7 @@ namespace SOLLAVO.Controls {
 				this.SelectedCounterBattenMaterial = counterBattenMaterials.FirstOrDefault(m => m.ID == counterBattenOldMaterial.ID);
 
 			this.CounterBattenGrades = new ObservableCollection<MemberGrade>(MemberMaterialProperties.FindAvailableGradesByMaterial(this.SelectedCounterBattenMaterial));
-			this.RaisePropertyChangedAndBind("CounterBattenGrades");
+			this.RaisePropertyChanged("CounterBattenGrades");
 
 			// This restores the previous grade by ID when the material's grades still contain it,
 			// and otherwise takes the first grade.
@@ -2116,7 +2123,7 @@ namespace SOLLAVO.Controls {
 			MemberGrade rafterOldGrade = this.SelectedRafterGrade;
 
 			this.rafterMaterials = MemberMaterialProperties.FindAvailableMaterialsExceptType(MemberFactorType.AluFactor).Where(m => MemberMaterialProperties.FindAvailableGradesByMaterial(m).Count > 0).ToList();
-			this.RaisePropertyChangedAndBind("RafterMaterials");
+			this.RaisePropertyChanged("RafterMaterials");
 
 			if (rafterMaterials.Count(m => m.ID == rafterOldMaterial.ID) <= 0)
 				this.SelectedRafterMaterial = rafterMaterials.FirstOrDefault();
@@ -2124,7 +2131,7 @@ namespace SOLLAVO.Controls {
 				this.SelectedRafterMaterial = rafterMaterials.FirstOrDefault(m => m.ID == rafterOldMaterial.ID);
 
 			this.RafterGrades = new ObservableCollection<MemberGrade>(MemberMaterialProperties.FindAvailableGradesByMaterial(this.SelectedRafterMaterial));
-			this.RaisePropertyChangedAndBind("RafterGrades");
+			this.RaisePropertyChanged("RafterGrades");
 
 			if (rafterGrades.Count(g => g.ID == rafterOldGrade.ID) <= 0)
 				this.SelectedRafterGrade = rafterGrades.FirstOrDefault();

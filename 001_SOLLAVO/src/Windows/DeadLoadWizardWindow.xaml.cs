@@ -9,6 +9,40 @@ namespace SOLLAVO.Windows
     /// </summary>
     public sealed partial class DeadLoadWizardWindow : TellaRa.Common.Windows.Window
     {
+        public DeadLoadWizardWindow()
+        {
+            InitializeComponent();
+            // The model's type checks its button once the model is set.
+            DataContextChanged += (sender, e) =>
+            {
+                DeadLoadWizardWindowModel model = e.NewValue as DeadLoadWizardWindowModel;
+                if (model != null)
+                {
+                    this.MetalShingleRoofRadioButton.IsChecked = model.Type == SOLLAVO.Data.DeadLoadType.MetalShingleRoof;
+                    this.TilesSlateRadioButton.IsChecked = model.Type == SOLLAVO.Data.DeadLoadType.TilesSlate;
+                    this.DoubleRoofingRadioButton.IsChecked = model.Type == SOLLAVO.Data.DeadLoadType.DoubleRoofing;
+                    this.CustomRoofingRadioButton.IsChecked = model.Type == SOLLAVO.Data.DeadLoadType.UserDefined;
+                }
+            };
+        }
+
+        /// <summary>
+        /// The checked button gives the model its type; the window closes with OK.
+        /// </summary>
+        private void OkButton_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            DeadLoadWizardWindowModel model = (DeadLoadWizardWindowModel)DataContext;
+            if (this.MetalShingleRoofRadioButton.IsChecked == true)
+                model.Type = SOLLAVO.Data.DeadLoadType.MetalShingleRoof;
+            else if (this.TilesSlateRadioButton.IsChecked == true)
+                model.Type = SOLLAVO.Data.DeadLoadType.TilesSlate;
+            else if (this.DoubleRoofingRadioButton.IsChecked == true)
+                model.Type = SOLLAVO.Data.DeadLoadType.DoubleRoofing;
+            else
+                model.Type = SOLLAVO.Data.DeadLoadType.UserDefined;
+            DialogResult = true;
+        }
+
         private void CustomRoofingRadioButton_Checked(object sender, System.Windows.RoutedEventArgs e)
         {
             // Choosing Custom puts the cursor in the value editor so the load can be typed at

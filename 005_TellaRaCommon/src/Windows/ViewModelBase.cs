@@ -19,6 +19,7 @@ namespace TellaRa.Common.Windows
 
 		private readonly Rules rules;
 		private readonly List<ViewModelChild> children = new List<ViewModelChild>();
+		private readonly Stack<string> changing = new Stack<string>();
 
 		protected ViewModelBase()
 		{
@@ -55,6 +56,20 @@ namespace TellaRa.Common.Windows
 			}
 			if (!raised.Contains("ValidationResults"))
 				Validate();
+		}
+
+		/// <summary>
+		/// Opens a change of the property: EndPropertyChange raises it, as RaisePropertyChanged
+		/// does, once the changes made in between are done. Brackets may nest.
+		/// </summary>
+		public void BeginPropertyChange(string propertyName)
+		{
+			changing.Push(propertyName);
+		}
+
+		public void EndPropertyChange()
+		{
+			RaisePropertyChanged(changing.Pop());
 		}
 
 		/// <summary>

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using iProXpress.Data;
+using SOLLAVO.Controls;
+using SOLLAVO.Data;
+using SOLLAVO.Windows;
+using TellaRa.Common.Units;
+using Xunit;
+
+namespace SOLLAVO.Tests
+{
+	public class RoofInsulationFixingTests
+	{
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "SOLLAVO.Tests", Guid.NewGuid().ToString("N"));
+
+		public RoofInsulationFixingTests()
+		{
+			Config.ConfigDBPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SFS.xml");
+			Assert.Equal(Config.InitResult.Successful, Config.InitAll("SOLLAVO", "en", 6, UnitSystem.Metric, LengthUnit.Millimeters, 0, WidthDepthUnit.Millimeters,
+				SpacingUnit.Millimeters, AngleUnit.Degree, PointLoadUnit.kN, LinearLoadUnit.kNperM, AreaLoadUnit.kNperM2, MomentUnit.kN_M, StressUnit.NperMM2, false));
+			Directory.CreateDirectory(folder);
+			// The program's start gives each library folder a library when it has none.
+			InsulationsLibraries.DefaultInsulationsLibrariesFolder = Path.Combine(folder, "Insulations");
+			InsulationsLibraries.Current.Libraries.Add(new InsulationsLibrary("Default"));
+			CounterBattensLibraries.DefaultCounterBattensLibrariesFolder = Path.Combine(folder, "CounterBattens");
+			CounterBattensLibraries.Current.Libraries.Add(new CounterBattensLibrary("Default"));
+			RaftersLibraries.DefaultRaftersLibrariesFolder = Path.Combine(folder, "Rafters");
+			RaftersLibraries.Current.Libraries.Add(new RaftersLibrary("Default"));
+		}
+
+		/// <summary>
+		/// As MainWindow creates the screen of a new fixing.
+		/// </summary>
+		private static RoofInsulationFixingControlModel NewModel()
+		{
+			Project project = new Project(false, null, 2, false, 1, -1, -1, -1, -1, -1, -1);
+			project.CountryCode = CountryCode.FindByID(6);
+			return new RoofInsulationFixingControlModel(new RoofInsulationFixing(project));
+		}
+
+		[Fact]
+		public void ANewFixingHasTheApplicationDefaultsAndIsValid()
+		{
+			RoofInsulationFixingControlModel model = NewModel();
+
+			Assert.True(model.IsRoofTypeDuoPitch);
+			Assert.Equal(30, model.RoofPitch.Value);
+			Assert.True(model.IsInsulationTypeIncompressibleInsulation);
+			Assert.True(model.IsFixingConfigA);
+			Assert.True(model.IsFixingConfigAEnabled);
+			Assert.False(model.IsFixingConfigBEnabled);
+			Assert.Equal(model.RafterLength.Value, model.CounterBattenLength.Value);
+			Assert.True(model.IsValid);
+			Assert.False(model.IsDesigned);
+			Assert.Null(model.Results);
+		}
+
+		[Fact]
+		public void AnInputOutOfRangeIsAValidationErrorAndIsNotDesigned()
+		{
+			RoofInsulationFixingControlModel model = NewModel();
+			model.Design();
+			Assert.True(model.IsDesigned);
+
+			model.RafterSpacing = new Spacing(200);
+
+			Assert.False(model.IsDesigned);
+			Assert.Equal(new[] { "RafterSpacing" }, model.ValidationErrors.Select(r => r.PropertyName));
+			model.UpdateResults.Execute(null);
+			Assert.False(model.IsDesigned);
+			Assert.Null(model.Results);
+		}
+
+		[Fact]
+		public void DesignListsEveryScrewAsTheRatiosSayAndSelectsTheBest()
+		{
+			RoofInsulationFixingControlModel model = NewModel();
+			model.WindLoad = new AreaLoad(30);
+
+			model.UpdateResults.Execute(null);
+
+			Assert.True(model.IsDesigned);
+			Assert.Equal(Screw.AllAvailalable.Count(), model.Results.Count);
+			Assert.Equal(new[] { "WRT-8-330", "WRT-13-400" }, model.Results.Where(r => r.DesignResult == DesignResult.Pass).Select(r => r.Screw.ID));
+			Assert.Equal("WRT-13-400", model.SelectedResult.Screw.ID);
+			Assert.True(model.IsSelectedResultValid);
+			// Configuration A: normal screws and the uplift screws of the three zones.
+			Assert.Equal(4, model.DetailedResults.Count);
+			Assert.Equal(9, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
+
+			// Compressible insulation takes configuration B, whose screws come in pairs.
+			model.IsInsulationTypeCompressibleInsulation = true;
+			model.InsulationCompressiveStrength = new Stress(0.01);
+			Assert.True(model.IsFixingConfigB);
+			model.UpdateResults.Execute(null);
+			Assert.Equal(2, model.DetailedResults.Count);
+			Assert.Equal(18, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
+		}
+
+		[Fact]
+		public void TheSelectedSolutionIsActiveAndSurvivesProjectSaveAndLoad()
+		{
+			RoofInsulationFixingControlModel model = NewModel();
+			Project project = model.RoofInsulationFixing.Project;
+			project.FileName = Path.Combine(folder, "rif." + Project.FileExtension);
+			model.Design();
+			int changed = 0;
+			model.RoofInsulationFixing.Results.ActiveSolutionChanged += (s, e) => changed++;
+
+			model.SelectedResult = model.Results.Last();
+
+			Assert.Equal(1, changed);
+			Assert.Same(model.Results.Last(), model.RoofInsulationFixing.Results.ActiveSolution);
+			Assert.True(project.Save());
+			Project loaded = new Project();
+			loaded.FileName = project.FileName;
+			Assert.Equal(Project.LoadResult.OK, loaded.Load());
+			RoofInsulationFixingControlModel loadedModel = new RoofInsulationFixingControlModel((RoofInsulationFixing)loaded.Assemblies.Single());
+			Assert.Equal(model.Results.Last().Screw.ID, loadedModel.SelectedResult.Screw.ID);
+		}
+
+		[Fact]
+		public void TheWizardsGiveTheLoadsTheyReturn()
+		{
+			RoofInsulationFixingControlModel model = NewModel();
+			model.DeadWizardRequest.Raised += (s, e) => { ((DeadLoadWizardWindowModel)e.Context).Type = DeadLoadType.MetalShingleRoof; e.Callback(); };
+			model.EC5GermanyWindWizardRequest.Raised += (s, e) =>
+			{
+				TellaRa.iProSuite.LoadWizards.EC5_Germany.WindLoadWizardWindowModel wizard = (TellaRa.iProSuite.LoadWizards.EC5_Germany.WindLoadWizardWindowModel)e.Context;
+				wizard.UserDefinedLoad = new AreaLoad(-0.7);
+				wizard.Location = "Kassel";
+				e.Callback();
+			};
+
+			model.DeadLoadWizardCommand.Execute(null);
+			Assert.True(model.IsWindLoadWizardCommandVisible);
+			model.WindLoadWizardCommand.Execute(null);
+
+			// The catalogue gives the roofing's weight in N/m².
+			Assert.Equal(0.3, model.DeadLoad.Value, 9);
+			Assert.Equal(0.7, model.WindLoad.Value, 9);
+			Assert.Equal("Kassel", model.RoofInsulationFixing.Project.EC5_Germany_Location);
+		}
+
+		[Fact]
+		public void DesignDetailMakesTheFixingPrintable()
+		{
+			RoofInsulationFixingControlModel model = NewModel();
+
+			model.DesignDetail();
+
+			Assert.True(model.IsDesigned);
+			Assert.True(model.RoofInsulationFixing.IsPrintable);
+		}
+	}
+}
