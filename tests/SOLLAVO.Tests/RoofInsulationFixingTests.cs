@@ -154,5 +154,19 @@ namespace SOLLAVO.Tests
 			Assert.True(model.IsDesigned);
 			Assert.True(model.RoofInsulationFixing.IsPrintable);
 		}
+
+		[Fact]
+		public void ThePictureOfADesignedFixingHoldsItsScrews()
+		{
+			RoofInsulationFixingControlModel model = NewModel();
+			model.Design();
+			Structures3D.RIFSupport picture = new Structures3D.RIFSupport(new TellaRa.Common.Draw.Core.PointV(0, 0, 10), new TellaRa.Common.Draw.Core.SizeV(0), new TellaRa.Common.Draw.Core.AngleV());
+
+			picture.RIFsizeSpacingto3D(model.RoofInsulationFixing, 0.2);
+
+			// Configuration A: the uplift screws of zone 1 and the normal screws, tilted, in zone 3.
+			RIFResult active = model.SelectedResult;
+			Assert.Equal(active.FixingConfigA.Zone1UpliftScrewsResults.N_Screw + active.N_Screw, picture.Childs.OfType<TellaRa.Common.Draw.Library.GenericScrew>().Count());
+		}
 	}
 }

@@ -15,9 +15,12 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.NavBar;
 
 using TellaRa.Common.Windows;
+using TellaRa.Common.Windows.InteractionRequest;
 using TellaRa.Common.Draw.Core;
+using TellaRa.iProSuite.LoadWizards;
 
 using SOLLAVO.Data;
+using SOLLAVO.Windows;
 
 namespace SOLLAVO.Controls
 {
@@ -42,6 +45,69 @@ namespace SOLLAVO.Controls
         /// are also the list handed to ErrorControl.
         /// </summary>
         Dictionary<string, Action> _actions;
+
+        public RoofInsulationFixingControl()
+        {
+            InitializeComponent();
+            InitializeErrorInfoControlFocus();
+            // Each new model is drawn, and its requests are answered by this view: the drawing,
+            // the wait cursor, the name and confirmation dialogs and the load wizards.
+            DataContextChanged += AssemblyControl_InteractionRequested;
+            DataContextChanged += (sender, e) =>
+            {
+                RoofInsulationFixingControlModel model = e.NewValue as RoofInsulationFixingControlModel;
+                if (model != null)
+                {
+                    model.UpdateDrawingRequest.Raised += (s, args) => UpdateDrawing(args);
+                    model.WaitRequest.WaitRaised += (s, args) => Cursor = Cursors.Wait;
+                    model.WaitRequest.ResumeRaised += (s, args) => Cursor = null;
+                    model.ReplaceConfirmationRequest.Raised += ReplaceConfirmationRequest_Raised;
+                    model.CounterBattenNameRequest.Raised += (s, args) => ShowDialog(new AskForNameWindow { DataContext = args.Context }, args);
+                    model.RafterNameRequest.Raised += (s, args) => ShowDialog(new AskForNameWindow { DataContext = args.Context }, args);
+                    model.DeadWizardRequest.Raised += (s, args) => ShowDialog(new DeadLoadWizardWindow { DataContext = args.Context }, args);
+                    model.EC5GermanyWindWizardRequest.Raised += LoadWizardRequest_Raised;
+                    model.EC5GermanySnowWizardRequest.Raised += LoadWizardRequest_Raised;
+                    model.EC5FranceWindWizardRequest.Raised += LoadWizardRequest_Raised;
+                    model.EC5FranceSnowWizardRequest.Raised += LoadWizardRequest_Raised;
+                    model.EC5AustriaWindWizardRequest.Raised += LoadWizardRequest_Raised;
+                    model.EC5AustriaSnowWizardRequest.Raised += LoadWizardRequest_Raised;
+                    model.EC5ItalyWindWizardRequest.Raised += LoadWizardRequest_Raised;
+                    model.EC5ItalySnowWizardRequest.Raised += LoadWizardRequest_Raised;
+                    model.EC5CzechRepublicSnowWizardRequest.Raised += LoadWizardRequest_Raised;
+                }
+            };
+        }
+
+        /// <summary>
+        /// The model's request is answered only when the dialog is closed with OK.
+        /// </summary>
+        private void ShowDialog(System.Windows.Window window, InteractionRequestedEventArgs e)
+        {
+            window.Owner = System.Windows.Window.GetWindow(this);
+            if (window.ShowDialog() == true)
+                e.Callback();
+        }
+
+        private void LoadWizardRequest_Raised(object sender, InteractionRequestedEventArgs e)
+        {
+            ShowDialog(new LoadWizardWindow((LoadWizardWindowModel)e.Context), e);
+        }
+
+        private void ReplaceConfirmationRequest_Raised(object sender, InteractionRequestedEventArgs e)
+        {
+            ShowMessageBoxContext context = (ShowMessageBoxContext)e.Context;
+            if (DevExpress.Xpf.Core.DXMessageBox.Show(System.Windows.Window.GetWindow(this), context.Text, context.Caption, context.Button, context.Icon, context.DefaultResult) == context.CallbackResult)
+                e.Callback();
+        }
+
+        /// <summary>
+        /// The model's Drawing changes with every input and result the picture shows.
+        /// </summary>
+        public override void OnViewModelPropertyChanged(string propertyName)
+        {
+            if (propertyName == "Drawing")
+                UpdateDrawing(RoofInsulationFixing);
+        }
 
         #region Disposable Pattern
         /// <summary>
@@ -110,8 +176,8 @@ namespace SOLLAVO.Controls
 
             if (nCurrentRoofInsulationFixing != null)
             {
-                nElement = new CompositRoofInsulationFixing(new PointV(0.0, 0.0, 50.0 * nDrawScale), new SizeV(0.0), new AngleV());
-                ((CompositRoofInsulationFixing)nElement).Fill(nCurrentRoofInsulationFixing, nDrawScale);
+                nElement = new Structures3D.RIFSupport(new PointV(0.0, 0.0, 50.0 * nDrawScale), new SizeV(0.0), new AngleV());
+                ((Structures3D.RIFSupport)nElement).RIFsizeSpacingto3D(nCurrentRoofInsulationFixing, nDrawScale);
             }
 
             return nElement;
@@ -140,7 +206,7 @@ namespace SOLLAVO.Controls
 
                 nCurrentView.RefElement.Display = false;
                 nCurrentView.GridDisplay = false;
-                CompositRoofInsulationFixing nElement = (CompositRoofInsulationFixing)(object)DrawElement(nCurrentRoofInsulationFixing);
+                Structures3D.RIFSupport nElement = (Structures3D.RIFSupport)(object)DrawElement(nCurrentRoofInsulationFixing);
                 // The view size and origin are fitted to the element with a 75 margin before the
                 // element is placed in shared memory.
                 nCurrentView.MaxSize = nCurrentView.MaximumSize(nElement, nMaxSizeMargin);
@@ -395,16 +461,16 @@ namespace SOLLAVO.Controls
         {
             if (e.Column.FieldName == "iip" && e.IsGetData)
             {
-                SOLLAVO.Data.RIFResult result = ((System.Collections.ObjectModel.ObservableCollection<SOLLAVO.Data.RIFResult>)((DevExpress.Xpf.Grid.DataControlBase)e.Source).ItemsSource)[e.ListSourceRowIndex];
+                SOLLAVO.Data.RIFResult result = ((System.Collections.ObjectModel.ObservableCollection<SOLLAVO.Data.RIFResult>)((DevExpress.Xpf.Grid.GridControl)e.Source).ItemsSource)[e.ListSourceRowIndex];
 
                 BitmapImage nBitmapImage = null;
-                // Iip shows the iPro icon, Snb the yellow icon, and every other result the red
-                // one. A new BitmapImage is created on each request.
-                if (result.DesignResult == iProXpress.Data.DesignResult.Iip)
+                // A passing result shows the iPro icon, a warning the yellow icon, and every other
+                // result the red one. A new BitmapImage is created on each request.
+                if (result.DesignResult == iProXpress.Data.DesignResult.Pass)
                 {
                     nBitmapImage = new BitmapImage(new Uri("pack://application:,,,/Images/iProIcon.png", UriKind.Absolute));
                 }
-                else if (result.DesignResult == iProXpress.Data.DesignResult.Snb)
+                else if (result.DesignResult == iProXpress.Data.DesignResult.Warning)
                 {
                     nBitmapImage = new BitmapImage(new Uri("pack://application:,,,/Images/SNBYellow.png", UriKind.Absolute));
                 }
@@ -422,7 +488,7 @@ namespace SOLLAVO.Controls
             // A null NewItem, for example when the selection is cleared, changes nothing.
             if (e.NewItem != null)
             {
-                if (this.NavBarGroup_Result.IsActive == false)
+                if (this.NavBarGroup_Result.IsExpanded == false)
                 {
                     ExpandContent(NavBarGroup_Result);
                 }
@@ -437,37 +503,37 @@ namespace SOLLAVO.Controls
             // from ErrorControl.
             _actions = new Dictionary<string, Action>
             {
-                {RoofInsulationFixingControlModel.PropertyNameRoofType, FocusError_General_Value1},
-                {RoofInsulationFixingControlModel.PropertyNameInsulationLayerThickness, FocusError_General_StainlessSteelTapeLength},
-                {RoofInsulationFixingControlModel.PropertyNameSheetHeight, FocusError_General_BondingSurfaceArea},
-                {RoofInsulationFixingControlModel.PropertyNameProfileHeight, FocusError_General_Value5},
-                {RoofInsulationFixingControlModel.PropertyNameBondingPlateThickness, FocusError_General_Value6},
-                {RoofInsulationFixingControlModel.PropertyNameMembraneLiftofHeight, FocusError_General_Value8},
-                {RoofInsulationFixingControlModel.PropertyNameMembraneThickness, FocusError_BuildUp_Value1},
-                {RoofInsulationFixingControlModel.PropertyNameInsulationThickness, FocusError_BuildUp_Value3},
-                {RoofInsulationFixingControlModel.PropertyNameFillingInsulationThickness, FocusError_BuildUp_Value4},
-                {RoofInsulationFixingControlModel.PropertyNameShortleg, FocusError_BuildUp_Value5},
-                {RoofInsulationFixingControlModel.PropertyNameFixingType, FocusError_Object_GeneralValue1},
-                {RoofInsulationFixingControlModel.PropertyNameBondingMaterial, FocusError_Object_Value2},
-                {RoofInsulationFixingControlModel.PropertyNameBasicLoads, FocusError_Object_Value3},
-                {RoofInsulationFixingControlModel.PropertyNameMinProtectedSuctionFactor, FocusError_ProposedFixing_Value1},
-                {RoofInsulationFixingControlModel.PropertyNameMustRequiredSuctionFactor, FocusError_ProposedFixing_Value2},
-                {RoofInsulationFixingControlModel.PropertyNameInsulationFastenersRequired, FocusError_Design_Value2},
-                {RoofInsulationFixingControlModel.PropertyNameEdgeZoneWidth, FocusError_ProposedFixing_DesignValue3},
-                {RoofInsulationFixingControlModel.PropertyNameCornerZoneWidth, FocusError_ProposedFixing_DesignValue4},
-                {RoofInsulationFixingControlModel.PropertyNameParapetHeight, FocusError_ProposedFixing_DesignValue6},
+                {"RoofPitch", FocusError_General_Value1},
+                {"BuildingWidth", FocusError_General_StainlessSteelTapeLength},
+                {"RafterLength", FocusError_General_BondingSurfaceArea},
+                {"RafterSpacing", FocusError_General_Value5},
+                {"BattenSpacing", FocusError_General_Value6},
+                {"RidgeHeight", FocusError_General_Value8},
+                {"InsulationDepth", FocusError_BuildUp_Value1},
+                {"InsulationCompressiveStrength", FocusError_BuildUp_Value3},
+                {"InsulationName", FocusError_BuildUp_Value4},
+                {"InsulationCertificate", FocusError_BuildUp_Value5},
+                {"CounterBattenLength", FocusError_Object_GeneralValue1},
+                {"CounterBattenWidth", FocusError_Object_Value2},
+                {"CounterBattenDepth", FocusError_Object_Value3},
+                {"RafterWidth", FocusError_ProposedFixing_Value1},
+                {"RafterDepth", FocusError_ProposedFixing_Value2},
+                {"DeadLoad", FocusError_Design_Value2},
+                {"WindLoad", FocusError_ProposedFixing_DesignValue3},
+                {"SnowLoad", FocusError_ProposedFixing_DesignValue4},
+                {"ConcentratedLoad", FocusError_ProposedFixing_DesignValue6},
             };
 
-            ErrorControl.Initialize(_actions.Keys.ToList());
-            ErrorControl.FocusChanged += new EventHandler<ErrorInfoControl.FocusChangedEventArgs>(ErrorInfoControl_FocusChanged);
+            ErrorControl.SetClickablePropertyNames(_actions.Keys.ToList());
+            ErrorControl.ErrorClicked += new EventHandler<ErrorInfoControl.ErrorClickedEventArgs>(ErrorInfoControl_FocusChanged);
         }
 
-        void ErrorInfoControl_FocusChanged(object sender, ErrorInfoControl.FocusChangedEventArgs e)
+        void ErrorInfoControl_FocusChanged(object sender, ErrorInfoControl.ErrorClickedEventArgs e)
         {
             // Errors with an empty property name, or with a name not in _actions, are ignored.
-            if (!string.IsNullOrEmpty(e.ErrorInterface.PropertyName) && _actions.ContainsKey(e.ErrorInterface.PropertyName))
+            if (!string.IsNullOrEmpty(e.Result.PropertyName) && _actions.ContainsKey(e.Result.PropertyName))
             {
-                _actions[e.ErrorInterface.PropertyName].Invoke();
+                _actions[e.Result.PropertyName].Invoke();
             }
         }
 
@@ -538,7 +604,7 @@ namespace SOLLAVO.Controls
         void FocusError_Object_GeneralValue1()
         {
             ExpandContent(NavBarGroup_Object);
-            TextEdit_General_1.Focus();
+            TextEdit_Object_1.Focus();
         }
 
         void FocusError_Object_Value2()
@@ -573,19 +639,19 @@ namespace SOLLAVO.Controls
 
         void FocusError_ProposedFixing_DesignValue3()
         {
-            ExpandContent(NavBarGroup_ProposedFixing);
+            ExpandContent(NavBarGroup_Design);
             TextEdit_Design_3.Focus();
         }
 
         void FocusError_ProposedFixing_DesignValue4()
         {
-            ExpandContent(NavBarGroup_ProposedFixing);
+            ExpandContent(NavBarGroup_Design);
             TextEdit_Design_4.Focus();
         }
 
         void FocusError_ProposedFixing_DesignValue6()
         {
-            ExpandContent(NavBarGroup_ProposedFixing);
+            ExpandContent(NavBarGroup_Design);
             TextEdit_Design_6.Focus();
         }
         #endregion Navigation

@@ -1,27 +1,13 @@
 using TellaRa.Common.Draw.Core;
 using System;
 using System.Collections.ObjectModel;
-using TellaRa.Common.Draw.Library.Informations;
 using TellaRa.Common.Draw.Library;
 using System.Drawing;
-using TellaRa.Common.Draw.Library.Performance;
-using TellaRa.Common.Draw.Library.Labels;
-using TellaRa.Common.Draw.Library.Fixings;
-using TellaRa.Common.Draw.Library.Structure;
 using TellaRa.Common.Draw.Core.Engines;
 using TellaRa.Common.Draw.Core.Standard;
 using TellaRa.Common.Units;
-using TellaRa.Common.Draw.Library.Structure.Timber;
-using TellaRa.Common.Draw.Library.PrecastConcrete;
-using TellaRa.Common.Tools;
-using TellaRa.Common.Draw.Library.Accessories;
 using SOLLAVO.Data;
-using TellaRa.Common.Draw.Library.Masonry;
-using TellaRa.Common.Units.Draw;
-using TellaRa.Common.Units.Masonry;
 using iProXpress.Data;
-using TellaRa.Common.Draw.Library.Generic;
-using TellaRa.Common.Units.Timber;
 using System.ComponentModel;
 
 
@@ -388,7 +374,7 @@ namespace Structures3D
                     (double)ActiveRIFResult.Screw.Diameter, -(double)ActiveRIFResult.Screw.Length) * iScale;
 
                 //Passing the best results to solve the issue with Error while not designed (0>0)
-                RIFResult Results = ActiveRIFResult.DesignResult == DesignResult.NotFixable ? Rif.Results.BestResult : ActiveRIFResult;
+                RIFResult Results = ActiveRIFResult.DesignResult == DesignResult.Fail ? Rif.Results.BestResult : ActiveRIFResult;
 
                 //Angles for each zone
                 AngleV ZoneAngle = new AngleV(0, (double)Results.RoofInsulationFixing.AlphaC - 90, 0);
@@ -412,7 +398,7 @@ namespace Structures3D
                     // For config A the upper-zone spacing comes from the zone 1 uplift results and
                     // not from the _U fields. This test follows the result's own FixingConfig,
                     // while the branches below follow the active solution's code.
-                    S_S = (double)Results.FixingConfigA.Zone1UpliftScrewsResults.Spacing_S * iScale;
+                    S_S = (double)Results.FixingConfigA.Zone1UpliftScrewsResults.MaxSpacing_S * iScale;
                     N_S1 = Results.FixingConfigA.Zone1UpliftScrewsResults.N_Screw;
                    
                 }
@@ -567,7 +553,7 @@ namespace Structures3D
             M.Position = new PointV(_Element.Position.X + _Element.Size.DX, _Element.Position.Y, _Element.Position.Z);
             M.Size = new SizeV(_Element.Size.DZ, _Element.Size.DY, -_double1);
             M.AutoValue = false;
-            if (_Status == DesignStatus.Free)
+            if (_Status == DesignStatus.Not_Designed)
             {
                 // In Free status the value is read back from the drawn height divided by the
                 // scale. Otherwise the given text is shown.
@@ -634,7 +620,7 @@ namespace Structures3D
             if (Rif.Results.ActiveSolution != null)
             {
                 // As in RIF3D, NotFixable labels take their numbers from BestResult.
-                RIFResult ActiveRIFResult = Rif.Results.ActiveSolution.DesignResult == DesignResult.NotFixable ? Rif.Results.BestResult : Rif.Results.ActiveSolution;
+                RIFResult ActiveRIFResult = Rif.Results.ActiveSolution.DesignResult == DesignResult.Fail ? Rif.Results.BestResult : Rif.Results.ActiveSolution;
                 PControl3 = ActiveRIFResult.EndSpacing_S.ToString(false);
                 PControl2 = ActiveRIFResult.MaxSpacing_S.ToString(true);
 
@@ -757,7 +743,7 @@ namespace Structures3D
                         QQ_S.Position = P11;
                         QQ_S.TextOffset = new SizeV(-36 * iScale, 0, 0);
                         QQ_S.TextAlignment = ContentAlignment.MiddleRight;
-                        if (Status == DesignStatus.Free)
+                        if (Status == DesignStatus.Not_Designed)
                         {
                             QQ_S.MeasureValue = new Spacing(L11 / iScale).ToString(false);
                         }
@@ -776,7 +762,7 @@ namespace Structures3D
                         L11 = P11.X - PScr.X;
                         QQ_S.Position = PScr;
 
-                        if (Status == DesignStatus.Free)
+                        if (Status == DesignStatus.Not_Designed)
                         {
                             QQ_S.MeasureValue = new Spacing(L11 / iScale).ToString(false);
                         }
@@ -828,11 +814,11 @@ namespace Structures3D
                         QQ4.Position = P12;
                         // Only the second gap shows "x" and the spacing. Every other gap shows
                         // "===".
-                        if (i != 1 || Rif.IsDesigned == DesignStatus.Free)
+                        if (i != 1 || Rif.IsDesigned == DesignStatus.Not_Designed)
                         {
                             QQ4.MeasureValue = "===";
                         }
-                        else if (Status == DesignStatus.Free)
+                        else if (Status == DesignStatus.Not_Designed)
                         {
                             QQ4.MeasureValue = "x" + new Spacing(L11 / iScale).ToString(false);
                         }
@@ -850,7 +836,7 @@ namespace Structures3D
 
                         L11 = PScr.X - P11.X;
                         QQ4.Position = P11;
-                        if (Status == DesignStatus.Free)
+                        if (Status == DesignStatus.Not_Designed)
                         {
                             if (val == RIFFixingConfig.A.Code || val == RIFFixingConfig.B.Code)
                             {
@@ -875,7 +861,7 @@ namespace Structures3D
 
                         L11 = P12.X - P11.X;
                         QQ4.Position = P11;
-                        if (Status == DesignStatus.Free)
+                        if (Status == DesignStatus.Not_Designed)
                         {
                             if (val == RIFFixingConfig.A.Code || val == RIFFixingConfig.B.Code)
                             {
@@ -932,7 +918,7 @@ namespace Structures3D
                     Ctype.Position = PSCR2;
 
                     //select fixing configuration
-                    if (Status == DesignStatus.Free)
+                    if (Status == DesignStatus.Not_Designed)
                     {
                         // These are appended to SpacingZone3, after anything it already holds.
                         if (val == RIFFixingConfig.C.Code)
@@ -1121,7 +1107,7 @@ namespace Structures3D
             }
             // Highlight any elements that are in error
 
-            if (Rif.Results.ActiveSolution != null && Rif.Results.ActiveSolution.DesignResult == DesignResult.NotFixable)
+            if (Rif.Results.ActiveSolution != null && Rif.Results.ActiveSolution.DesignResult == DesignResult.Fail)
             {
                 // For a NotFixable active solution, the support and every child whose exact type
                 // is GenericScrew are marked as errors. Subclasses of GenericScrew do not match

@@ -16,7 +16,7 @@ namespace DevExpress.Xpf.Grid
 		public static bool AllowInfiniteGridSize { get; set; }
 	}
 
-	public class GridControl : DataControlBase
+	public partial class GridControl : DataControlBase
 	{
 		public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(GridControl), new PropertyMetadata(null, OnItemsSourceChanged));
 
@@ -75,7 +75,7 @@ namespace DevExpress.Xpf.Grid
 	/// Shows the item's FieldName property; with ComboBoxEditSettings it is edited by choosing one
 	/// of the settings' items.
 	/// </summary>
-	public class GridColumn : DataGridTextColumn
+	public partial class GridColumn : DataGridTextColumn
 	{
 		private string fieldName;
 
