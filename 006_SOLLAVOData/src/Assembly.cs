@@ -118,6 +118,7 @@ namespace SOLLAVO.Data
 		/// <summary>
 		/// The results of the last design, saved with the project; null before the first.
 		/// </summary>
+		[XmlIgnore]
 		public AssemblyScrewDesignResults Results
 		{
 			get { return results; }
@@ -127,6 +128,18 @@ namespace SOLLAVO.Data
 				if (results != null)
 					results.Link(this);
 			}
+		}
+
+		/// <summary>
+		/// Results, as the project file keeps them. The serializer reaches them under this name, so
+		/// that a kind may have results of its own type under the name Results
+		/// (RoofInsulationFixing).
+		/// </summary>
+		[XmlElement("Results")]
+		public AssemblyScrewDesignResults AssemblyResults
+		{
+			get { return Results; }
+			set { Results = value; }
 		}
 
 		/// <summary>

@@ -417,11 +417,21 @@ namespace SOLLAVO.Data
 			set { Loads = value; }
 		}
 
-		[XmlElement("RIFResults")]
-		public RIFResults Results
+		[XmlIgnore]
+		public new RIFResults Results
 		{
 			get { return results; }
 			set { results = value; results.RoofInsulationFixing = this; }
+		}
+
+		/// <summary>
+		/// Results, as the project file keeps them (the name Results is the base's).
+		/// </summary>
+		[XmlElement("RIFResults")]
+		public RIFResults RoofResults
+		{
+			get { return Results; }
+			set { Results = value; }
 		}
 
 		/// <summary>
