@@ -145,14 +145,22 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
-		public void DesignDetailMakesTheFixingPrintable()
+		public void DesignDetailMakesTheFixingPrintableAndThePrintListsTheRowsOfScrews()
 		{
 			RoofInsulationFixingControlModel model = NewModel();
+			model.WindLoad = new AreaLoad(30);
 
 			model.DesignDetail();
 
 			Assert.True(model.IsDesigned);
 			Assert.True(model.RoofInsulationFixing.IsPrintable);
+			DevExpress.XtraReports.UI.XtraReport report = UtilityMethods.CreateRoofInsulationFixingReport(model.SelectedResult, null);
+			report.CreateDocument();
+			List<string> lines = report.Document.OfType<string>().ToList();
+			Assert.Contains(lines, l => l.StartsWith("Screw: " + model.SelectedResult.Screw.Description + ", fixing configuration A"));
+			// The screen's detailed results, a line each.
+			foreach (RoofInsulationFixingControlModel.NamedScrewResults row in model.DetailedResults)
+				Assert.Single(lines, l => l.StartsWith(row.Title + " | " + row.NbOfScrewsPerCounterBatten + " | "));
 		}
 
 		[Fact]
