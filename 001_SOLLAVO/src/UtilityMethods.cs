@@ -13,10 +13,12 @@ namespace SOLLAVO
 	{
 		/// <summary>
 		/// Shows the print of a roof insulation fixing's solution, with its 3-D picture, in the
-		/// print preview.
+		/// print preview; without a solution (an input error) there is nothing to print.
 		/// </summary>
 		public static void SOLLAVOPrint(System.Windows.Window owner, RIFResult solution)
 		{
+			if (solution == null)
+				return;
 			PrintPreviewWindow preview = new PrintPreviewWindow();
 			preview.Owner = owner;
 			preview.AddReport(CreateRoofInsulationFixingReport(solution, RoofInsulationFixingControl.DrawRoofInsulationFixing(solution.RoofInsulationFixing, "Ful3d")));

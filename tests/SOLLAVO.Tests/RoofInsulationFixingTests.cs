@@ -58,11 +58,15 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
-		public void AnInputOutOfRangeIsAValidationErrorAndIsNotDesigned()
+		public void AChangeClearsTheDesignAndAnInputOutOfRangeIsAValidationErrorAndIsNotDesigned()
 		{
 			RoofInsulationFixingControlModel model = NewModel();
 			model.Design();
 			Assert.True(model.IsDesigned);
+			model.RoofPitch = new Angle(35);
+			Assert.False(model.IsDesigned);
+			Assert.True(model.IsValid);
+			model.Design();
 
 			model.RafterSpacing = new Spacing(200);
 
