@@ -10,6 +10,7 @@ namespace SOLLAVO.Data
 	public class Screw
 	{
 		internal static List<Screw> all = new List<Screw>();
+		private static List<Screw> custom = new List<Screw>();
 
 		public static List<Screw> All
 		{
@@ -88,7 +89,28 @@ namespace SOLLAVO.Data
 
 		public static Screw FindByID(string id)
 		{
-			return all.Find(s => s.ID == id);
+			return all.Find(s => s.ID == id) ?? custom.Find(s => s.ID == id);
+		}
+
+		/// <summary>
+		/// The screw of the given screw's model and diameter at a custom length: the catalogue's
+		/// screw of that length, else a copy of the given screw at that length, its capacities
+		/// unchanged, found again by its ID. Null when no screw is given.
+		/// </summary>
+		public static Screw FindCustomLengthScrew(Screw screw, double length)
+		{
+			if (screw == null)
+				return null;
+			Screw found = all.Concat(custom).FirstOrDefault(s => s.Model == screw.Model && s.Diameter == screw.Diameter && s.Length == length);
+			if (found == null)
+			{
+				found = (Screw)screw.MemberwiseClone();
+				found.Length = length;
+				found.ID = screw.Model.Code + "-" + screw.Diameter + "-" + length;
+				found.Name = found.Description = found.ShortDescription = screw.Model.Name + " " + screw.Diameter + "x" + length;
+				custom.Add(found);
+			}
+			return found;
 		}
 
 		public override string ToString()
