@@ -458,7 +458,8 @@ namespace SOLLAVO.Data
 		/// <summary>
 		/// One product per screw with its layouts in candidate order; a layout is suitable when its
 		/// check passes, and its ULS ratio is the engine's. The other ratios and the distances
-		/// stay at 0: the engine gives none.
+		/// stay at 0: the engine gives none. Of each row count only the suitable layouts are kept,
+		/// or, when none is, the failed one with the most screws.
 		/// </summary>
 		protected internal override DesignResult ReadDesignOutput(DesignFile output)
 		{
@@ -484,6 +485,10 @@ namespace SOLLAVO.Data
 					DesignResult = pass ? DesignResult.Pass : DesignResult.Fail
 				});
 			}
+			foreach (AssemblyScrewDesignResult product in results.Results)
+				foreach (IGrouping<int, AssemblyDesignResult> rows in product.DesignResults.GroupBy(d => d.NbScrewsPerpendicular).ToList())
+					foreach (AssemblyDesignResult failed in rows.Where(d => !d.IsSuitable).OrderBy(d => d.NbScrews).Reverse().Skip(rows.Any(d => d.IsSuitable) ? 0 : 1))
+						product.DesignResults.Remove(failed);
 			if (Results != null)
 				Results.ActiveSolutionChanged -= Results_ActiveSolutionChanged;
 			Results = results;

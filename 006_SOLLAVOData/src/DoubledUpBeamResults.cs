@@ -1,7 +1,20 @@
+using System.Linq;
 using System.Xml.Serialization;
 
 namespace SOLLAVO.Data
 {
+	public partial class AssemblyScrewDesignResult
+	{
+		/// <summary>
+		/// True when some layout of the product is suitable.
+		/// </summary>
+		[XmlIgnore]
+		public bool IsSuitable
+		{
+			get { return DesignResults.Any(d => d.IsSuitable); }
+		}
+	}
+
 	/// <summary>
 	/// What a layout of a doubled-up beam holds: its screw rows, the distances of the screws and
 	/// the ratios of the ultimate, serviceability and vibration checks.

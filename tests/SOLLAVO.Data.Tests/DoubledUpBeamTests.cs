@@ -24,23 +24,25 @@ namespace SOLLAVO.Data.Tests
 		}
 
 		[Fact]
-		public void DesignGivesTheLayoutsOfEachScrewWithTheEnginesRatios()
+		public void DesignKeepsTheSuitableLayoutsOfEachRowCountOrTheBestFailedOne()
 		{
 			DoubledUpBeam dub = NewBeam();
+			dub.Loads.Design = new PointLoad(400);
 
 			dub.Design();
 
 			Assert.Equal(DesignStatus.Designed, dub.IsDesigned);
 			AssemblyScrewDesignResult product = Assert.Single(dub.Results.Results);
 			Assert.Equal("WRT-13-400", product.ProductID);
-			Assert.Equal(3 * 11, product.DesignResults.Count);
-			AssemblyDesignResult four = product.DesignResults.Single(d => d.NbScrewsPerpendicular == 1 && d.NbScrewsParallel == 4);
-			Assert.False(four.IsSuitable);
-			Assert.Equal(100000 / (4 * 36000 * 0.8 / 1.3), four.MaxStressRatio_ULS, 9);
-			// The fewest screws that pass: one row of five.
+			// One row fails with its most screws, 12; two rows pass from 10 on, three from 7 on.
+			AssemblyDesignResult oneRow = Assert.Single(product.DesignResults, d => d.NbScrewsPerpendicular == 1);
+			Assert.False(oneRow.IsSuitable);
+			Assert.Equal(400000 / (12 * 36000 * 0.8 / 1.3), oneRow.MaxStressRatio_ULS, 9);
+			Assert.Equal(new[] { 10, 11, 12 }, product.DesignResults.Where(d => d.NbScrewsPerpendicular == 2).Select(d => d.NbScrewsParallel));
+			Assert.Equal(6, product.DesignResults.Count(d => d.NbScrewsPerpendicular == 3));
+			// The fewest screws that pass: two rows of ten.
 			Assert.Same(product, dub.Results.ActiveSolutionProduct);
-			Assert.Equal(5, dub.Results.ActiveSolutionNbScrews.NbScrews);
-			Assert.True(dub.Results.ActiveSolutionNbScrews.IsSuitable);
+			Assert.Equal(20, dub.Results.ActiveSolutionNbScrews.NbScrews);
 			Assert.Equal(DesignResult.Pass, dub.DesignResult);
 		}
 

@@ -1364,7 +1364,7 @@ namespace SOLLAVO.Controls
                         Member2Deck = MemberDeck.Beam;
 
                         ResumeValidation();
-                        RaiseAllPropertyChanged();
+                        Refresh();
                     }
                 }
             }
@@ -1410,7 +1410,7 @@ namespace SOLLAVO.Controls
                         Config = DUBConfig.A;
                         Member2Deck = MemberDeck.DeckOrPlate;
                         ResumeValidation();
-                        RaiseAllPropertyChanged();
+                        Refresh();
                     }
                 }
             }
@@ -1473,7 +1473,7 @@ namespace SOLLAVO.Controls
                         SwapMember3();
                     }
                     ResumeValidation();
-                    RaiseAllPropertyChanged();
+                    Refresh();
 
                 }
             }
@@ -1522,7 +1522,7 @@ namespace SOLLAVO.Controls
                     NonStructMbr3 = false;
                     Member3.ShowMaterial = true;
                     ResumeValidation();
-                    RaiseAllPropertyChanged();
+                    Refresh();
 
                 }
             }
@@ -2488,7 +2488,7 @@ namespace SOLLAVO.Controls
 
         public override bool IsDesigned
         {
-            get { return dub.IsDesigned == DesignStatus.Yes; }
+            get { return dub.IsDesigned == DesignStatus.Designed; }
         }
 
         [DependsOn("IsDesigned")]
@@ -2836,15 +2836,15 @@ namespace SOLLAVO.Controls
                 get { return !IsSuitable && !IsWarning; }
             }
 
-            public StressRatio StressRatio
+            public PassFailRatio StressRatio
             {
                 get
                 {
-                    StressRatio sr = new StressRatio();
+                    PassFailRatio sr = new PassFailRatio();
                     // The shown ratio is the larger of ULS and SLS, or -1 for product-level rows.
                     // The pass limit is the project's custom limit when enabled, else 1.
                     sr.Value = IsNRResult ? -1 : Math.Max(tprDesignResult.MaxStressRatio_ULS, tprDesignResult.MaxStressRatio_SLS);
-                    sr.ApplyCustomLimit(IsNRResult ? (tprResult.ParentAssembly.Project.UseCustomPassFailLimit ? tprResult.ParentAssembly.Project.CustomPassFailLimit : 1) : (tprDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? tprDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1));
+                    sr.SetRatioLimit(IsNRResult ? (tprResult.ParentAssembly.Project.UseCustomPassFailLimit ? tprResult.ParentAssembly.Project.CustomPassFailLimit : 1) : (tprDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? tprDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1));
                     return sr;
                 }
             }
@@ -3067,6 +3067,14 @@ namespace SOLLAVO.Controls
             }
         }
 
+        /// <summary>
+        /// A screw fits when it is at most bestDiff long and reaches at least bestTappingDepth.
+        /// </summary>
+        private bool diffLength(Screw s, double bestDiff, double bestTappingDepth)
+        {
+            return s.Length <= bestDiff && s.Length >= bestTappingDepth;
+        }
+
         private bool AreScrewDimsValid
         {
             get
@@ -3086,8 +3094,8 @@ namespace SOLLAVO.Controls
         {
             get
             {
-                return (IsDesigned && (DesignResult == iProXpress.Data.DesignResult.ActiveSolutionSuitable || DesignResult == iProXpress.Data.DesignResult.ActiveSolutionWarning) ||
-                    IsDesigned && DesignResult == iProXpress.Data.DesignResult.ActiveSolutionSuitableOrWarning && SelectedResult != null && !SelectedResult.IsNRResult);
+                return (IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Pass || DesignResult == iProXpress.Data.DesignResult.Warning) ||
+                    IsDesigned && DesignResult == iProXpress.Data.DesignResult.Warning && SelectedResult != null && !SelectedResult.IsNRResult);
             }
         }
 
@@ -3131,7 +3139,7 @@ namespace SOLLAVO.Controls
             }
             InitResults();
             RaisePropertyChanged(y.apc(65094408));
-            if (dub.IsDesigned == DesignStatus.Yes)
+            if (dub.IsDesigned == DesignStatus.Designed)
                 ResultsChangedNotification.Raise();
             Changing = false;
             

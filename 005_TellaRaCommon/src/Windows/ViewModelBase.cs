@@ -19,6 +19,7 @@ namespace TellaRa.Common.Windows
 
 		private readonly Rules rules;
 		private readonly List<ViewModelChild> children = new List<ViewModelChild>();
+		private int validationSuspended;
 
 		protected ViewModelBase()
 		{
@@ -53,8 +54,23 @@ namespace TellaRa.Common.Windows
 							child.RaisePropertyChanged(childDependent.Value);
 					}
 			}
-			if (!raised.Contains("ValidationResults"))
+			if (!raised.Contains("ValidationResults") && validationSuspended == 0)
 				Validate();
+		}
+
+		/// <summary>
+		/// Until the matching ResumeValidation, RaisePropertyChanged leaves the validation results
+		/// alone, so that the in-between values of a change of several properties raise no message.
+		/// </summary>
+		public void SuspendValidation()
+		{
+			validationSuspended++;
+		}
+
+		public void ResumeValidation()
+		{
+			if (validationSuspended > 0)
+				validationSuspended--;
 		}
 
 		/// <summary>
