@@ -37,14 +37,11 @@ namespace SOLLAVO.Data
 		public int NbScrewsParallelTotal { get; set; }
 
 		/// <summary>
-		/// End distance, edge distances in each member, distance between the rows of crossed
+		/// End distance, edge distances in members 2 and 3 (member 1's is Dist_a2_Mbr1), distance between the rows of crossed
 		/// screws, and the spacings of the first and second group, in mm.
 		/// </summary>
 		[XmlAttribute]
 		public double MinDist_a1_END { get; set; }
-
-		[XmlAttribute]
-		public double Dist_a2_Mbr1 { get; set; }
 
 		[XmlAttribute]
 		public double Dist_a2_Mbr2 { get; set; }
