@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using TellaRa.Common.Draw;
-using TellaRa.iProSuite.LoadWizards;
 using TellaRa.Common.Units;
 using iProXpress.Data;
 using SOLLAVO.Data;
@@ -484,7 +483,7 @@ namespace SOLLAVO.DrawElements
 		/// Status and IsResult only recolour the screws and never rebuild the geometry.
 		/// </summary>
 		public static readonly DependencyProperty StatusProperty =
-			DependencyProperty.Register("Status", typeof(DesignResult), typeof(DUBScrews), new UIPropertyMetadata(DesignResult.Done, OnStatusChanged));
+			DependencyProperty.Register("Status", typeof(DesignResult), typeof(DUBScrews), new UIPropertyMetadata(DesignResult.Pass, OnStatusChanged));
 
 		private static void OnStatusChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
@@ -534,12 +533,12 @@ namespace SOLLAVO.DrawElements
 		/// Every screw added to Elements is also kept here, so a change in the result colour can
 		/// recolour them without rebuilding the layout.
 		/// </summary>
-		readonly List<SOLLAVOScrew> Screws = new List<SOLLAVOScrew>();
+		readonly List<SFSScrew> Screws = new List<SFSScrew>();
 
 
 		/// <summary>
 		/// Colour comes from the check state alone: blue when no result is shown, dark grey for
-		/// Done and DoneWithChange, red for any other DesignResult. Unlike Update, it runs even
+		/// Pass and Warning, red for any other DesignResult. Unlike Update, it runs even
 		/// while Changing is true.
 		/// </summary>
 		private void UpdateResult()
@@ -547,11 +546,11 @@ namespace SOLLAVO.DrawElements
 			Color color;
 			if (!IsResult)
 				color = Colors.Blue;
-			else if (Status == DesignResult.Done)
+			else if (Status == DesignResult.Pass)
 			{
 				color = Color.FromRgb(25, 25, 25);
 			}
-			else if (Status == DesignResult.DoneWithChange)
+			else if (Status == DesignResult.Warning)
 			{
 				color = Color.FromRgb(25, 25, 25);
 			}
@@ -562,7 +561,7 @@ namespace SOLLAVO.DrawElements
 
 			if (Screws != null)
 			{
-				foreach (SOLLAVOScrew screw in Screws)
+				foreach (SFSScrew screw in Screws)
 				{
 					screw.Color = color;
 				}
@@ -603,7 +602,7 @@ namespace SOLLAVO.DrawElements
 			// 30° projects 100, so half is 50, and Member2Height 120 gives 70.
 			double MemberOutHeight = Member2Height - offsetSOLLAVOScrew * screwAngleCos / 2;
 
-			SOLLAVOScrew screw;
+			SFSScrew screw;
 			double tmpOffsetY, tmpOffsetZ;
 
 			if (ScrewPosition == -1)
@@ -677,7 +676,7 @@ namespace SOLLAVO.DrawElements
 				{
 					tmpOffsetY = offsetY;
 					tmpOffsetZ = offsetZ;
-					screw = new SOLLAVOScrew
+					screw = new SFSScrew
 					{
 						Screw = this.Screw,
 						OffsetX = screwsRowOffsetX,
@@ -690,7 +689,7 @@ namespace SOLLAVO.DrawElements
 
 					// Mirror of the previous screw across Z = 0, with the angle reflected, so both
 					// ends of the connection get the same pattern.
-					screw = new SOLLAVOScrew
+					screw = new SFSScrew
 					{
 						Screw = this.Screw,
 						OffsetX = screwsRowOffsetX,
@@ -706,7 +705,7 @@ namespace SOLLAVO.DrawElements
 						// Outer pair, offset by A2S in X and by the screw's Z projection, angled
 						// the opposite way to the inner pair. Each position then holds four screws
 						// instead of two.
-						screw = new SOLLAVOScrew
+						screw = new SFSScrew
 						{
 							Screw = this.Screw,
 							OffsetX = screwsRowOffsetX + A2S,
@@ -717,7 +716,7 @@ namespace SOLLAVO.DrawElements
 						this.Screws.Add(screw);
 						Elements.Add(screw);
 
-						screw = new SOLLAVOScrew
+						screw = new SFSScrew
 						{
 							Screw = this.Screw,
 							OffsetX = screwsRowOffsetX + A2S,
@@ -752,7 +751,7 @@ namespace SOLLAVO.DrawElements
 					{
 						tmpOffsetY = offsetY;
 						tmpOffsetZ = offsetZ;
-						screw = new SOLLAVOScrew
+						screw = new SFSScrew
 						{
 							Screw = this.Screw,
 							OffsetX = screwsRowOffsetX,
@@ -763,7 +762,7 @@ namespace SOLLAVO.DrawElements
 						this.Screws.Add(screw);
 						Elements.Add(screw);
 	
-						screw = new SOLLAVOScrew
+						screw = new SFSScrew
 						{
 							Screw = this.Screw,
 							OffsetX = screwsRowOffsetX,
@@ -776,7 +775,7 @@ namespace SOLLAVO.DrawElements
 	
 						if ((Config == 1) && (NonStructMbr3 == false))
 						{
-							screw = new SOLLAVOScrew
+							screw = new SFSScrew
 							{
 								Screw = this.Screw,
 								OffsetX = screwsRowOffsetX + A2S,
@@ -787,7 +786,7 @@ namespace SOLLAVO.DrawElements
 							this.Screws.Add(screw);
 							Elements.Add(screw);
 	
-							screw = new SOLLAVOScrew
+							screw = new SFSScrew
 							{
 								Screw = this.Screw,
 								OffsetX = screwsRowOffsetX + A2S,
