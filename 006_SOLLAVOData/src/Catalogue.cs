@@ -31,6 +31,7 @@ namespace SOLLAVO.Data
 			InsulationType.all = root.Elements("InsulationTypes").Elements("InsulationType").Select(e => new InsulationType(e)).ToList();
 			DeadLoadType.all = root.Elements("DeadLoadTypes").Elements("DeadLoadType").Select(e => new DeadLoadType(e)).ToList();
 			DeckingGrade.all = root.Elements("DeckingGrades").Elements("DeckingGrade").Select(e => new DeckingGrade(e)).ToList();
+			ScrewCheck.all = root.Elements("ScrewChecks").Elements("ScrewCheck").Select(e => new ScrewCheck(e)).ToList();
 			ScrewModel.all = root.Elements("ScrewModels").Elements("ScrewModel").Select(e => new ScrewModel(e)).ToList();
 			Screw.all = root.Elements("Screws").Elements("Screw").Select(e => new Screw(e)).ToList();
 			Terminology.terms = root.Elements("Terminology").Elements("Term").ToList();

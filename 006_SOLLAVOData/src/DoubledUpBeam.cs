@@ -331,6 +331,7 @@ namespace SOLLAVO.Data
 		/// The candidates of the last input: screw, perpendicular rows, parallel screws.
 		/// </summary>
 		private readonly List<Tuple<Screw, int, int>> candidates = new List<Tuple<Screw, int, int>>();
+		private double lastKmod, lastGammaM;
 
 		/// <summary>
 		/// The members' heights the screws cross: the whole stack, and the member (with the
@@ -444,6 +445,8 @@ namespace SOLLAVO.Data
 				? (Project.CustomSFSGammaMV > 0 ? Project.CustomSFSGammaMV : SFSGammaM.V)
 				: (Project.CustomSFSGammaMTax > 0 ? Project.CustomSFSGammaMTax : SFSGammaM.Tax);
 			candidates.Clear();
+			lastKmod = kmod;
+			lastGammaM = gammaM;
 			foreach (Screw screw in Screw.AllAvailalable.Where(s => s.Length * sin > top && s.Length * sin <= stack))
 				for (int perp = 1; perp <= maxPerpendicularRows; perp++)
 					foreach (int par in parallelCounts)
@@ -471,11 +474,18 @@ namespace SOLLAVO.Data
 				if (product == null)
 				{
 					product = new AssemblyScrewDesignResult() { ProductID = candidate.Item1.ID };
+					foreach (CharacteristicResistances member in new[] { product.Member1CharacteristicResistances, product.Member2CharacteristicResistances })
+					{
+						member.FTaxRk = candidate.Item1.AxialCapacity;
+						member.Ftensk = candidate.Item1.TensileCapacity;
+						member.FvRk = candidate.Item1.ShearCapacity;
+					}
 					results.Results.Add(product);
 				}
 				bool pass = section["status"] == "Pass";
 				product.DesignResults.Add(new AssemblyDesignResult()
 				{
+					Equations = DetailedEquations(candidate, section),
 					NbScrewsPerpendicular = candidate.Item2,
 					NbScrewsParallel = candidate.Item3,
 					NbScrewsParallelTotal = candidate.Item3,
@@ -497,6 +507,40 @@ namespace SOLLAVO.Data
 			SelectDefaultActiveSolution();
 			results.ActiveSolutionChanged += Results_ActiveSolutionChanged;
 			return ActiveSolutionResult();
+		}
+
+		/// <summary>
+		/// The equations of the detailed calculation: the screw's characteristic capacities from
+		/// the catalogue (57 for two members: F_ax,Rk, F_ax,Rk,1, F_ax,Rk,2, F_tens,k; 54 to 56
+		/// for three), the capacities in each member staying 0; and the engine's check (100: n,
+		/// F_Rk, kmod, γM, F_Rd, F_Ed, η) in its load case.
+		/// </summary>
+		private List<RDEquation> DetailedEquations(Tuple<Screw, int, int> candidate, DesignFile.Section result)
+		{
+			Screw screw = candidate.Item1;
+			List<RDEquation> equations = new List<RDEquation>();
+			if (config == DUBConfig.B && !nonStructMbr3)
+			{
+				equations.Add(new RDEquation() { ID = 54, DataResults = new List<double>() { 0, 0, 0, screw.TensileCapacity } });
+				equations.Add(new RDEquation() { ID = 55, DataResults = new List<double>() { 0, 0, 0 } });
+				equations.Add(new RDEquation() { ID = 56, DataResults = new List<double>() { screw.AxialCapacity } });
+			}
+			else
+				equations.Add(new RDEquation() { ID = 57, DataResults = new List<double>() { screw.AxialCapacity, 0, 0, screw.TensileCapacity } });
+			int loadCase = int.Parse(result["loadcase"], CultureInfo.InvariantCulture);
+			ScrewEquation check = ScrewEquation.FindByID(100);
+			equations.Add(new RDEquation()
+			{
+				ID = 100,
+				Variables = check != null ? check.Variables.Select(v => v.ID.ToString(CultureInfo.InvariantCulture)).ToList() : null,
+				LoadCases = new List<LoadCase>() { new LoadCase() { ID = loadCase, Name = loadCase.ToString(CultureInfo.InvariantCulture) } },
+				Results = new Dictionary<int, IList<double>>()
+				{
+					{ loadCase, new List<double>() { candidate.Item2 * candidate.Item3, Check == "Shear" ? screw.ShearCapacity : screw.AxialCapacity, lastKmod, lastGammaM,
+						result.GetDouble("resistance"), result.GetDouble("action"), result.GetDouble("ratio") } }
+				}
+			});
+			return equations;
 		}
 
 		#endregion design input and output

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 
@@ -66,5 +67,12 @@ namespace SOLLAVO.Data
 
 		[XmlAttribute]
 		public double MaxStressRatio_Vibration { get; set; }
+
+		/// <summary>
+		/// The values of the detailed calculation's equations (ScrewCheck.ForKind), as far as the
+		/// design gives them; not kept in the project file.
+		/// </summary>
+		[XmlIgnore]
+		public List<RDEquation> Equations { get; set; }
 	}
 }

@@ -1,9 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using iProXpress.Data;
 using SOLLAVO.Controls;
 using SOLLAVO.Data;
+using DevExpress.XtraReports.UI;
+using SOLLAVO.Reports;
+using SOLLAVO.Reports.SubReports.Equations;
+using TellaRa.Common.Localization.Windows;
 using TellaRa.Common.Units;
 using Xunit;
 
@@ -172,7 +178,7 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
-		public void DesignDetailMakesThePrintable()
+		public void APrintableBeamGivesItsReportDataAndTheScrewCapacities()
 		{
 			DoubledUpBeam dub;
 			DoubledUpBeamControlModel model = NewModel(out dub);
@@ -181,7 +187,21 @@ namespace SOLLAVO.Tests
 
 			Assert.True(dub.IsDetailed);
 			Assert.True(dub.IsPrintable);
-			Assert.True(model.IsDesigned);
+			// The report data is internal to the program: made as MainWindow makes it.
+			Type dataType = typeof(AssemblyReportData).Assembly.GetType("SOLLAVO.Reports.DoubledUpBeamReportData");
+			AssemblyReportData data = (AssemblyReportData)Activator.CreateInstance(dataType, BindingFlags.Instance | BindingFlags.Public, null, new object[] { dub, model }, null);
+			// One row of five screws, as perpendicular + parallel.
+			Assert.Equal("1+5", dataType.GetProperty("NbScrews").GetValue(data, null));
+			Assert.Equal(string.Empty, data.ScrewMember3Name);
+			// The detailed calculation's first check: the screw's characteristic capacities.
+			Check check = new Check(ScrewCheck.ForKind("DoubledUpBeam").First());
+			XtraReport capacities = Assert.Single(Assert.Single(check.Equations).GetSubreports(check, dub.Results.ActiveSolutionNbScrews.Equations)).ReportSource;
+
+			capacities.CreateDocument();
+
+			string text = string.Join("\n", capacities.Document.OfType<string>());
+			Assert.Contains(Format.Amount(36000), text);
+			Assert.Contains(Format.Amount(53000), text);
 		}
 	}
 }

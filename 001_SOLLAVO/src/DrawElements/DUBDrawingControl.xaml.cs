@@ -20,6 +20,14 @@ namespace SOLLAVO.DrawElements {
 			InitializeComponent();
 		}
 		
+		/// <summary>
+		/// A control of that size, as the report draws it off-screen.
+		/// </summary>
+		public DUBDrawingControl(Size size)
+			: base(size) {
+			InitializeComponent();
+		}
+		
 		public void RaiseLoadsClicked() {
 			// An event with no subscribers is null, and invoking it would throw.
 			if (LoadsClicked != null) {

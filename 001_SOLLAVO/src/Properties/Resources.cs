@@ -10,7 +10,7 @@ namespace SOLLAVO.Properties
 	/// The program's pictures (the symbols and equations the reports print), embedded as PNG files
 	/// named "SOLLAVO.Images.key.png", and its texts.
 	/// </summary>
-	public static class Resources
+	public static partial class Resources
 	{
 		private static readonly ResourceManager resourceManager = new ImageResourceManager();
 

@@ -3,13 +3,16 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using TellaRa.iProSuite.LoadWizards.Data;
 namespace SOLLAVO.Reports {
     /// <summary>
     /// Main report for a doubled-up beam. It binds to DoubledUpBeamReportData through bindingSource
     /// and passes that same data to every subreport in the page header, detail and page footer.
     /// </summary>
     public class DoubledUpBeamReport : DevExpress.XtraReports.UI.XtraReport {
+
+        public DoubledUpBeamReport() {
+            InitializeComponent();
+        }
 
         #region private methods
 
@@ -349,8 +352,8 @@ namespace SOLLAVO.Reports {
             this.srHeader = new DevExpress.XtraReports.UI.XRSubreport();
             this.srFooter = new DevExpress.XtraReports.UI.XRSubreport();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.assemblySummaryMemberDesignULS1SubReport1 = new SOLLAVO.Reports.SubReports.AssemblySummaryMemberDesignULS1SubReport();
-            this.assemblySummaryMemberDesignSubReport1 = new SOLLAVO.Reports.SubReports.AssemblySummaryMemberDesignSubReport();
+            this.assemblySummaryMemberDesignULS1SubReport1 = new DevExpress.XtraReports.UI.XtraReport();
+            this.assemblySummaryMemberDesignSubReport1 = new DevExpress.XtraReports.UI.XtraReport();
             ((System.ComponentModel.ISupportInitialize)(this.xrtMemberInfos)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xrtSolutionSummary)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xrtSpacingAndDistances)).BeginInit();
@@ -2083,8 +2086,8 @@ namespace SOLLAVO.Reports {
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell5;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell6;
         private DevExpress.XtraReports.UI.XRSubreport srSummary;
-        private SOLLAVO.Reports.SubReports.AssemblySummaryMemberDesignULS1SubReport assemblySummaryMemberDesignULS1SubReport1;
-        private SOLLAVO.Reports.SubReports.AssemblySummaryMemberDesignSubReport assemblySummaryMemberDesignSubReport1;
+        private DevExpress.XtraReports.UI.XtraReport assemblySummaryMemberDesignULS1SubReport1;
+        private DevExpress.XtraReports.UI.XtraReport assemblySummaryMemberDesignSubReport1;
         private DevExpress.XtraReports.UI.XRSubreport srNotes;
         private DevExpress.XtraReports.UI.FormattingRule HiddenIfMember3PKIsNaN;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRow4;

@@ -1,5 +1,5 @@
 using TellaRa.Common.Localization;
-using SFS.Data;
+using SOLLAVO.Data;
 using SOLLAVO.DrawElements;
 using System.Windows;
 using System.Windows.Media;
@@ -44,7 +44,7 @@ namespace SOLLAVO.Reports
 			get
 			{
                 return Assembly.Loads.LoadsInputMode == LoadsInputMode.Characteristic
-                    && Assembly.Loads.LoadType == AssemblyLoads.LoadTypeEnum.Chacharic1;
+                    && Assembly.Loads.LoadType == AssemblyLoads.LoadTypeEnum.LinearLoad;
 			}
 		}
 

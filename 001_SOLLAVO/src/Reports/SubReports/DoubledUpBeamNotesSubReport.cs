@@ -4,6 +4,10 @@ using System.Drawing.Printing;
 namespace SOLLAVO.Reports.SubReports {
 	public partial class DoubledUpBeamNotesSubReport : XtraReport {
 
+		public DoubledUpBeamNotesSubReport() {
+			InitializeComponent();
+		}
+
 		private void xrtcNoteDesignAccordingTo_BeforePrint(object sender, PrintEventArgs e) {
 			AssemblyReportData a = GetCurrentRow() as AssemblyReportData;
 			// The cell's current Text is the format string: {0} gets the country code output, {1}

@@ -1,5 +1,5 @@
 using DevExpress.XtraReports.UI;
-using SFS.Data;
+using SOLLAVO.Data;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,6 +14,11 @@ namespace SOLLAVO.Reports.SubReports.Equations
 {
     public partial class DUBFaxRkEquationSubReport : XtraReport
     {
+        public DUBFaxRkEquationSubReport()
+        {
+            InitializeComponent();
+        }
+
         private void DUBFaxRkEquationSubReport_BeforePrint(object sender, PrintEventArgs e)
         {
             var currentEquation = this.Parameters["dubFaxRkEquation"].Value as DUBFaxRkEquation;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Reports.SubReports.Equations {
     
@@ -10,8 +10,12 @@ namespace SOLLAVO.Reports.SubReports.Equations {
     /// <summary>
     /// Builds the equation subreports for this check from the equations given.
     /// </summary>
-    public sealed class DUBFvRdiEquation : j {
+    public sealed class DUBFvRdiEquation : DUBFvEquation {
         
+        
+        public DUBFvRdiEquation(string id)
+            : base(id) {
+        }
         
         private string title;
         
@@ -39,7 +43,7 @@ namespace SOLLAVO.Reports.SubReports.Equations {
         }
         
                 
-        public override IEnumerable<XRSubreport> __n714bd0d381500ae79e3ab990(Check check, List<RDEquation> equations) {
+        public override IEnumerable<XRSubreport> GetSubreports(Check check, List<RDEquation> equations) {
             List<XRSubreport> subreports = new List<XRSubreport>();
 
             // IDs 65 and 69 take precedence: if either is present, groups 66/70 and 67/71 and the
@@ -74,7 +78,7 @@ namespace SOLLAVO.Reports.SubReports.Equations {
                     ScrewEquation screwEquation = ScrewEquation.FindByID(73);
                     // Variable IDs are passed as strings, in the order the screw equation lists
                     // them.
-                    j info = new j(y.apc(65089226), screwEquation.Variables.Select(v => v.ID.ToString()).ToArray());
+                    DUBFvEquation info = new DUBFvEquation(y.apc(65089226), screwEquation.Variables.Select(v => v.ID.ToString()).ToArray());
                     stressRatioSubreport.ReportSource.Parameters.Add(new Parameter() {
                         Name = y.apc(65088083),
                         Value = 0,
@@ -128,7 +132,7 @@ namespace SOLLAVO.Reports.SubReports.Equations {
                         DataSource = new List<RDEquation>() { firstStressRatio }
                     };
                     ScrewEquation screwEquation = ScrewEquation.FindByID(72);
-                    j info = new j(y.apc(65089233), screwEquation.Variables.Select(v => v.ID.ToString()).ToArray());
+                    DUBFvEquation info = new DUBFvEquation(y.apc(65089233), screwEquation.Variables.Select(v => v.ID.ToString()).ToArray());
                     stressRatioSubreport.ReportSource.Parameters.Add(new Parameter() {
                         Name = y.apc(65088083),
                         Value = 1,
@@ -149,7 +153,7 @@ namespace SOLLAVO.Reports.SubReports.Equations {
                         DataSource = new List<RDEquation>() { secondStressRatio }
                     };
                     ScrewEquation screwEquation = ScrewEquation.FindByID(73);
-                    j info = new j(y.apc(65089226), screwEquation.Variables.Select(v => v.ID.ToString()).ToArray());
+                    DUBFvEquation info = new DUBFvEquation(y.apc(65089226), screwEquation.Variables.Select(v => v.ID.ToString()).ToArray());
                     stressRatioSubreport.ReportSource.Parameters.Add(new Parameter() {
                         Name = y.apc(65088083),
                         Value = 2,

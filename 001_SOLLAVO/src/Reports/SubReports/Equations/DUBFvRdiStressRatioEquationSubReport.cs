@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using SFS.Data;
-using SFS.Core.Interfaces;
+using SOLLAVO.Data;
 using System.Drawing.Printing;
 
 namespace SOLLAVO.Reports.SubReports.Equations
@@ -14,7 +13,7 @@ namespace SOLLAVO.Reports.SubReports.Equations
         {
             InitializeComponent();
 
-            this.fCanShrink = true;
+            this.CanShrink = true;
         }
 
         private void DUBFvRdiStressRatioEquationSubReport_BeforePrint(object sender, PrintEventArgs e)

@@ -1,14 +1,18 @@
 using System.Collections.Generic;
 using System.Linq;
-using SFS.Data;
+using SOLLAVO.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using SFS.Core.Interfaces;
 
 namespace SOLLAVO.Reports.SubReports.Equations
 {
     public sealed class DUBFvRkiEquation : DUBFvEquation
     {
+        public DUBFvRkiEquation(string id)
+            : base(id)
+        {
+        }
+
         public  override IEnumerable<DevExpress.XtraReports.UI.XRSubreport> GetSubreports(Check check, List<RDEquation> eqs)
         {
 

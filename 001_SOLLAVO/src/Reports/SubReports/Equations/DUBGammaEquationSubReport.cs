@@ -4,8 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using SFS.Common;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Reports.SubReports.Equations
 {
@@ -15,7 +14,7 @@ namespace SOLLAVO.Reports.SubReports.Equations
         {
             InitializeComponent();
 
-            this.fCanShrink = true;
+            this.CanShrink = true;
         }
 
         private void DUBGammaEquationSubReport_BeforePrint(object sender, PrintEventArgs e)

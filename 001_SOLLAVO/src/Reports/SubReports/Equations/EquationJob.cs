@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraReports.UI;
+using SOLLAVO.Data;
 using TellaRa.Common.Localization;
 
 namespace SOLLAVO.Reports.SubReports.Equations {
@@ -57,6 +60,20 @@ namespace SOLLAVO.Reports.SubReports.Equations {
 
     public static string FormatValue(double value) {
       return value.ToString("#,0.##");
+    }
+
+    /// <summary>
+    /// The subreports that print this equation: an EquationSubReport for each result with the
+    /// equation's ID, this job as its EquationCheck; null when there is none.
+    /// </summary>
+    public virtual IEnumerable<XRSubreport> GetSubreports(Check check, List<RDEquation> equations) {
+      List<XRSubreport> subreports = new List<XRSubreport>();
+      foreach (RDEquation equation in equations.Where(eq => eq.ID.ToString() == CheckNumber)) {
+        XRSubreport subreport = new XRSubreport() { ReportSource = new EquationSubReport() { DataSource = new List<RDEquation>() { equation } } };
+        subreport.ReportSource.Parameters[y.WjTP1NXM67("jVWLAZDYckM")].Value = this;
+        subreports.Add(subreport);
+      }
+      return subreports.Count > 0 ? subreports : null;
     }
   }
 
