@@ -294,7 +294,7 @@ namespace SOLLAVO.Data
 		{
 			DesignDOL dol;
 			double action = DesignAction(out dol);
-			double kmod = Kmod(dol, Loads.ServiceClass);
+			double kmod = dol != null ? dol.Kmod : DesignDOL.FindByID(1).Kmod;
 
 			input.Add("input").Add("config", config).Add("bothSides", bothSides)
 				.Add("beamWidth", beam.Width.Value).Add("beamHeight", beam.Height.Value)
@@ -336,6 +336,8 @@ namespace SOLLAVO.Data
 				candidate.Key.DesignResults.Add(new AssemblyDesignResult()
 				{
 					NbScrews = candidate.Value,
+					Dist_a1_Mbr1 = new WidthDepth(),
+					Dist_a2_cG_Mbr1 = new WidthDepth(),
 					MaxStressRatio = ratio,
 					IsSuitable = ratio <= 1,
 					IsWarning = ratio > 1 && ratio <= limit,
@@ -385,16 +387,6 @@ namespace SOLLAVO.Data
 					dol = variables.Select(v => v.DOL).Concat(new[] { loads.DeadDOL }).OrderByDescending(d => d != null ? d.ID : 0).First();
 					return (loads.PermanentFactor * loads.Dead + loads.VariableFactor * variables.Sum(v => v.Load)) * factor * 1000;
 			}
-		}
-
-		/// <summary>
-		/// kmod of solid timber and glulam (EN 1995-1-1, Table 3.1) by load-duration class, in
-		/// service class 3 or else 1 and 2.
-		/// </summary>
-		private static double Kmod(DesignDOL dol, ServiceClass serviceClass)
-		{
-			double[] kmod = serviceClass != null && serviceClass.ID == 3 ? new[] { 0.5, 0.55, 0.65, 0.7, 0.9 } : new[] { 0.6, 0.7, 0.8, 0.9, 1.1 };
-			return kmod[dol != null ? Math.Min(Math.Max(dol.ID, 1), 5) - 1 : 0];
 		}
 
 		private void Set<T>(ref T field, T value)

@@ -1,7 +1,20 @@
+using System.Linq;
 using System.Xml.Serialization;
 
 namespace SOLLAVO.Data
 {
+	public partial class AssemblyScrewDesignResult
+	{
+		/// <summary>
+		/// Some layout of the product is suitable.
+		/// </summary>
+		[XmlIgnore]
+		public bool IsSuitable
+		{
+			get { return DesignResults.Any(d => d.IsSuitable); }
+		}
+	}
+
 	public partial class AssemblyDesignResult
 	{
 		/// <summary>

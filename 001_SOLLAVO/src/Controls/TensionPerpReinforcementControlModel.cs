@@ -8,7 +8,7 @@ using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using TellaRa.Common.Windows.InteractionRequest;
 using iProXpress.Data;
-using SFS.Data;
+using SOLLAVO.Data;
 using System.Windows.Input;
 using System.Windows;
 
@@ -1298,7 +1298,7 @@ namespace SOLLAVO.Controls
 
 		public override bool IsDesigned
 		{
-			get { return tpr.IsDesigned == DesignStatus.Passed; }
+			get { return tpr.IsDesigned == DesignStatus.Designed; }
 		}
 
 		[DependsOn("IsDesigned")]
@@ -1808,9 +1808,9 @@ namespace SOLLAVO.Controls
 			// once here rather than again inside the setter. That is why ShowFailedResults is
 			// raised by hand just above.
 			InitResults();
-			RaisePropertyChanged("Results");
+			RaisePropertyChanged("IsDesigned", "Results");
 			// The view is asked to pick the new optimum only after a passing design.
-			if(tpr.IsDesigned == DesignStatus.Passed)
+			if(tpr.IsDesigned == DesignStatus.Designed)
 			{
 				this.ResultsChangedNotification.Raise();
 			}
@@ -1990,15 +1990,15 @@ namespace SOLLAVO.Controls
 				get { return !IsSuitable && !IsWarning; }
 			}
 
-			public TPRStressRatio StressRatio
+			public PassFailRatio StressRatio
 			{
 				get
 				{
-					TPRStressRatio res = new TPRStressRatio();
-					res.Value = (!IsNRResult) ? tprDesignResult.MaxStressRation : -1;
+					PassFailRatio res = new PassFailRatio();
+					res.Value = (!IsNRResult) ? tprDesignResult.MaxStressRatio : -1;
 					// The label threshold is the project's custom pass/fail limit when enabled,
 					// otherwise 1.
-					res.SetNonSVGLabel((IsNRResult) ? (tprResult.ParentAssembly.Project.UseCustomPassFailLimit ? tprResult.ParentAssembly.Project.CustomPassFailLimit : 1) : (tprDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? tprDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1));
+					res.SetRatioLimit((IsNRResult) ? (tprResult.ParentAssembly.Project.UseCustomPassFailLimit ? tprResult.ParentAssembly.Project.CustomPassFailLimit : 1) : (tprDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? tprDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1));
 
 					return res;
 				}

@@ -28,5 +28,14 @@ namespace TellaRa.Common.Localization
 		{
 			return string.Format(GetByIDS(id, defaultText), formatArgs);
 		}
+
+		/// <summary>
+		/// The current language's text for the text as key, else the text itself, with {0}, {1}...
+		/// replaced by the arguments.
+		/// </summary>
+		public static string Localized(this string text, params object[] args)
+		{
+			return string.Format(GetByIDS(text), args);
+		}
 	}
 }

@@ -15,6 +15,12 @@ namespace TellaRa.Common.Windows
 	{
 		private const string ValidatePrefix = "Validate";
 
+		/// <summary>
+		/// Keys of the generic message that a value is over its recommended limit.
+		/// </summary>
+		public const string GenericNonIsOverMessageIDS = "_MsgGenericNonIsOver;";
+		public const string GenericRecommendedMessageIDS = "_MsgGenericRecommended;";
+
 		private static readonly Dictionary<Type, Rules> rulesByType = new Dictionary<Type, Rules>();
 
 		private readonly Rules rules;

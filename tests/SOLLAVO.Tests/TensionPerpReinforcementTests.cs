@@ -1,0 +1,154 @@
+using System;
+using System.IO;
+using System.Linq;
+using iProXpress.Data;
+using SOLLAVO.Controls;
+using SOLLAVO.Data;
+using TellaRa.Common.Units;
+using Xunit;
+
+namespace SOLLAVO.Tests
+{
+	public class TensionPerpReinforcementTests
+	{
+		private TensionPerpReinforcement tpr;
+
+		public TensionPerpReinforcementTests()
+		{
+			Config.ConfigDBPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SFS.xml");
+			Assert.Equal(Config.InitResult.Successful, Config.InitAll("SOLLAVO", "en", 6, UnitSystem.Metric, LengthUnit.Millimeters, 0, WidthDepthUnit.Millimeters,
+				SpacingUnit.Millimeters, AngleUnit.Degree, PointLoadUnit.kN, LinearLoadUnit.kNperM, AreaLoadUnit.kNperM2, MomentUnit.kN_M, StressUnit.NperMM2, false));
+		}
+
+		/// <summary>
+		/// As MainWindow creates it: the assembly in a new project, then its model. The design
+		/// load is 20 kN, short-term.
+		/// </summary>
+		private TensionPerpReinforcementControlModel NewModel()
+		{
+			Project project = new Project(false, null, 2, false, 1, -1, -1, -1, -1, -1, -1) { CountryCode = CountryCode.FindByID(6) };
+			tpr = new TensionPerpReinforcement(project);
+			tpr.Loads.Design = new PointLoad(20);
+			tpr.Loads.DesignDOL = DesignDOL.ShortTerm;
+			return new TensionPerpReinforcementControlModel(tpr);
+		}
+
+		[Fact]
+		public void ANewReinforcementIsValidAndNotDesigned()
+		{
+			TensionPerpReinforcementControlModel model = NewModel();
+
+			Assert.True(model.IsConfigA);
+			Assert.True(model.IsValid);
+			Assert.False(model.IsDesigned);
+			Assert.Null(model.Results);
+			// Before a design the drawn screw is the longest one: none is longer than the 400 mm
+			// beam that a flush screw spans.
+			Assert.Equal("WRT-13-400", model.Screw.ID);
+		}
+
+		[Fact]
+		public void ConfigurationCTurnsTheJoistAndItsSideMemberRatioRulesTheLoads()
+		{
+			TensionPerpReinforcementControlModel model = NewModel();
+
+			model.IsConfigC = true;
+
+			Assert.Equal(240, model.Joist.Width.Value);
+			Assert.Equal(80, model.Joist.Height.Value);
+			// α = (overlap - top end distance) / h under 0.2: the side member is unlined.
+			// The validation, which the error panel reads, sets the loads: information only.
+			model.SideMemberOverlap = new WidthDepth(100);
+			Assert.True(model.IsValid);
+			Assert.False(model.Loads.IsCharacteristicLoadsInputEnabled);
+			Assert.Equal(new[] { DesignDOL.ShortTerm, DesignDOL.Instantaneous }, model.Loads.DesignDOLs);
+
+			model.IsConfigA = true;
+
+			Assert.Equal(80, model.Joist.Width.Value);
+			Assert.Equal(240, model.Joist.Height.Value);
+		}
+
+		[Fact]
+		public void AChangeClearsTheDesignAndAMistakeStopsIt()
+		{
+			TensionPerpReinforcementControlModel model = NewModel();
+			model.Design();
+			Assert.True(model.IsDesigned);
+			int notified = 0;
+			model.ValidationErrorsOnDesignNotification.Raised += (s, e) => notified++;
+
+			model.XScrewEndDistanceBottom = new WidthDepth(120);
+			Assert.False(model.IsDesigned);
+			model.Beam.Width = new WidthDepth(20);
+			model.Design();
+
+			Assert.Contains(model.ValidationErrors, r => r.PropertyName == "BeamWidth");
+			Assert.Equal(1, notified);
+			Assert.False(model.IsDesigned);
+			Assert.Equal(DesignStatus.Not_Designed, tpr.IsDesigned);
+		}
+
+		[Fact]
+		public void DesignListsTheFewestPassingScrewsOfEachProductAndTheFailuresOnDemand()
+		{
+			TensionPerpReinforcementControlModel model = NewModel();
+
+			model.Design();
+
+			Assert.True(model.IsDesigned);
+			// 20 kN against 14.5 kN x 0.9 / 1.3 a screw: 2 of the first screw, 1 of the 13 mm one.
+			Assert.Equal(Screw.AllAvailalable.Count(), model.Results.Count);
+			Assert.All(model.Results, r => Assert.True(r.IsSuitable));
+			Assert.Equal(2, model.Results[0].NbScrews);
+			Assert.Equal(1, model.Results.Single(r => r.ScrewID == "WRT-13-400").NbScrews);
+			Assert.Same(model.Results[0], model.SelectedResult);
+			Assert.True(model.Results[0].IsOptimum);
+
+			model.ShowFailedResults = true;
+			model.BothSides = true;
+			model.Design();
+
+			// Both sides: one screw a side passes, and the count shown is both sides'.
+			Assert.Equal(2, model.SelectedResult.NbScrews);
+			Assert.Equal(1, model.NbParallelScrewRows);
+			Assert.Contains(model.Results, r => r.IsNotSuitable && r.StressRatio.Value > 1);
+		}
+
+		[Fact]
+		public void TheChosenSolutionSurvivesSaveAndLoad()
+		{
+			TensionPerpReinforcementControlModel model = NewModel();
+			model.Design();
+			model.ShowAllPassingResults = true;
+			TensionPerpReinforcementControlModel.TPRResultModel chosen = model.Results.First(r => r.ScrewID == "WRT-8-330" && r.NbScrews == 3);
+
+			model.SelectedResult = chosen;
+
+			Assert.Same(chosen.NRDesignResult, tpr.Results.ActiveSolutionNbScrews);
+			Project project = tpr.Project;
+			project.FileName = Path.Combine(Path.GetTempPath(), "tpr." + Project.FileExtension);
+			Assert.True(project.Save());
+			Project loaded = new Project() { FileName = project.FileName };
+			Assert.Equal(Project.LoadResult.OK, loaded.Load());
+
+			TensionPerpReinforcementControlModel reopened = new TensionPerpReinforcementControlModel((TensionPerpReinforcement)loaded.Assemblies.Single());
+
+			Assert.True(reopened.ShowAllPassingResults);
+			Assert.Equal("WRT-8-330", reopened.SelectedResult.ScrewID);
+			Assert.Equal(3, reopened.SelectedResult.NbScrews);
+			Assert.Equal(20, reopened.Loads.DesignLoad.Value);
+		}
+
+		[Fact]
+		public void DesignDetailMakesItPrintable()
+		{
+			TensionPerpReinforcementControlModel model = NewModel();
+
+			model.DesignDetail();
+
+			Assert.True(model.IsDesigned);
+			Assert.True(tpr.IsPrintable);
+		}
+	}
+}
