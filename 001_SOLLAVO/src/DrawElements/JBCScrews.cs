@@ -12,11 +12,11 @@ using SOLLAVO.Data;
 
 namespace SOLLAVO.DrawElements {
     /// <summary>
-    /// Draws the screw layout of a joist-to-beam connection as SOLLAVOScrew elements. It rebuilds
+    /// Draws the screw layout of a joist-to-beam connection as SFSScrew elements. It rebuilds
     /// them whenever a geometry property changes and colours them from the design result.
     /// </summary>
     public class JBCScrews : DElement {
-        private readonly List<SOLLAVOScrew> screws = new List<SOLLAVOScrew>();
+        private readonly List<SFSScrew> screws = new List<SFSScrew>();
 
         public JBCScrews() {
         }
@@ -450,7 +450,7 @@ namespace SOLLAVO.DrawElements {
 
         /// <summary>
         /// Colours apply only to screws already built. Outside result mode screws are blue. Pass
-        /// and Check both use the dark grey 25, 25, 25, and every other result is red.
+        /// and Warning both use the dark grey 25, 25, 25, and every other result is red.
         /// </summary>
         private void UpdateColor() {
             Color color;
@@ -458,7 +458,7 @@ namespace SOLLAVO.DrawElements {
                 color = Colors.Blue;
             else if (Status == DesignResult.Pass)
                 color = Color.FromRgb(25, 25, 25);
-            else if (Status == DesignResult.Check)
+            else if (Status == DesignResult.Warning)
                 color = Color.FromRgb(25, 25, 25);
             else
                 color = Colors.Red;
@@ -506,7 +506,7 @@ namespace SOLLAVO.DrawElements {
 
             // The screw length is converted to a plain double through the unit type. A missing
             // Screw falls back to a length of 200, so a layout is still drawn.
-            double d = (double)(TypeUnit<WidthDepthUnit, WidthDepth>)(Screw == null ? (WidthDepth)200 : Screw.Length);
+            double d = (double)(TypeUnit<WidthDepthUnit, WidthDepth>)(Screw == null ? (WidthDepth)200 : (WidthDepth)Screw.Length);
 
             // Angles are stored in degrees and converted to radians for Math. Example: 45 becomes
             // 0.785.
@@ -653,7 +653,7 @@ namespace SOLLAVO.DrawElements {
                 // skew 60 gives 30, and skew 90 gives 0.
                 double rotY = ScrewSkewOrientation == 0 ? 90 - SkewAngle : 0;
                 for (int col = 0; col < NbHorizontalScrewRows; col++) {
-                    SOLLAVOScrew screw = new SOLLAVOScrew() {
+                    SFSScrew screw = new SFSScrew() {
                         Screw = Screw,
                         OffsetX = a1,
                         OffsetY = b2,
@@ -667,7 +667,7 @@ namespace SOLLAVO.DrawElements {
                     // Steps to the second screw of the pair by ACS, measured along the skewed
                     // direction when orientation is 0.
                     a1 += ACS / (ScrewSkewOrientation == 1 ? 1 : Math.Sin(theta1));
-                    screw = new SOLLAVOScrew() {
+                    screw = new SFSScrew() {
                         Screw = Screw,
                         OffsetX = a1 - (ScrewSkewOrientation == 0 ? ls * 2 * Math.Cos(theta1) : 0),
                         OffsetY = b2,
@@ -727,7 +727,7 @@ namespace SOLLAVO.DrawElements {
                     // Example: y = -20 and A1V = 40 give -20, -60 and -100.
                     double rowY = y;
                     for (int row = 0; row < NbVerticalScrewRows; row++) {
-                        SOLLAVOScrew screw = new SOLLAVOScrew() {
+                        SFSScrew screw = new SFSScrew() {
                             Screw = Screw,
                             OffsetX = a1 - (ScrewSkewOrientation == 0 && ParallelScrewDrillMember == 1 ? ls * 2 * Math.Cos(theta1) : 0),
                             OffsetY = rowY,
