@@ -1,8 +1,7 @@
 using DevExpress.Xpf.Grid;
 using TellaRa.Common.Draw;
-using SOLLAVO.CommandLineParser;
 using SOLLAVO.DrawElements;
-using TPRModel = SOLLAVO.TensionPerpReinforcementModel;
+using TPRModel = SOLLAVO.Controls.TensionPerpReinforcementControlModel;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Windows;
 using System;
@@ -14,8 +13,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
-using DevExpress.Xpf.Editors.Settings;
-using SOLLAVO.Exceptions;
 
 namespace SOLLAVO.Controls
 {
@@ -45,6 +42,7 @@ namespace SOLLAVO.Controls
         
         Loaded += TensionPerpReinforcementControl_Loaded;
         SizeChanged += TensionPerpReinforcementControl_SizeChanged;
+        DataContextChanged += TensionPerpReinforcementControl_DataContextChanged;
 
         // start with general and members
 
@@ -109,6 +107,16 @@ namespace SOLLAVO.Controls
     {
       // Shown on every design request with errors, with no check for global results.
       PopupInformationPanel();
+    }
+
+    private void TensionPerpReinforcementControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+    {
+      // The model asks the view to show the results after a design, and the errors on a design
+      // of an invalid input.
+      if (ViewModel == null)
+        return;
+      ViewModel.ResultsChangedNotification.Raised += (s, a) => OnResultsChangedNotification(a);
+      ViewModel.ValidationErrorsOnDesignNotification.Raised += (s, a) => OnValidationErrorsOnDesignRequest(a);
     }
 
     private void TensionPerpReinforcementControl_SizeChanged(object sender, SizeChangedEventArgs e)
@@ -303,45 +311,18 @@ namespace SOLLAVO.Controls
     {
       navBarControl.SelectedGroup = nbgLoads;
 
-      if (loadsControl.SelectedLoadType == LoadsControlModel.LoadType.LineLoad )
+      // The first editor of the loads' input mode gets focus.
+      if (loadsControl.designLoads.IsVisible)
       {
-        loadsControl.lineLoadControl.txtLineLoadPt2.Focus();
+        loadsControl.designLoads.designLoadR.Focus();
+      }
+      else if (loadsControl.permVarLoads.IsVisible)
+      {
+        loadsControl.permVarLoads.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
       }
       else
       {
-        if (loadsControl.SelectedLoadType == LoadsControlModel.LoadType.PointLoad)
-        {
-          // When pointLoad1 is hidden, pointLoad2 gets focus without checking that it is visible.
-          if (loadsControl.pointLoadControl.pointLoad1.IsVisible)
-          {
-            loadsControl.pointLoadControl.pointLoad1.Focus();
-          }
-          else
-          {
-            // pointLoad2.IsVisible
-            loadsControl.pointLoadControl.pointLoad2.Focus();
-          }
-        }
-        else
-        {
-          // For an accidental load, the first visible dimension field gets focus. If none is
-          // visible, focus stays where it was.
-          if (loadsControl.SelectedLoadType == LoadsControlModel.LoadType.AccidentalLoad)
-          {
-            if (loadsControl.accidentalLoadControl.accidentalLoadDim1.IsVisible)
-            {
-              loadsControl.accidentalLoadControl.accidentalLoadDim1.Focus();
-            }
-            else if (loadsControl.accidentalLoadControl.accidentalLoadDim2.IsVisible)
-            {
-              loadsControl.accidentalLoadControl.accidentalLoadDim2.Focus();
-            }
-            else if (loadsControl.accidentalLoadControl.accidentalLoadDim3.IsVisible)
-            {
-              loadsControl.accidentalLoadControl.accidentalLoadDim3.Focus();
-            }
-          }
-        }
+        loadsControl.characteristicLoads.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
       }
     }
 
@@ -351,10 +332,10 @@ namespace SOLLAVO.Controls
       // added twice throws when the dictionary is built, during construction.
       selectPropertyControl = new Dictionary<string, Action>
         {
-          { TPRModel.propWidthB, () => { navBarControl.SelectedGroup = nbgMembers;  beamControl.txtBeamWidth.Focus(); } },
-          { TPRModel.propHeightB, () => { navBarControl.SelectedGroup = nbgMembers;  beamControl.txtBeamHeight.Focus(); } },
-          { TPRModel.propWidthJ, () => { navBarControl.SelectedGroup = nbgMembers;  joistControl.txtBeamWidth.Focus(); } },
-          { TPRModel.propHeightJ, () => { navBarControl.SelectedGroup = nbgMembers;  joistControl.txtBeamHeight.Focus(); } },
+          { TPRModel.propWidthB, () => { navBarControl.SelectedGroup = nbgMembers;  beamControl.WidthTextEdit.Focus(); } },
+          { TPRModel.propHeightB, () => { navBarControl.SelectedGroup = nbgMembers;  beamControl.HeightTextEdit.Focus(); } },
+          { TPRModel.propWidthJ, () => { navBarControl.SelectedGroup = nbgMembers;  joistControl.WidthTextEdit.Focus(); } },
+          { TPRModel.propHeightJ, () => { navBarControl.SelectedGroup = nbgMembers;  joistControl.HeightTextEdit.Focus(); } },
           { TPRModel.propHangerOuterHoleSpacing, () => { navBarControl.SelectedGroup = nbgSettings; txtHangerOuterHoleSpacing.Focus(); } },
           { TPRModel.propHangerTopHoleDistanceToBottom, () => { navBarControl.SelectedGroup = nbgSettings; txtHangerTopHoleDistanceToBottom.Focus(); } },
           { TPRModel.propSideMemberNbVerticalScrewRows, () => { navBarControl.SelectedGroup = nbgSettings; txtSideMemberNbVerticalScrewRows.Focus(); } },
@@ -363,24 +344,24 @@ namespace SOLLAVO.Controls
           { TPRModel.propSideMemberEndDistanceTop, () => { navBarControl.SelectedGroup = nbgSettings; txtSideMemberEndDistanceTop.Focus(); } },
           { TPRModel.propSideMemberEndDistanceBottom, () => { navBarControl.SelectedGroup = nbgSettings; txtSideMemberEndDistanceBottom.Focus(); } },
           { TPRModel.propSideMemberOverlap, () => { navBarControl.SelectedGroup = nbgSettings; txtSideMemberOverlap.Focus(); } },
-          { TPRModel.propXScrewNbHorizontalScrewRows, () => { navBarControl.SelectedGroup = nbgSettings; customLengthScrewsControl.lblCustomNbHorizontal.Focus(); } },
-          { TPRModel.propXScrewPairSpacing, () => { navBarControl.SelectedGroup = nbgSettings; customLengthScrewsControl.lblCustomPairSpacing.Focus(); } },
-          { TPRModel.propXScrewCrossSpacing, () => { navBarControl.SelectedGroup = nbgSettings; customLengthScrewsControl.lblCustomCrossSpacing.Focus(); } },
+          { TPRModel.propXScrewNbHorizontalScrewRows, () => { navBarControl.SelectedGroup = nbgSettings; txtXScrewNbHorizontalScrewRows.Focus(); } },
+          { TPRModel.propXScrewPairSpacing, () => { navBarControl.SelectedGroup = nbgSettings; txtXScrewPairSpacing.Focus(); } },
+          { TPRModel.propXScrewCrossSpacing, () => { navBarControl.SelectedGroup = nbgSettings; txtXScrewCrossSpacing.Focus(); } },
         };
 
       // The same keys go to the error list, so the two stay in step. A property left out here gets
       // no jump target.
-      errorInfoControl.AddPropertyNames(selectPropertyControl.Keys.ToList());
-      errorInfoControl.ErrorInfoClicked += errorInfoControl_ErrorInfoClicked;
+      errorInfoControl.SetClickablePropertyNames(selectPropertyControl.Keys.ToList());
+      errorInfoControl.ErrorClicked += errorInfoControl_ErrorInfoClicked;
     }
 
-    private void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControlEventArgs e)
+    private void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorClickedEventArgs e)
     {
       // The empty check must come first: ContainsKey throws on a null key. Messages with no
       // property name, or with a name not in the map, do nothing when clicked.
-      if (!string.IsNullOrEmpty(e.ItemClicked.PropertyName) && selectPropertyControl.ContainsKey(e.ItemClicked.PropertyName))
+      if (!string.IsNullOrEmpty(e.Result.PropertyName) && selectPropertyControl.ContainsKey(e.Result.PropertyName))
       {
-        selectPropertyControl[e.ItemClicked.PropertyName]();
+        selectPropertyControl[e.Result.PropertyName]();
       }
     }
   }

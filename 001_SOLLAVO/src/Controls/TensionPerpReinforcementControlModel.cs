@@ -66,6 +66,28 @@ namespace SOLLAVO.Controls
 		private bool useDefaultCustomLengthScrewsLengthIncrement = true;
 		#endregion
 
+		#region Property names
+		/// <summary>
+		/// The property names of the validation results, by which the view finds the field of a
+		/// message.
+		/// </summary>
+		public const string propWidthB = "BeamWidth";
+		public const string propHeightB = "BeamHeight";
+		public const string propWidthJ = "JoistWidth";
+		public const string propHeightJ = "JoistHeight";
+		public const string propHangerOuterHoleSpacing = "HangerOuterHoleSpacing";
+		public const string propHangerTopHoleDistanceToBottom = "HangerTopHoleDistanceToBottom";
+		public const string propSideMemberNbVerticalScrewRows = "SideMemberNbVerticalScrewRows";
+		public const string propSideMemberNbHorizontalScrewRows = "SideMemberNbHorizontalScrewRows";
+		public const string propSideMemberEdgeDistance = "SideMemberEdgeDistance";
+		public const string propSideMemberEndDistanceTop = "SideMemberEndDistanceTop";
+		public const string propSideMemberEndDistanceBottom = "SideMemberEndDistanceBottom";
+		public const string propSideMemberOverlap = "SideMemberOverlap";
+		public const string propXScrewNbHorizontalScrewRows = "XScrewNbHorizontalScrewRows";
+		public const string propXScrewPairSpacing = "XScrewPairSpacing";
+		public const string propXScrewCrossSpacing = "XScrewCrossSpacing";
+		#endregion
+
 		#region Constructors
 		/// <summary>
 		/// Ctor.
