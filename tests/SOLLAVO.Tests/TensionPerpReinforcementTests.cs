@@ -4,6 +4,7 @@ using System.Linq;
 using iProXpress.Data;
 using SOLLAVO.Controls;
 using SOLLAVO.Data;
+using SOLLAVO.Reports;
 using TellaRa.Common.Units;
 using Xunit;
 
@@ -141,14 +142,22 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
-		public void DesignDetailMakesItPrintable()
+		public void DesignDetailMakesItPrintableWithItsReportData()
 		{
 			TensionPerpReinforcementControlModel model = NewModel();
+			model.IsConfigB = true;
+			model.HangerTopHoleDistanceToBottom = new WidthDepth(60);
+			model.BothSides = true;
 
 			model.DesignDetail();
 
 			Assert.True(model.IsDesigned);
 			Assert.True(tpr.IsPrintable);
+			TensionPerpReinforcementReportData data = new TensionPerpReinforcementReportData(tpr, model);
+			// One screw a side, both sides; α = 60 / 400 is under 0.2.
+			Assert.Equal("2", data.NbScrews);
+			Assert.True(data.IsConfigB);
+			Assert.Equal("The side member is too high and/or not overlapping the beam enough.", data.SMRAlphaNote);
 		}
 	}
 }

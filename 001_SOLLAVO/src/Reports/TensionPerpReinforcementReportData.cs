@@ -1,4 +1,4 @@
-using SFS.Data;
+using SOLLAVO.Data;
 using TellaRa.Common.Units;
 using TellaRa.Common.Localization;
 using System.Windows;

@@ -343,7 +343,7 @@ namespace SOLLAVO.Reports.SubReports
             // 
             // bindingSource
             // 
-            this.bindingSource.DataSource = typeof(SOLLAVO.Reports.SubReports.TensionPerpReinforcementReportData);
+            this.bindingSource.DataSource = typeof(SOLLAVO.Reports.TensionPerpReinforcementReportData);
             // 
             // xrTableRow4
             // 

@@ -5,6 +5,11 @@ namespace SOLLAVO.Reports.SubReports
 {
     public partial class TensionPerpReinforcementNotesSubReport : DevExpress.XtraReports.UI.XtraReport
     {
+        public TensionPerpReinforcementNotesSubReport()
+        {
+            InitializeComponent();
+        }
+
         private void xrtcNoteDesignAccordingTo_BeforePrint(object sender, PrintEventArgs e)
         {
             // The current row must be an AssemblyReportData with Project and
