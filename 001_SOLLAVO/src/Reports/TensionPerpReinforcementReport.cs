@@ -208,6 +208,10 @@ namespace SOLLAVO.Reports {
         private XRSubreport srNotes;
         private XRSubreport srDetailedCalculations;
 
+        public TensionPerpReinforcementReport() {
+            InitializeComponent();
+        }
+
         void TensionPerpReinforcementReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
 
             // The current row must be a TensionPerpReinforcementReportData. The 'as' cast yields
