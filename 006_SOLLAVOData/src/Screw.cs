@@ -89,18 +89,21 @@ namespace SOLLAVO.Data
 
 		public static Screw FindByID(string id)
 		{
-			return all.Find(s => s.ID == id) ?? custom.Find(s => s.ID == id);
+			return all.Find(s => s.ID == id) ?? custom.Find(s => s.ID == id && ScrewModel.All.Contains(s.Model));
 		}
 
 		/// <summary>
 		/// The screw of the given screw's model and diameter at a custom length: the catalogue's
 		/// screw of that length, else a copy of the given screw at that length, its capacities
-		/// unchanged, found again by its ID. Null when no screw is given.
+		/// unchanged, found again by its ID while the catalogue stays loaded. Null when no screw is
+		/// given.
 		/// </summary>
 		public static Screw FindCustomLengthScrew(Screw screw, double length)
 		{
 			if (screw == null)
 				return null;
+			// Those of an earlier catalogue are dropped.
+			custom.RemoveAll(s => !ScrewModel.All.Contains(s.Model));
 			Screw found = all.Concat(custom).FirstOrDefault(s => s.Model == screw.Model && s.Diameter == screw.Diameter && s.Length == length);
 			if (found == null)
 			{
