@@ -15,11 +15,18 @@ namespace TellaRa.Common.Windows
 	{
 		private const string ValidatePrefix = "Validate";
 
+		/// <summary>
+		/// Keys of the generic message that a value is over its recommended limit.
+		/// </summary>
+		public const string GenericNonIsOverMessageIDS = "_MsgGenericNonIsOver;";
+		public const string GenericRecommendedMessageIDS = "_MsgGenericRecommended;";
+
 		private static readonly Dictionary<Type, Rules> rulesByType = new Dictionary<Type, Rules>();
 
 		private readonly Rules rules;
 		private readonly List<ViewModelChild> children = new List<ViewModelChild>();
 		private readonly Stack<string> changing = new Stack<string>();
+		private int validationSuspended;
 
 		protected ViewModelBase()
 		{
@@ -54,7 +61,7 @@ namespace TellaRa.Common.Windows
 							child.RaisePropertyChanged(childDependent.Value);
 					}
 			}
-			if (!raised.Contains("ValidationResults"))
+			if (!raised.Contains("ValidationResults") && validationSuspended == 0)
 				Validate();
 		}
 
@@ -70,6 +77,21 @@ namespace TellaRa.Common.Windows
 		public void EndPropertyChange()
 		{
 			RaisePropertyChanged(changing.Pop());
+		}
+
+		/// <summary>
+		/// Until the matching ResumeValidation, RaisePropertyChanged leaves the validation results
+		/// alone, so that the in-between values of a change of several properties raise no message.
+		/// </summary>
+		public void SuspendValidation()
+		{
+			validationSuspended++;
+		}
+
+		public void ResumeValidation()
+		{
+			if (validationSuspended > 0)
+				validationSuspended--;
 		}
 
 		/// <summary>
