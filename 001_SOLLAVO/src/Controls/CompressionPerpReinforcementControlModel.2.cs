@@ -5,10 +5,9 @@ namespace SOLLAVO.Controls
     using System.Linq;
     using System.Xml.Serialization;
     using TellaRa.Common.Localization;
-    using TellaRa.Common.Tools;
     using TellaRa.Common.Units;
     using TellaRa.Common.Windows;
-    using SFS.Data;
+    using SOLLAVO.Data;
 
     public partial class CompressionPerpReinforcementControlModel : AssemblyControlModel
     {
@@ -130,27 +129,26 @@ namespace SOLLAVO.Controls
         /// Beam span is hidden outside characteristic input, and for point loads.
         /// </summary>
         [DependsOn("Loads.LoadsType", "Loads.LoadsInputMode")]
-        public new bool IsBeamSpanVisible
+        public bool IsBeamSpanVisible
         {
             get { return Loads.LoadsInputMode == LoadsInputMode.Characteristic && (Loads.IsLinearLoadsType || Loads.IsAreaLoadsType); }
         }
 
         [DependsOn("Loads.LoadsType", "Loads.LoadsInputMode")]
-        public new bool IsBeamSpacingVisible
+        public bool IsBeamSpacingVisible
         {
             // Spacing only matters for area loads, which are spread over the beam spacing.
             get { return Loads.LoadsInputMode == LoadsInputMode.Characteristic && Loads.IsAreaLoadsType; }
         }
 
-        public new Length BeamSpan
+        public Length BeamSpan
         {
-            // Span and spacing live on the SFS.Data.Assembly type. The cast throws if the assembly
-            // is of any other type.
+            // Span and spacing live on the SOLLAVO.Data.Assembly type.
             get { return ((SOLLAVO.Data.Assembly)assembly).BeamSpan; }
             set { if (((SOLLAVO.Data.Assembly)assembly).BeamSpan != value) { ((SOLLAVO.Data.Assembly)assembly).BeamSpan = value; RaisePropertyChanged(x => x.BeamSpan); } }
         }
 
-        public new Spacing BeamSpacing
+        public Spacing BeamSpacing
         {
             get { return ((SOLLAVO.Data.Assembly)assembly).BeamSpacing; }
             set { if (((SOLLAVO.Data.Assembly)assembly).BeamSpacing != value) { ((SOLLAVO.Data.Assembly)assembly).BeamSpacing = value; RaisePropertyChanged(x => x.BeamSpacing); } }

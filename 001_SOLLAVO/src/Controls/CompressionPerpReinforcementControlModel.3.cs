@@ -8,8 +8,7 @@ using TellaRa.Common.Localization;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using iProXpress.Data;
-using SFS.Data;
-using TellaRa.Common.Tools;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {
@@ -48,7 +47,7 @@ namespace SOLLAVO.Controls
 
 					if (rs == assembly.BottomResults)
 						rsm = new ResultSetModel(this, "reinforcement_EndReinforcingScrewsKorbenbindlaasten", LocalizedString.GetByIDS("ID_REINFORCINGSCREWS", "ID_NOMINALLYBEARINGENDREINFORCINGSCREWSTOOLTIP"), rs, results,
-							() => RaisePropertyChanged("ResultsBot"),
+							() => RaisePropertyChanged("SelectedResultBot"),
 							b => botShowAllPassingResults = b,
 							() => botShowAllPassingResults,
 							b => botShowFailedResults = b,
@@ -56,7 +55,7 @@ namespace SOLLAVO.Controls
 							);
 					else
 						rsm = new ResultSetModel(this, "reinforcement_MiddleReinforcingScrewsKorbenbindlaasten", LocalizedString.GetByIDS("ID_REINFORCINGSCREWSTOP", "ID_NOMINALLYTOPENDREINFORCINGSCREWSTOOLTIP"), rs, results,
-							() => RaisePropertyChanged("ResultsTop"),
+							() => RaisePropertyChanged("SelectedResultTop"),
 							b => topShowAllPassingResults = b,
 							() => topShowAllPassingResults,
 							b => topShowFailedResults = b,
@@ -72,10 +71,10 @@ namespace SOLLAVO.Controls
 						{
 							if (!rsm.ShowAllPassingResults)
 							{
-								// Keeps only the passing design with the smallest BearingLength.
-								// On a tie, the first one in order wins.
-								int minL = passingResults.Min(v => v.BearingLength);
-								AssemblyDesignResult design = passingResults.Where(v => v.BearingLength == minL).FirstOrDefault();
+								// Keeps only the passing design with the fewest screws. On a tie,
+								// the first one in order wins.
+								int minL = passingResults.Min(v => v.NbScrews);
+								AssemblyDesignResult design = passingResults.Where(v => v.NbScrews == minL).FirstOrDefault();
 								results.Add(new ResultModel(design, false));
 								nbResults++;
 							}
@@ -105,12 +104,12 @@ namespace SOLLAVO.Controls
 					{
 						if (rs.ActiveSolutionNbScrews != null)
 						{
-							if (results.Count(r => r.DesignResult.Product == rs.ActiveSolutionProduct && r.DesignResult.NbScrews == rs.ActiveSolutionNbScrews) == 0)
+							if (results.Count(r => r.Result == rs.ActiveSolutionProduct && r.DesignResult == rs.ActiveSolutionNbScrews) == 0)
 								assembly.SelectDefaultActiveSolution(rs);
 						}
 						else
 						{
-							if (results.Count(r => r.DesignResult.Product == rs.ActiveSolutionProduct) == 0)
+							if (results.Count(r => r.Result == rs.ActiveSolutionProduct) == 0)
 								assembly.SelectDefaultActiveSolution(rs);
 						}
 					}
@@ -207,9 +206,9 @@ namespace SOLLAVO.Controls
 
 		void CompressionPerpReinforcementControlModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyName == SOLLAVO.Data.ConnectionL.CenterMemberProperty)
+			if (e.PropertyName == "Beam.Width")
 			{
-				// Keeps bearing and plate widths within the beam width after the centre member
+				// Keeps bearing and plate widths within the beam width after the beam width
 				// changes.
 				if(BearingWidth > Beam.Width) { BearingWidth = Beam.Width; }
 				if(PLWidth > Beam.Width) { PLWidth = Beam.Width; }

@@ -3,7 +3,8 @@ using TellaRa.Common.Draw.DElements;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using iProXpress.Data;
-using SFS.Data;
+using SOLLAVO.Data;
+using Screw = SOLLAVO.Data.Screw;
 
 namespace SOLLAVO.Controls
 {
@@ -267,10 +268,10 @@ namespace SOLLAVO.Controls
             get
             {
                 // A missing result, a missing design result or a dummy result all display as
-                // DesignOk.
-                if (SelectedResultBot == null) { return DesignResult.DesignOk; }
-                if (SelectedResultBot.DesignResult == null) { return DesignResult.DesignOk; }
-                if (SelectedResultBot.IsDummy) { return DesignResult.DesignOk; }
+                // Pass.
+                if (SelectedResultBot == null) { return DesignResult.Pass; }
+                if (SelectedResultBot.DesignResult == null) { return DesignResult.Pass; }
+                if (SelectedResultBot.IsDummy) { return DesignResult.Pass; }
                 return SelectedResultBot.DesignResult.MemberDesignResult;
             }
         }

@@ -7,15 +7,13 @@ using TellaRa.Common.Windows;
 using TellaRa.Common.Draw;
 using TellaRa.Common.Draw.DElements;
 using TellaRa.Common.Draw.Library;
-using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Ribbon;
 
 using DevExpress.Xpf.Printing;
 using DevExpress.XtraReports.UI;
 using SOLLAVO;
 using iProXpress.Data;
-using SFS.Data;
+using SOLLAVO.Data;
 
 using DevExpress.Utils;
 using DevExpress.Xpf.Core;
@@ -168,10 +166,10 @@ namespace SOLLAVO.Controls
         {
             get
             {
-                // A missing or dummy result is drawn as Nok, so no real result ever shows as
+                // A missing or dummy result is drawn as Fail, so no real result ever shows as
                 // passing.
                 if (SelectedResultTop == null || SelectedResultTop.DesignResult == null || SelectedResultTop.IsDummy)
-                    return DesignResult.Nok;
+                    return DesignResult.Fail;
                 return SelectedResultTop.DesignResult.MemberDesignResult;
             }
         }

@@ -115,14 +115,14 @@ namespace SOLLAVO.Reports
                     // itself.
                     return Assembly.BottomResults != null
                         ? (Assembly.Loads.HasAddPointLoad
-                            ? ((Assembly.BottomResults != null && Assembly.TopResults != null) ? (!Assembly.BottomResults.ActiveSolutionIsUnreinforced && (Assembly.BottomResults.ActiveSolutionNbScrews == null || (Assembly.BottomResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Failed)) || (!Assembly.TopResults.ActiveSolutionIsUnreinforced && (Assembly.TopResults.ActiveSolutionNbScrews == null || (Assembly.TopResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Failed)))) : true)
-                            : !Assembly.BottomResults.ActiveSolutionIsUnreinforced && (Assembly.BottomResults.ActiveSolutionNbScrews == null || (Assembly.BottomResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Failed))) : true;
+                            ? ((Assembly.BottomResults != null && Assembly.TopResults != null) ? (!Assembly.BottomResults.ActiveSolutionIsUnreinforced && (Assembly.BottomResults.ActiveSolutionNbScrews == null || (Assembly.BottomResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Fail)) || (!Assembly.TopResults.ActiveSolutionIsUnreinforced && (Assembly.TopResults.ActiveSolutionNbScrews == null || (Assembly.TopResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Fail)))) : true)
+                            : !Assembly.BottomResults.ActiveSolutionIsUnreinforced && (Assembly.BottomResults.ActiveSolutionNbScrews == null || (Assembly.BottomResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Fail))) : true;
                 }
                 else if (Assembly.Config == CPRConfig.C)
                 {
                     // Configuration C is judged on the top side only, and missing top results
                     // count as failed.
-                    return Assembly.TopResults != null ? (!Assembly.TopResults.ActiveSolutionIsUnreinforced && (Assembly.TopResults.ActiveSolutionNbScrews == null || (Assembly.TopResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Failed))) : true;
+                    return Assembly.TopResults != null ? (!Assembly.TopResults.ActiveSolutionIsUnreinforced && (Assembly.TopResults.ActiveSolutionNbScrews == null || (Assembly.TopResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Fail))) : true;
                 }
                 // Any other configuration is reported as failed.
                 return true;

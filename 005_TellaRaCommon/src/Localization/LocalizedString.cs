@@ -11,6 +11,15 @@ namespace TellaRa.Common.Localization
 		}
 
 		/// <summary>
+		/// The current language's text for the key, else the key itself, with {0}, {1}... replaced
+		/// by the arguments.
+		/// </summary>
+		public static string GetByIDS(string id, params object[] formatArgs)
+		{
+			return string.Format(GetByIDS(id, id), formatArgs);
+		}
+
+		/// <summary>
 		/// The current language's text for the key, else the default text.
 		/// </summary>
 		public static string GetByIDS(string id, string defaultText)
