@@ -5,11 +5,22 @@ using System.Linq;
 using System.Windows;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Windows;
-using SFS.Data;
+using TellaRa.Common.Tools;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls {
     public partial class CompressionPerpReinforcementControl : AssemblyControl {
         private const double minResultsHeight = 537;
+        // The views of the drawing (as the report names them), the properties they show, and the
+        // elements the bottom and top views fit.
+        private const string view3D = "CPRMainReport";
+        private const string viewFront = "CPRFrontView";
+        private const string viewSide = "CPRSideViewCenterGap";
+        private const string PIProperties = "CPR_Passive;POINTLOAD_CPR;";
+        private const string elementBearingLabelID = "BotVirtualPoint;bearing;bottomPlate;botScrews;";
+        private const string elementBearingSideLabelID = "BotVirtualPoint;bearing;bottomPlate;botScrews;";
+        private const string elementTopReinforcementLabelID = "TopVirtualPoint;loadPlate;topPlate;topScrews;";
+        private const string elementTopReinforcementSideLabelID = "TopVirtualPoint;loadPlate;topPlate;topScrews;";
         private System.Windows.Controls.Border activeView;
         private Dictionary<string, Action> selectPropertyControl;
 
@@ -23,11 +34,12 @@ namespace SOLLAVO.Controls {
                 WindowLocalizer.Localize(this);
                 Loaded += CompressionPerpReinforcementControl_Loaded;
                 SizeChanged += CompressionPerpReinforcementControl_SizeChanged;
-                navBarControl.Collapse(nbgGeneral);
-                navBarControl.Expand(nbgMembers);
-                nbgResults.Visible = true;
+                nbgGeneral.IsExpanded = false;
+                nbgMembers.IsExpanded = true;
+                nbgResults.Visibility = Visibility.Visible;
                 view.BotLoadsClicked += view_BotLoadsClicked;
                 view.TopLoadsClicked += view_TopLoadsClicked;
+                DataContextChanged += CompressionPerpReinforcementControl_DataContextChanged;
                 // SetView compares against activeView, so it must be set first or no view would be
                 // applied.
                 activeView = b3DView;
@@ -52,13 +64,24 @@ namespace SOLLAVO.Controls {
         private void CompressionPerpReinforcementControl_Loaded(object sender, RoutedEventArgs e) {
             if (ViewModel.IsDesigned) {
                 navBarControl.View.AnimateGroupExpansion = false;
-                navBarControl.Expand(nbgResults);
+                nbgResults.IsExpanded = true;
                 Resize();
                 navBarControl.View.AnimateGroupExpansion = true;
             }
             if (ViewModel.ValidationResults.Count(vr => vr.Global) > 0)
                 PopupInformationPanel();
             ViewModel.Changing = false;
+        }
+
+        /// <summary>
+        /// The model asks the view to show the results after a design, and the errors on a design
+        /// of an invalid input.
+        /// </summary>
+        private void CompressionPerpReinforcementControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e) {
+            if (ViewModel == null)
+                return;
+            ViewModel.ResultsChangedNotification.Raised += (s, a) => OnResultsChangedNotification(a);
+            ViewModel.ValidationErrorsOnDesignNotification.Raised += (s, a) => OnValidationErrorsOnDesignRequest(a);
         }
 
         private void CompressionPerpReinforcementControl_SizeChanged(object sender, SizeChangedEventArgs e) {
@@ -103,7 +126,7 @@ namespace SOLLAVO.Controls {
         public void OnResultsChangedNotification(EventArgs e) {
             tcResults.SelectedIndex = 0;
             navBarControl.View.AnimateGroupExpansion = false;
-            navBarControl.Expand(nbgResults);
+            nbgResults.IsExpanded = true;
             Resize();
             navBarControl.View.AnimateGroupExpansion = true;
             if (ViewModel.ValidationResults.Count(vr => vr.Global) > 0)
@@ -230,33 +253,24 @@ namespace SOLLAVO.Controls {
         }
 
         /// <summary>
-        /// For case C the first visible bottom field gets focus. If none is visible, only the Loads
-        /// group is expanded.
+        /// The first editor of the loads' input mode gets focus.
         /// </summary>
         private void view_BotLoadsClicked(object sender, EventArgs e) {
-            navBarControl.Expand(nbgLoads);
-            if (loadsControl.rbCaseA.IsChecked == true)
-                loadsControl.loadFormCaseA.txtBotMaxBeamLeft.Focus();
-            else if (loadsControl.rbCaseB.IsChecked == true)
-                loadsControl.loadFormCaseB.txtBotMaxBeamEnd.Focus();
-            else if (loadsControl.rbCaseC.IsChecked == true) {
-                if (loadsControl.loadFormCaseC.txtBotMaxBeamStart.IsVisible)
-                    loadsControl.loadFormCaseC.txtBotMaxBeamStart.Focus();
-                else if (loadsControl.loadFormCaseC.txtBotMin.IsVisible)
-                    loadsControl.loadFormCaseC.txtBotMin.Focus();
-                else if (loadsControl.loadFormCaseC.txtBotDurable.IsVisible)
-                    loadsControl.loadFormCaseC.txtBotDurable.Focus();
-            }
+            nbgLoads.IsExpanded = true;
+            if (loadsControl.designLoads.IsVisible)
+                loadsControl.designLoads.designLoadR.Focus();
+            else if (loadsControl.permVarLoads.IsVisible)
+                loadsControl.permVarLoads.MoveFocus(new System.Windows.Input.TraversalRequest(System.Windows.Input.FocusNavigationDirection.First));
+            else
+                loadsControl.characteristicLoads.MoveFocus(new System.Windows.Input.TraversalRequest(System.Windows.Input.FocusNavigationDirection.First));
         }
 
+        /// <summary>
+        /// The plate's loads are the additional loads: their switch gets focus.
+        /// </summary>
         private void view_TopLoadsClicked(object sender, EventArgs e) {
-            navBarControl.Expand(nbgLoads);
-            if (loadsControl.rbCaseA.IsChecked == true)
-                loadsControl.loadFormCaseA.txtTopMaxBeamLeft.Focus();
-            else if (loadsControl.rbCaseB.IsChecked == true)
-                loadsControl.loadFormCaseB.txtTopMaxBeamEnd.Focus();
-            else if (loadsControl.rbCaseC.IsChecked == true)
-                loadsControl.loadFormCaseC.txtTopMin.Focus();
+            nbgLoads.IsExpanded = true;
+            loadsControl.chkAddLoads.Focus();
         }
 
         /// <summary>
@@ -266,26 +280,26 @@ namespace SOLLAVO.Controls {
         private void InitPropertyControls() {
             selectPropertyControl = new Dictionary<string, Action> {
                 { CompressionPerpReinforcementControlModel.PitchProperty, () => txtPitch.Focus() },
-                { CompressionPerpReinforcementControlModel.BeamProperty, () => { navBarControl.Expand(nbgMembers); beamControl.txtB.Focus(); } },
-                { CompressionPerpReinforcementControlModel.DepthProperty, () => { navBarControl.Expand(nbgMembers); beamControl.txtH.Focus(); } },
-                { CompressionPerpReinforcementControlModel.BearingLengthProperty, () => { navBarControl.Expand(nbgMembers); txtBearingLength.Focus(); } },
-                { CompressionPerpReinforcementControlModel.BearingWidthProperty, () => { navBarControl.Expand(nbgMembers); txtBearingWidth.Focus(); } },
-                { CompressionPerpReinforcementControlModel.BeamOverhangProperty, () => { navBarControl.Expand(nbgMembers); txtBeamOverhang.Focus(); } },
-                { CompressionPerpReinforcementControlModel.MinBBotAEndProperty, () => { navBarControl.Expand(nbgSettings); txtMinDistA1End.Focus(); } },
-                { CompressionPerpReinforcementControlModel.MinBBotEndAProperty, () => { navBarControl.Expand(nbgSettings); txtKc90.Focus(); } },
-                { CompressionPerpReinforcementControlModel.MinBTopbEndbCProperty, () => { navBarControl.Expand(nbgSettings); txtPLEndDist.Focus(); } },
-                { CompressionPerpReinforcementControlModel.PLDistanceToEndProperty, () => { navBarControl.Expand(nbgSettings); txtPLOffset.Focus(); } },
-                { CompressionPerpReinforcementControlModel.PLLengthProperty, () => { navBarControl.Expand(nbgSettings); txtPLLength.Focus(); } },
-                { CompressionPerpReinforcementControlModel.PLWidthProperty, () => { navBarControl.Expand(nbgSettings); txtPLWidth.Focus(); } },
+                { CompressionPerpReinforcementControlModel.BeamProperty, () => { nbgMembers.IsExpanded = true; beamControl.WidthTextEdit.Focus(); } },
+                { CompressionPerpReinforcementControlModel.DepthProperty, () => { nbgMembers.IsExpanded = true; beamControl.HeightTextEdit.Focus(); } },
+                { CompressionPerpReinforcementControlModel.BearingLengthProperty, () => { nbgMembers.IsExpanded = true; txtBearingLength.Focus(); } },
+                { CompressionPerpReinforcementControlModel.BearingWidthProperty, () => { nbgMembers.IsExpanded = true; txtBearingWidth.Focus(); } },
+                { CompressionPerpReinforcementControlModel.BeamOverhangProperty, () => { nbgMembers.IsExpanded = true; txtBeamOverhang.Focus(); } },
+                { CompressionPerpReinforcementControlModel.MinBBotAEndProperty, () => { nbgSettings.IsExpanded = true; txtMinDistA1End.Focus(); } },
+                { CompressionPerpReinforcementControlModel.MinBBotEndAProperty, () => { nbgSettings.IsExpanded = true; txtKc90.Focus(); } },
+                { CompressionPerpReinforcementControlModel.MinBTopbEndbCProperty, () => { nbgSettings.IsExpanded = true; txtPLEndDist.Focus(); } },
+                { CompressionPerpReinforcementControlModel.PLDistanceToEndProperty, () => { nbgSettings.IsExpanded = true; txtPLOffset.Focus(); } },
+                { CompressionPerpReinforcementControlModel.PLLengthProperty, () => { nbgSettings.IsExpanded = true; txtPLLength.Focus(); } },
+                { CompressionPerpReinforcementControlModel.PLWidthProperty, () => { nbgSettings.IsExpanded = true; txtPLWidth.Focus(); } },
             };
-            errorInfoControl.AddPropertyNames(selectPropertyControl.Keys.ToList());
-            errorInfoControl.ErrorInfoClicked += new EventHandler<ErrorInfoControl.ErrorInfoClickedEventArgs>(errorInfoControl_ErrorInfoClicked);
+            errorInfoControl.SetClickablePropertyNames(selectPropertyControl.Keys.ToList());
+            errorInfoControl.ErrorClicked += new EventHandler<ErrorInfoControl.ErrorClickedEventArgs>(errorInfoControl_ErrorInfoClicked);
         }
 
-        private void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorInfoClickedEventArgs e) {
+        private void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorClickedEventArgs e) {
             // An empty property name, or one without an entry, is ignored.
-            if (!string.IsNullOrEmpty(e.PropertyValidationResult.PropertyName) && selectPropertyControl.ContainsKey(e.PropertyValidationResult.PropertyName))
-                selectPropertyControl[e.PropertyValidationResult.PropertyName].Invoke();
+            if (!string.IsNullOrEmpty(e.Result.PropertyName) && selectPropertyControl.ContainsKey(e.Result.PropertyName))
+                selectPropertyControl[e.Result.PropertyName].Invoke();
         }
     }
 }

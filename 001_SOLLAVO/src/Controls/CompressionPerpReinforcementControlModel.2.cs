@@ -5,6 +5,7 @@ namespace SOLLAVO.Controls
     using System.Linq;
     using System.Xml.Serialization;
     using TellaRa.Common.Localization;
+    using TellaRa.Common.Tools;
     using TellaRa.Common.Units;
     using TellaRa.Common.Windows;
     using SOLLAVO.Data;

@@ -9,6 +9,7 @@ using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using iProXpress.Data;
 using SOLLAVO.Data;
+using TellaRa.Common.Tools;
 
 namespace SOLLAVO.Controls
 {

@@ -1,4 +1,5 @@
-// Stand-in for DevExpress.Xpf.Core.DXTabControl and DXTabItem: the WPF tab control.
+// Stand-in for DevExpress.Xpf.Core.DXTabControl and DXTabItem: the WPF tab control. Its View (how the
+// headers scroll) is kept, not applied.
 using System.Windows.Controls;
 
 namespace DevExpress.Xpf.Core
@@ -10,6 +11,12 @@ namespace DevExpress.Xpf.Core
 			get { return SelectedItem as DXTabItem; }
 			set { SelectedItem = value; }
 		}
+
+		public object View { get; set; }
+	}
+
+	public class TabControlScrollView
+	{
 	}
 
 	public class DXTabItem : TabItem
