@@ -4,6 +4,8 @@ using System.Linq;
 using iProXpress.Data;
 using SOLLAVO.Controls;
 using SOLLAVO.Data;
+using SOLLAVO.Reports;
+using SOLLAVO.Reports.SubReports;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using Xunit;
@@ -152,6 +154,29 @@ namespace SOLLAVO.Tests
 			Assert.Equal(50, model.Loads.DesignLoad.Value);
 			Assert.True(model.Loads.AreNormalLoadsEnabled);
 			Assert.False(model.AreAddLoadsEnabled);
+		}
+
+		[Fact]
+		public void ADetailedDesignPrintsItsLoadCaseAndTheNotesThatApply()
+		{
+			CompressionPerpReinforcementControlModel model = NewDesignedModel();
+			CompressionPerpReinforcement cpr = (CompressionPerpReinforcement)project.Assemblies[0];
+			model.Kc90 = 1.1;
+			Assert.False(cpr.IsPrintable);
+
+			model.DesignDetail();
+
+			Assert.True(cpr.IsPrintable);
+			CompressionPerpReinforcementReportData data = new CompressionPerpReinforcementReportData(cpr, model);
+			Assert.False(data.IsFailedDesign);
+			CompressionPerpReinforcementReportData.ReportLoadCase row = Assert.Single(data.LoadCases);
+			Assert.Null(row.TopLoadCase);
+			Assert.Equal(row.BottomLoadCase.AxialCompression.Text, row.BottomText);
+
+			CompressionPerpReinforcementNotesSubReport notes = new CompressionPerpReinforcementNotesSubReport() { DataSource = new System.Collections.Generic.List<AssemblyReportData> { data } };
+			notes.CreateDocument();
+			Assert.Contains("- User-specified conservative value for kc,90, kc,90 = 1.1", notes.Document);
+			Assert.DoesNotContain(notes.Document.OfType<string>(), l => l.Contains("Pitch Angle"));
 		}
 	}
 }

@@ -16,6 +16,14 @@ namespace SOLLAVO.Reports
     {
         private Assembly assembly;
 
+        /// <summary>
+        /// For a kind's report data made without an assembly (the reports' designer): no assembly
+        /// and no loads.
+        /// </summary>
+        protected AssemblyReportData()
+        {
+        }
+
         public AssemblyReportData(Assembly assembly)
         {
             this.assembly = assembly;

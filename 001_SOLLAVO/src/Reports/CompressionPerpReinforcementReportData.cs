@@ -83,6 +83,20 @@ namespace SOLLAVO.Reports
             get { return new ReadOnlyCollection<AssemblyScrewDesignResultSet>(Assembly.Results.ResultSets.Where(a => !a.ActiveSolutionIsUnreinforced).ToList()); }
         }
 
+        /// <summary>
+        /// kc,90 as the user gives it (0 for the standard value) and the pitch of the beam in
+        /// degrees, which the notes print.
+        /// </summary>
+        public double UserDefinedKc90
+        {
+            get { return Assembly.UserDefinedKc90; }
+        }
+
+        public double PitchAngle
+        {
+            get { return Assembly.PitchAngle; }
+        }
+
         public AssemblyDesignResult BotResult
         {
             get

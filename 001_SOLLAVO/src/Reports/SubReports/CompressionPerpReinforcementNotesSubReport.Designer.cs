@@ -7,7 +7,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
 namespace SOLLAVO.Reports.SubReports {
-	public class CompressionPerpReinforcementNotesSubReport : XtraReport {
+	public partial class CompressionPerpReinforcementNotesSubReport : XtraReport {
 		#region Windows Form Designer generated code
 
         private System.ComponentModel.IContainer components = null;
@@ -212,7 +212,7 @@ namespace SOLLAVO.Reports.SubReports {
             // 
             // HideIfDefaultKc90
             // 
-            this.HideIfDefaultKc90.Condition = "[UserDefinedKc90] > 0";
+            this.HideIfDefaultKc90.Condition = "[UserDefinedKc90] == 0";
             // 
             // 
             // 
@@ -237,7 +237,7 @@ namespace SOLLAVO.Reports.SubReports {
             // 
             // HideIfNoPitchAngle
             // 
-            this.HideIfNoPitchAngle.Condition = "Ceiling([PitchAngle], 0.1) > 0";
+            this.HideIfNoPitchAngle.Condition = "[PitchAngle] == 0";
             // 
             // 
             // 
