@@ -104,6 +104,23 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
+		public void ABearingThatHoldsWithoutScrewsNeedsNoReinforcement()
+		{
+			CompressionPerpReinforcementControlModel model = new CompressionPerpReinforcementControlModel(new CompressionPerpReinforcement(project));
+			model.Loads.DesignLoad = 10;
+
+			model.Design();
+
+			Assert.True(Assert.Single(model.UnreinforcedResults).IsSuitable);
+			Assert.True(model.IsNoResults);
+			CompressionPerpReinforcement cpr = (CompressionPerpReinforcement)project.Assemblies[0];
+			Assert.True(cpr.BottomResults.ActiveSolutionIsUnreinforced);
+			Assert.Null(cpr.BottomResults.ActiveSolutionNbScrews);
+			Assert.Equal(DesignResult.Pass, cpr.DesignResult);
+			Assert.False(new CompressionPerpReinforcementReportData(cpr, model).IsFailedDesign);
+		}
+
+		[Fact]
 		public void TheChosenSolutionIsKeptWithTheProject()
 		{
 			CompressionPerpReinforcementControlModel model = NewDesignedModel();
