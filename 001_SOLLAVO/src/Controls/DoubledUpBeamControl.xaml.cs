@@ -34,6 +34,7 @@ namespace SOLLAVO.Controls
 
         Loaded += DoubledUpBeamControl_Loaded;
         SizeChanged += DoubledUpBeamControl_SizeChanged;
+        DataContextChanged += DoubledUpBeamControl_DataContextChanged;
 
         navBarControl.ExpandOnlyOneGroup(nbgGeneral);
         navBarControl.CollapseAllButGroup(nbgMembers);
@@ -77,6 +78,16 @@ namespace SOLLAVO.Controls
         PopupInformationPanel();
       }
       ViewModel.Changing = false;
+    }
+
+    private void DoubledUpBeamControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+    {
+      // The model asks the view to show the results after a design, and the errors on a design
+      // of an invalid input.
+      if (ViewModel == null)
+        return;
+      ViewModel.ResultsChangedNotification.Raised += (s, a) => OnResultsChangedNotification(a);
+      ViewModel.ValidationErrorsOnDesignNotification.Raised += (s, a) => OnValidationErrorsOnDesignRequest(a);
     }
 
     private void DoubledUpBeamControl_SizeChanged(object sender, SizeChangedEventArgs e)
@@ -225,68 +236,33 @@ namespace SOLLAVO.Controls
     }
 
     /// <summary>
-    /// Each load mode focuses its first visible control. In the msl mode, if none of the three
-    /// checkboxes is visible, nothing gets focus. IsChecked is a nullable bool, so an unset radio
-    /// button counts as unchecked.
+    /// The first editor of the loads' input mode gets focus.
     /// </summary>
     private void view_LoadsClicked(object sender, EventArgs e)
     {
       navBarControl.CollapseAllButGroup(nbgLoads);
 
-      if (loadsControl.rbUda.IsChecked == true)
+      if (loadsControl.designLoads.IsVisible)
       {
-        loadsControl.udaControl.lblWTop.Focus();
+        loadsControl.designLoads.designLoadR.Focus();
+      }
+      else if (loadsControl.permVarLoads.IsVisible)
+      {
+        loadsControl.permVarLoads.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
       }
       else
-        if (loadsControl.rbMdl.IsChecked == true)
-        {
-          if (loadsControl.mdlControl.cbB2T1T3SamePLs.IsVisible)
-          {
-            loadsControl.mdlControl.cbB2T1T3SamePLs.Focus();
-          }
-          else
-          {
-            loadsControl.mdlControl.cbT3PlacedParallel.Focus();
-          }
-        }
-        else
-          if (loadsControl.rbMsl.IsChecked == true)
-          {
-            if (loadsControl.mslControl.cbSidesAndMidD3ReqDiffLoads.IsVisible)
-            {
-              loadsControl.mslControl.cbSidesAndMidD3ReqDiffLoads.Focus();
-            }
-            else
-              if (loadsControl.mslControl.cbSidesAndMidSameLoad.IsVisible)
-              {
-                loadsControl.mslControl.cbSidesAndMidSameLoad.Focus();
-              }
-              else
-                if (loadsControl.mslControl.cbSidesSameLoad.IsVisible)
-                {
-                  loadsControl.mslControl.cbSidesSameLoad.Focus();
-                }
-          }
+      {
+        loadsControl.characteristicLoads.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
+      }
     }
 
+    /// <summary>
+    /// The point load is the additional one: its switch gets focus.
+    /// </summary>
     private void view_PLClicked(object sender, EventArgs e)
     {
       navBarControl.CollapseAllButGroup(nbgLoads);
-
-      if (loadsControl.rbUda.IsChecked == true)
-      {
-        loadsControl.udaControl.txtPLWidth.Focus();
-      }
-      else
-        if (loadsControl.rbMdl.IsChecked == true)
-        {
-          loadsControl.mdlControl.txtPLWidth.Focus();
-        }
-        else
-          if (loadsControl.rbMsl.IsChecked == true)
-          {
-            loadsControl.mslControl.txtPLWidth.Focus();
-          }
+      loadsControl.chkAddLoads.Focus();
     }
     #endregion
     #region Error information feedback
@@ -298,26 +274,26 @@ namespace SOLLAVO.Controls
     {
       selectPropertyControl = new Dictionary<string, Action>
       {
-        { PropertyNames.Length1, () => { navBarControl.CollapseAllButGroup(nbgMembers); member1Control.tbLength.Focus(); } },
-        { PropertyNames.Thickness1, () => { navBarControl.CollapseAllButGroup(nbgMembers); member1Control.tbThickness.Focus(); } },
-        { PropertyNames.Length2, () => { navBarControl.CollapseAllButGroup(nbgMembers); member2Control.tbLength.Focus(); } },
-        { PropertyNames.Thickness2, () => { navBarControl.CollapseAllButGroup(nbgMembers); member2Control.tbThickness.Focus(); } },
-        { PropertyNames.Length3, () => { navBarControl.CollapseAllButGroup(nbgMembers); member3Control.tbLength.Focus(); } },
-        { PropertyNames.Thickness3, () => { navBarControl.CollapseAllButGroup(nbgMembers); member3Control.tbThickness.Focus(); } },
+        { "Member1Width", () => { navBarControl.CollapseAllButGroup(nbgMembers); member1Control.WidthTextEdit.Focus(); } },
+        { "Member1Height", () => { navBarControl.CollapseAllButGroup(nbgMembers); member1Control.HeightTextEdit.Focus(); } },
+        { "Member2Width", () => { navBarControl.CollapseAllButGroup(nbgMembers); member2Control.WidthTextEdit.Focus(); } },
+        { "Member2Height", () => { navBarControl.CollapseAllButGroup(nbgMembers); member2Control.HeightTextEdit.Focus(); } },
+        { "Member3Width", () => { navBarControl.CollapseAllButGroup(nbgMembers); member3Control.WidthTextEdit.Focus(); } },
+        { "Member3Height", () => { navBarControl.CollapseAllButGroup(nbgMembers); member3Control.HeightTextEdit.Focus(); } },
 
-        { PropertyNames.BearingSupportBeamLVBrgStiff, () => { navBarControl.CollapseAllButGroup(nbgSettings); bearingControl.lblLeftL.Focus(); } }
+        { "BearingLength", () => { navBarControl.CollapseAllButGroup(nbgMembers); bearingControl.LengthTextEdit.Focus(); } }
       };
 
-      errorInfoControl.AddPropertyNames(selectPropertyControl.Keys.ToList());
-      errorInfoControl.AddDisplayPropertyClickedListener(errorInfoControl_ErrorInfoClicked);
+      errorInfoControl.SetClickablePropertyNames(selectPropertyControl.Keys.ToList());
+      errorInfoControl.ErrorClicked += errorInfoControl_ErrorInfoClicked;
     }
 
-    void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.EventArgs e)
+    void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorClickedEventArgs e)
     {
       // Messages with no property name, or one not mapped here, are ignored on click.
-      if (!string.IsNullOrEmpty(e.Current.PropertyName) && selectPropertyControl.ContainsKey(e.Current.PropertyName))
+      if (!string.IsNullOrEmpty(e.Result.PropertyName) && selectPropertyControl.ContainsKey(e.Result.PropertyName))
       {
-        selectPropertyControl[e.Current.PropertyName].Invoke();
+        selectPropertyControl[e.Result.PropertyName].Invoke();
       }
     } 
     #endregion

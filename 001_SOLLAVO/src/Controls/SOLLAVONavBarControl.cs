@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Markup;
 using DevExpress.Xpf.NavBar;
 
@@ -8,6 +9,23 @@ namespace SOLLAVO.Controls
 	/// </summary>
 	public class SOLLAVONavBarControl : NavBarControl
 	{
+		/// <summary>
+		/// Expands the group, leaving the others as they are.
+		/// </summary>
+		public void ExpandOnlyOneGroup(NavBarGroup group)
+		{
+			SelectedGroup = group;
+		}
+
+		/// <summary>
+		/// Expands the group and collapses every other.
+		/// </summary>
+		public void CollapseAllButGroup(NavBarGroup group)
+		{
+			foreach (NavBarGroup other in Groups.OfType<NavBarGroup>())
+				other.IsExpanded = other == group;
+			SelectedGroup = group;
+		}
 	}
 
 	/// <summary>
@@ -17,5 +35,13 @@ namespace SOLLAVO.Controls
 	[ContentProperty("Content")]
 	public class SOLLAVONavBarGroup : NavBarGroup
 	{
+		/// <summary>
+		/// Whether the group is expanded.
+		/// </summary>
+		public bool Expand
+		{
+			get { return IsExpanded; }
+			set { IsExpanded = value; }
+		}
 	}
 }
