@@ -41,7 +41,10 @@ namespace DevExpress.XtraReports.UI
       {
         if (value == null)
           return null;
-        PropertyInfo property = value.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+        // The most derived declaration, as a member hidden with 'new' is declared twice.
+        PropertyInfo property = null;
+        for (Type type = value.GetType(); property == null && type != null; type = type.BaseType)
+          property = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
         FieldInfo field = property == null ? value.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance) : null;
         if (property == null && field == null)
           return null;
