@@ -770,7 +770,7 @@ namespace SOLLAVO.Controls
                     // with V 3 and 4, and H=2 with V 2 and 5, give the entries 1×3 and 2×2.
                     foreach (int nbsh in nrr.DesignResults.Select(r => r.NbScrewsH).Distinct())
                     {
-                        var drs = nrr.DesignResults.Where(r => r.NbScrewsH == nbsh);
+                        var drs = nrr.DesignResults.Where(r => r.NbScrewsH == nbsh && (r.IsSuitable || r.IsWarning));
                         if (drs != null && drs.Count() > 0)
                         {
                             if (!this.ShowAllPassingResults)
@@ -832,7 +832,7 @@ namespace SOLLAVO.Controls
 
         // Boolean Visible
 
-        public override bool IsDesigned { get { return jbc.IsDesigned == DesignStatus.Success; } }
+        public override bool IsDesigned { get { return jbc.IsDesigned == DesignStatus.Designed; } }
 
         [DependsOn("IsDesigned")]
         public bool IsNotDesigned { get { return !IsDesigned; } }
@@ -955,10 +955,10 @@ namespace SOLLAVO.Controls
                 // Candidates must be longer than cg + 39. If none qualify, the longest available
                 // screw is returned; if none also pass the tensile filter, the shortest available
                 // screw is returned.
-                var screws = SOLLAVO.Data.Screw.AllAvailalable.Where(s => s.ShearCapacityMax > requiredTensileStrength && s.Length > cg + 39);
+                var screws = SOLLAVO.Data.Screw.AllAvailalable.Where(s => s.ShearCapacity > requiredTensileStrength && s.Length > cg + 39);
                 if (screws != null && screws.Count() > 0)
                 {
-                    var screws2 = screws.Where(s => s.TensileCapacityMin > requiredTensileStrength);
+                    var screws2 = screws.Where(s => s.TensileCapacity > requiredTensileStrength);
                     if (screws2 != null && screws2.Count() > 0)
                     {
                         // A screw whose length falls just above 2·cg, within 4, is preferred.
@@ -982,7 +982,7 @@ namespace SOLLAVO.Controls
         /// are used only if the selection is an arrangement rather than a product-level entry.
         /// &amp;&amp; binds tighter than ||, so each side stands alone.
         /// </summary>
-        private Boolean AreDimsValid { get { return IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Pass || DesignResult == iProXpress.Data.DesignResult.Failed) || (IsDesigned && DesignResult == iProXpress.Data.DesignResult.Warning && SelectedResult != null && !SelectedResult.IsNRResult); } }
+        private Boolean AreDimsValid { get { return IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Pass || DesignResult == iProXpress.Data.DesignResult.Fail) || (IsDesigned && DesignResult == iProXpress.Data.DesignResult.Warning && SelectedResult != null && !SelectedResult.IsNRResult); } }
 
         #endregion
 
@@ -1013,7 +1013,7 @@ namespace SOLLAVO.Controls
 
             InitResults();
             this.RaisePropertyChanged("IsDesigned");
-            if (jbc.IsDesigned == DesignStatus.Success)
+            if (jbc.IsDesigned == DesignStatus.Designed)
                 ResultsChangedNotification.Raise();
             Changing = false;
         }
@@ -1245,7 +1245,7 @@ namespace SOLLAVO.Controls
         public double BeamHeightQuoteZ { get { return -DWBeamWidth; } }
 
         [DependsOn("DWJoistWidth", "DWJoistHeight")]
-        public double JoistWidthQuoteHeight { get { return 0.5 * (DWBeamWidth + DWBeamHeight) / 1.5; } }
+        public double JoistWidthQuoteHeight { get { return 0.5 * (DWJoistWidth + DWJoistHeight) / 1.5; } }
 
         public double JoistWidthQuoteX { get { return 0; } }
 
@@ -1255,7 +1255,7 @@ namespace SOLLAVO.Controls
         public double JoistWidthQuoteY { get { return 0; } }
 
         [DependsOn("DWJoistWidth", "DWJoistHeight")]
-        public double JoistHeightQuoteHeight { get { return 0.5 * (DWBeamWidth + DWBeamHeight) / 1.5; } }
+        public double JoistHeightQuoteHeight { get { return 0.5 * (DWJoistWidth + DWJoistHeight) / 1.5; } }
 
         public double JoistHeightQuoteX { get { return 0; } }
 
@@ -1372,7 +1372,7 @@ namespace SOLLAVO.Controls
         [DependsOn("DWSkewAngle")]
         public Double PitchQuoteSkewAngle { get { return -DWSkewAngle; } }
 
-        [DependsOn("Beam.Height")]
+        [DependsOn("Joist.Height")]
         public Double LoadsArrowHeight { get { return (Double)this.Joist.Height / 2.5; } }
         [DependsOn("LoadsArrowHeight")]
         public Double LoadsArrowWidth { get { return this.LoadsArrowHeight / 1.5; } }
@@ -1388,7 +1388,7 @@ namespace SOLLAVO.Controls
         public String LoadsDesignL { get { return string.Format(Messages.CommonMessage_Load_PrefixDesign, this.Loads.DesignLoad.ToString()); } }
         [DependsOn("LoadsArrowX")]
         public Double LoadsDesignX { get { return LoadsArrowX; } }
-        [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+        [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
         public Double LoadsDesignY { get { return LoadsArrowY + LoadsArrowHeight; } }
         [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
         public Double LoadsDesignZ { get { return LoadsArrowZ + LoadsArrowWidth / 2; } }
@@ -1399,7 +1399,7 @@ namespace SOLLAVO.Controls
         public String LoadsVarL { get { return string.Format(Messages.CommonMessage_Load_PrefixVariable, this.Loads.VarL.ToString()); } }
         [DependsOn("LoadsArrowX")]
         public Double LoadsPermVarX { get { return LoadsArrowX; } }
-        [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+        [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
         public Double LoadsPermVarY { get { return LoadsArrowY + LoadsArrowHeight; } }
         [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
         public Double LoadsPermVarZ { get { return LoadsArrowZ + LoadsArrowWidth / 2; } }
@@ -1420,7 +1420,7 @@ namespace SOLLAVO.Controls
         public String LoadsWindUpliftL { get { return string.Format(Messages.CommonMessage_Load_PrefixWindUplift, this.Loads.WindUpliftL.ToString()); } }
         [DependsOn("LoadsArrowX")]
         public Double LoadsCharacteristicsX { get { return LoadsArrowX; } }
-        [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+        [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
         public Double LoadsCharacteristicsY { get { return LoadsArrowY + LoadsArrowHeight; } }
         [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
         public Double LoadsCharacteristicsZ { get { return LoadsArrowZ + LoadsArrowWidth / 2; } }
@@ -1481,17 +1481,17 @@ namespace SOLLAVO.Controls
             public Boolean IsWarning { get { return !IsNRResult ? tprDesignResult.IsWarning : false; } }
             public Boolean IsNotSuitable { get { return !IsSuitable && !IsWarning; } }
 
-            public StressRatio StressRatio
+            public PassFailRatio StressRatio
             {
                 get
                 {
-                    StressRatio tprStressRatio = new StressRatio();
+                    PassFailRatio tprStressRatio = new PassFailRatio();
 
                     // The ratio is the larger of the two checks. It is compared with the project's
                     // custom pass/fail limit when one is in use, and otherwise with 1.
                     tprStressRatio.Value = IsNRResult ? -1 : Math.Max(tprDesignResult.MaxStressRatio_Rax, tprDesignResult.MaxStressRatio_Rki);
 
-                    tprStressRatio.SelectSmallestLimit(IsNRResult ? tprResult.ParentAssembly.Project.UseCustomPassFailLimit ? tprResult.ParentAssembly.Project.CustomPassFailLimit : 1 :
+                    tprStressRatio.SetRatioLimit(IsNRResult ? tprResult.ParentAssembly.Project.UseCustomPassFailLimit ? tprResult.ParentAssembly.Project.CustomPassFailLimit : 1 :
                         tprDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? tprDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1);
                     return tprStressRatio;
                 }

@@ -37,5 +37,14 @@ namespace TellaRa.Common.Localization
 		{
 			return string.Format(GetByIDS(text), args);
 		}
+
+		/// <summary>
+		/// A message of a resource assembly (its Messages): the current language's text for the
+		/// key, else the key itself, with {0}, {1}... replaced by the arguments.
+		/// </summary>
+		public static string GetByIDS(string id, System.Reflection.Assembly resourceAssembly, params object[] formatArgs)
+		{
+			return string.Format(GetByIDS(id, id), formatArgs);
+		}
 	}
 }
