@@ -33,3 +33,14 @@ internal static class EncodedStrings
 		return y.apc(key);
 	}
 }
+
+/// <summary>
+/// The hidden strings of the drawing elements, from the same tables.
+/// </summary>
+internal static class Z
+{
+	internal static string A0(int key)
+	{
+		return y.apc(key);
+	}
+}

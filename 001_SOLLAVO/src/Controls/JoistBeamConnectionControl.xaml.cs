@@ -9,7 +9,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using TellaRa.Common.Draw;
 using TellaRa.Common.Localization;
-using TellaRa.Common.Tools;
 using TellaRa.Common.Windows;
 using SOLLAVO.Controls;
 using SOLLAVO.DrawElements;
@@ -36,11 +35,12 @@ namespace SOLLAVO.Controls
                 Loaded += new RoutedEventHandler(JoistBeamConnectionControl_Loaded);
                 // Perform asynchronous redraw upon size change
                 SizeChanged += new SizeChangedEventHandler(JoistBeamConnectionControl_SizeChanged);
+                DataContextChanged += JoistBeamConnectionControl_DataContextChanged;
 
-                navBarControl.Collapse(nbgGeneral); 
+                nbgGeneral.IsExpanded = false; 
                 
-                navBarControl.Expand(nbgMembers); 
-                nbgResults.Expand(true);
+                navBarControl.SelectedGroup = nbgMembers; 
+                nbgResults.IsExpanded = true;
 
                 // Connect to connection notifications
                 view.LoadsClicked += new EventHandler(view_LoadsClicked);
@@ -55,8 +55,8 @@ namespace SOLLAVO.Controls
 
         private JoistBeamConnectionControlModel ViewModel
         {
-            // Throws if DataContext holds any other type.
-            get { return (JoistBeamConnectionControlModel)DataContext; }
+            // Null while DataContext holds any other type.
+            get { return DataContext as JoistBeamConnectionControlModel; }
         }
 
         private void JoistBeamConnectionControl_Loaded(object sender, RoutedEventArgs e)
@@ -66,7 +66,7 @@ namespace SOLLAVO.Controls
                 // Animation is switched off so the results group is fully expanded before Resize
                 // reads the heights, and it is switched back on afterwards.
                 navBarControl.View.AnimateGroupExpansion = false;
-                navBarControl.Expand(nbgResults);
+                navBarControl.SelectedGroup = nbgResults;
                 Resize();
                 navBarControl.View.AnimateGroupExpansion = true;
             }
@@ -76,6 +76,16 @@ namespace SOLLAVO.Controls
                 PopupInformationPanel();
             }
             ViewModel.Changing = false;
+        }
+
+        private void JoistBeamConnectionControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            // The model asks the view to show the results after a design, and the errors on a
+            // design of an invalid input.
+            if (ViewModel == null)
+                return;
+            ViewModel.ResultsChangedNotification.Raised += (s, a) => OnResultsChangedNotification(a);
+            ViewModel.ValidationErrorsOnDesignNotification.Raised += (s, a) => OnValidationErrorsOnDesignRequest(a);
         }
 
         private void JoistBeamConnectionControl_SizeChanged(object sender, SizeChangedEventArgs e)
@@ -123,7 +133,7 @@ namespace SOLLAVO.Controls
         public void OnResultsChangedNotification(EventArgs e)
         {
             navBarControl.View.AnimateGroupExpansion = false;
-            navBarControl.Expand(nbgResults);
+            navBarControl.SelectedGroup = nbgResults;
             Resize();
             navBarControl.View.AnimateGroupExpansion = true;
             // Only global validation results open the information panel. Results tied to a
@@ -230,55 +240,36 @@ namespace SOLLAVO.Controls
         }
 
         /// <summary>
-        /// Focuses the first input of whichever load type is checked, trying point, then uniform,
-        /// then triangular. IsChecked is nullable, so an indeterminate button is skipped.
+        /// Focuses the first input of whichever load input mode is checked, trying design, then
+        /// permanent/variable, then characteristic. IsChecked is nullable, so an indeterminate
+        /// button is skipped.
         /// </summary>
         void view_LoadsClicked(object sender, EventArgs e)
         {
-            navBarControl.Expand(nbgLoads);
-            if (loadsControl.rbPointLoad.IsChecked.HasValue)
+            navBarControl.SelectedGroup = nbgLoads;
+            if (loadsControl.rbDesign.IsChecked.HasValue)
             {
-                if (loadsControl.rbPointLoad.IsChecked.Value)
+                if (loadsControl.rbDesign.IsChecked.Value)
                 {
-                    loadsControl.pointLoadControl.txtPointLoad.Focus();
+                    loadsControl.designLoads.designLoadR.Focus();
                     return;
                 }
             }
-            if (loadsControl.rbUniformLoad.IsChecked.HasValue)
+            if (loadsControl.rbPermVar.IsChecked.HasValue)
             {
-                if (loadsControl.rbUniformLoad.IsChecked.Value)
+                if (loadsControl.rbPermVar.IsChecked.Value)
                 {
-                    if (loadsControl.uniformLoadControl.chkLiveLoadInput.IsVisible)
-                    {
-                        loadsControl.uniformLoadControl.chkLiveLoadInput.Focus();
-                    }
-                    else
-                    {
-                        loadsControl.uniformLoadControl.chkDeadLoadInput.Focus();
-                    }
+                    loadsControl.permVarLoads.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
                     return;
                 }
             }
-            if (loadsControl.rbTriangularLoad.IsChecked.HasValue)
+            if (loadsControl.rbCharacteristic.IsChecked.HasValue)
             {
-                if (!loadsControl.rbTriangularLoad.IsChecked.Value)
+                if (!loadsControl.rbCharacteristic.IsChecked.Value)
                 {
                     return;
                 }
-                // Focuses the first visible field, in the order dead, live, buckling. If none is
-                // visible, nothing gets focus.
-                if (loadsControl.triangularLoadControl.txtDeadLoad.IsVisible)
-                {
-                    loadsControl.triangularLoadControl.txtDeadLoad.Focus();
-                }
-                else if (loadsControl.triangularLoadControl.txtLiveLoad.IsVisible)
-                {
-                    loadsControl.triangularLoadControl.txtLiveLoad.Focus();
-                }
-                else if (loadsControl.triangularLoadControl.txtBucklingLoad.IsVisible)
-                {
-                    loadsControl.triangularLoadControl.txtBucklingLoad.Focus();
-                }
+                loadsControl.characteristicLoads.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
             }
         }
 
@@ -289,27 +280,27 @@ namespace SOLLAVO.Controls
             // clickable in the information panel.
             selectPropertyControl = new Dictionary<string, Action>
             {
-                { "BeamMemberSection", () => { navBarControl.Expand(nbgMembers); beamControl.txtDesignation.Focus(); } },
-                { "BeamMemberSteel", () => { navBarControl.Expand(nbgMembers); beamControl.txtSteel.Focus(); } },
-                 { "JoistMemberSection", () => { navBarControl.Expand(nbgMembers); joistControl.txtDesignation.Focus(); } },
-                { "JoistMemberSteel", () => { navBarControl.Expand(nbgMembers); joistControl.txtSteel.Focus(); } },
+                { "BeamWidth", () => { navBarControl.SelectedGroup = nbgMembers; beamControl.WidthTextEdit.Focus(); } },
+                { "BeamHeight", () => { navBarControl.SelectedGroup = nbgMembers; beamControl.HeightTextEdit.Focus(); } },
+                 { "JoistWidth", () => { navBarControl.SelectedGroup = nbgMembers; joistControl.WidthTextEdit.Focus(); } },
+                { "JoistHeight", () => { navBarControl.SelectedGroup = nbgMembers; joistControl.HeightTextEdit.Focus(); } },
                  { "PitchAngle", () => { txtPitchAngle.Focus(); } },
                 { "SkewAngle", () => { txtSkewAngle.Focus(); } },
-                { "DrillPointDistance", () => { navBarControl.Expand(nbgSettings); txtDrillPointDistance.Focus(); } }
+                { "DrillPointDistance", () => { navBarControl.SelectedGroup = nbgSettings; txtDrillPointDistance.Focus(); } }
             };
             // Only messages whose property name is a key here are offered as clickable.
-            errorInfoControl.Clickables = selectPropertyControl.Keys.ToList();
-            errorInfoControl.ErrorInfoClicked += new EventHandler<ErrorInfoControl.ClickedEventArgs>(errorInfoControl_ErrorInfoClicked);
+            errorInfoControl.SetClickablePropertyNames(selectPropertyControl.Keys.ToList());
+            errorInfoControl.ErrorClicked += new EventHandler<ErrorInfoControl.ErrorClickedEventArgs>(errorInfoControl_ErrorInfoClicked);
         }
 
-        private void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ClickedEventArgs e)
+        private void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorClickedEventArgs e)
         {
             // Empty or unmapped property names are ignored, so a click on them does nothing.
-            if (!string.IsNullOrEmpty(e.ValidationResult.PropertyName))
+            if (!string.IsNullOrEmpty(e.Result.PropertyName))
             {
-                if (selectPropertyControl.ContainsKey(e.ValidationResult.PropertyName))
+                if (selectPropertyControl.ContainsKey(e.Result.PropertyName))
                 {
-                    selectPropertyControl[e.ValidationResult.PropertyName]();
+                    selectPropertyControl[e.Result.PropertyName]();
                 }
             }
         }

@@ -457,13 +457,13 @@ namespace SOLLAVO.Controls
         public bool IsCrossedScrewPairOrientation
         {
             get { return ScrewPairOrientation == ScrewPairOrientation.Crossed; }
-            set { ScrewPairOrientation = ScrewPairOrientation.Crossed; }
+            set { if (value) ScrewPairOrientation = ScrewPairOrientation.Crossed; }
         }
         [DependsOn("ScrewPairOrientation")]
         public bool IsParallelScrewPairOrientation
         {
             get { return ScrewPairOrientation == ScrewPairOrientation.Parallel; }
-            set { ScrewPairOrientation = ScrewPairOrientation.Parallel; }
+            set { if (value) ScrewPairOrientation = ScrewPairOrientation.Parallel; }
         }
 
         // Screw Angle
@@ -592,6 +592,24 @@ namespace SOLLAVO.Controls
                     this.RaisePropertyChanged("ScrewPosition");
                 }
             }
+        }
+        [DependsOn("ScrewPosition")]
+        public bool IsFlushScrewPosition
+        {
+            get { return ScrewPosition == ScrewPosition.Flush; }
+            set { if (value) ScrewPosition = ScrewPosition.Flush; }
+        }
+        [DependsOn("ScrewPosition")]
+        public bool IsCentredScrewPosition
+        {
+            get { return ScrewPosition == ScrewPosition.Centred; }
+            set { if (value) ScrewPosition = ScrewPosition.Centred; }
+        }
+        [DependsOn("ScrewPosition")]
+        public bool IsDistanceScrewPosition
+        {
+            get { return ScrewPosition == ScrewPosition.Distance; }
+            set { if (value) ScrewPosition = ScrewPosition.Distance; }
         }
         [DependsOn("ScrewPosition", "ScrewAngle", "PitchAngle", "SkewAngle")]
         public bool IsDrillPointDistanceVisible

@@ -7,13 +7,37 @@ using Point = System.Windows.Point;
 
 namespace SOLLAVO.DrawElements
 {
+    /// <summary>
+    /// The drawing of a joist-beam connection: the screws with their spacing quotes, the beam and
+    /// joist quotes, the load arrow and the load texts, bound to the
+    /// JoistBeamConnectionControlModel. A click on the load arrow raises LoadsClicked.
+    /// </summary>
     public partial class JBCDrawingControl : DCanvas
     {
+        /// <summary>
+        /// The properties the report's drawings show.
+        /// </summary>
+        public static readonly PropertyNameCollection printDrawingProp = FramingMemberPropertyNames.CompositePropertyNames;
+
         /// <summary>
         /// Defaults to true, so dimension labels show unless turned off.
         /// </summary>
         public static readonly DependencyProperty ShowBeamQuotesProperty =
             DependencyProperty.Register("ShowBeamQuotes", typeof(bool), typeof(JBCDrawingControl), new UIPropertyMetadata(true));
+
+        public JBCDrawingControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// An off-screen drawing of the given size, for the reports.
+        /// </summary>
+        public JBCDrawingControl(Size size)
+            : base(size)
+        {
+            InitializeComponent();
+        }
 
         #region LoadsClicked Event
 

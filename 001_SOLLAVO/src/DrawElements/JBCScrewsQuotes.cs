@@ -6,6 +6,7 @@ using TellaRa.Common.Draw.DElements;
 using TellaRa.Common.Units;
 using iProXpress.Data;
 using SOLLAVO.Data;
+using Screw = SOLLAVO.Data.Screw;
 
 namespace SOLLAVO.DrawElements
 {
@@ -31,7 +32,7 @@ namespace SOLLAVO.DrawElements
 		public static readonly DependencyProperty A2Property = DependencyProperty.Register("A2", typeof(double), typeof(JBCScrewsQuotes), new UIPropertyMetadata(0d, OnA2PropertyChanged));
 		public static readonly DependencyProperty A1VProperty = DependencyProperty.Register("A1V", typeof(double), typeof(JBCScrewsQuotes), new UIPropertyMetadata(0d, OnA1VPropertyChanged));
 		public static readonly DependencyProperty A2CGProperty = DependencyProperty.Register("A2CG", typeof(double), typeof(JBCScrewsQuotes), new UIPropertyMetadata(0d, OnA2CGPropertyChanged));
-		public static readonly DependencyProperty StatusProperty = DependencyProperty.Register("Status", typeof(DesignResult), typeof(JBCScrewsQuotes), new UIPropertyMetadata(DesignResult.NA, OnStatusPropertyChanged));
+		public static readonly DependencyProperty StatusProperty = DependencyProperty.Register("Status", typeof(DesignResult), typeof(JBCScrewsQuotes), new UIPropertyMetadata(DesignResult.Unknown, OnStatusPropertyChanged));
 		public static readonly DependencyProperty IsResultProperty = DependencyProperty.Register("IsResult", typeof(bool), typeof(JBCScrewsQuotes), new UIPropertyMetadata(false, OnIsResultPropertyChanged));
 
 		static void OnChangingPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
