@@ -4,6 +4,7 @@ using System.Linq;
 using iProXpress.Data;
 using SOLLAVO.Controls;
 using SOLLAVO.Data;
+using SOLLAVO.Reports;
 using TellaRa.Common.Units;
 using Xunit;
 
@@ -146,7 +147,7 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
-		public void DesignDetailMakesItPrintable()
+		public void DesignDetailMakesItPrintableWithItsReportData()
 		{
 			JoistBeamConnectionControlModel model = NewModel();
 
@@ -154,6 +155,10 @@ namespace SOLLAVO.Tests
 
 			Assert.True(model.IsDesigned);
 			Assert.True(jbc.IsPrintable);
+			JoistBeamConnectionReportData data = new JoistBeamConnectionReportData(jbc, model);
+			// Three crossed pairs side by side.
+			Assert.Equal(6, data.NbScrews);
+			Assert.False(data.IsTappingDepthVisible);
 		}
 	}
 }

@@ -18,7 +18,6 @@ namespace SOLLAVO.Reports {
     using System.ComponentModel;
     using System.Reflection;
 
-    using DevExpress.XtraPrinting.Drawing;
     using DevExpress.XtraReports.UI;
 
     using SOLLAVO.Reports.SubReports;
@@ -171,6 +170,11 @@ namespace SOLLAVO.Reports {
         private DevExpress.XtraReports.UI.XRTableRow xrTableRow1;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell1;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell2;
+
+        public JoistBeamConnectionReport()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Each subreport is a separate report instance created in InitializeComponent. It gets
