@@ -61,10 +61,22 @@ namespace SOLLAVO.Data
 		/// <summary>
 		/// The loads; the project file keeps them with the assembly.
 		/// </summary>
+		[XmlIgnore]
 		public AssemblyLoads Loads
 		{
 			get { return loads; }
 			set { loads = value; loads.Assembly = this; }
+		}
+
+		/// <summary>
+		/// Loads, as the project file keeps them. The serializer reaches them under this name, so
+		/// that a kind may have loads of its own type under the name Loads (RoofInsulationFixing).
+		/// </summary>
+		[XmlElement("Loads")]
+		public AssemblyLoads AssemblyLoads
+		{
+			get { return Loads; }
+			set { Loads = value; }
 		}
 
 		/// <summary>
@@ -106,6 +118,7 @@ namespace SOLLAVO.Data
 		/// <summary>
 		/// The results of the last design, saved with the project; null before the first.
 		/// </summary>
+		[XmlIgnore]
 		public AssemblyScrewDesignResults Results
 		{
 			get { return results; }
@@ -115,6 +128,18 @@ namespace SOLLAVO.Data
 				if (results != null)
 					results.Link(this);
 			}
+		}
+
+		/// <summary>
+		/// Results, as the project file keeps them. The serializer reaches them under this name, so
+		/// that a kind may have results of its own type under the name Results
+		/// (RoofInsulationFixing).
+		/// </summary>
+		[XmlElement("Results")]
+		public AssemblyScrewDesignResults AssemblyResults
+		{
+			get { return Results; }
+			set { Results = value; }
 		}
 
 		/// <summary>

@@ -26,6 +26,7 @@ namespace TellaRa.Common.Windows
 		private readonly Rules rules;
 		private readonly List<ViewModelChild> children = new List<ViewModelChild>();
 		private int validationSuspended;
+		private readonly Stack<string> changing = new Stack<string>();
 
 		protected ViewModelBase()
 		{
@@ -77,6 +78,20 @@ namespace TellaRa.Common.Windows
 		{
 			if (validationSuspended > 0)
 				validationSuspended--;
+		}
+
+		/// <summary>
+		/// Opens a change of the property: EndPropertyChange raises it, as RaisePropertyChanged
+		/// does, once the changes made in between are done. Brackets may nest.
+		/// </summary>
+		public void BeginPropertyChange(string propertyName)
+		{
+			changing.Push(propertyName);
+		}
+
+		public void EndPropertyChange()
+		{
+			RaisePropertyChanged(changing.Pop());
 		}
 
 		/// <summary>
