@@ -33,6 +33,15 @@ namespace SOLLAVO.Data
 		public bool CustomLength { get; private set; }
 		public bool Available { get; private set; }
 
+		/// <summary>
+		/// The distances from the screw head to the bearing face, and to half its length, for which
+		/// the drawings show a screw of the model, in mm.
+		/// </summary>
+		public double DW_HeadBearingOffsetMin { get; private set; }
+		public double DW_HeadBearingOffsetMax { get; private set; }
+		public double DW_HalfHeadBearingOffsetMin { get; private set; }
+		public double DW_HalfHeadBearingOffsetMax { get; private set; }
+
 		internal ScrewModel(XElement e)
 		{
 			ID = (int)e.Attribute("ID");
@@ -41,6 +50,10 @@ namespace SOLLAVO.Data
 			CertificateName = (string)e.Attribute("CertificateName");
 			CustomLength = (bool?)e.Attribute("CustomLength") ?? false;
 			Available = (bool?)e.Attribute("Available") ?? true;
+			DW_HeadBearingOffsetMin = (double?)e.Attribute("DW_HeadBearingOffsetMin") ?? 0;
+			DW_HeadBearingOffsetMax = (double?)e.Attribute("DW_HeadBearingOffsetMax") ?? 0;
+			DW_HalfHeadBearingOffsetMin = (double?)e.Attribute("DW_HalfHeadBearingOffsetMin") ?? 0;
+			DW_HalfHeadBearingOffsetMax = (double?)e.Attribute("DW_HalfHeadBearingOffsetMax") ?? 0;
 		}
 
 		public static ScrewModel FindByID(int id)
