@@ -250,7 +250,7 @@ namespace SOLLAVO.DrawElements {
 //
 		public static readonly DependencyProperty StatusProperty = DependencyProperty.Register(
 			"Status", typeof(DesignResult), typeof(TPRScrews),
-			new UIPropertyMetadata(DesignResult.OK, new PropertyChangedCallback(OnStatusChanged)));
+			new UIPropertyMetadata(DesignResult.Pass, new PropertyChangedCallback(OnStatusChanged)));
 
 		private static void OnStatusChanged(DependencyObject o, DependencyPropertyChangedEventArgs e) {
 			(o as TPRScrews)?.OnStatusChanged((DesignResult) e.OldValue, (DesignResult) e.NewValue);
@@ -288,9 +288,9 @@ namespace SOLLAVO.DrawElements {
 		}
 
 		private void UpdateColor() {
-			// A shown result is drawn dark grey for both OK and Warning, and red for any other
+			// A shown result is drawn dark grey for both Pass and Warning, and red for any other
 			// status. When no result is shown, the screws are blue whatever the status.
-			Color color = IsResult ? (Status == DesignResult.OK ? Color.FromRgb(25, 25, 25) : (Status == DesignResult.Warning) ? Color.FromRgb(25, 25, 25) : Colors.Red) : Colors.Blue;
+			Color color = IsResult ? (Status == DesignResult.Pass ? Color.FromRgb(25, 25, 25) : (Status == DesignResult.Warning) ? Color.FromRgb(25, 25, 25) : Colors.Red) : Colors.Blue;
 			// mScrews is null until the first rebuild, so a colour change before then does
 			// nothing.
 			if (mScrews != null)
@@ -298,7 +298,7 @@ namespace SOLLAVO.DrawElements {
 					screw.Color = color;
 		}
 
-		List<SOLLAVOScrew> mScrews;
+		List<SFSScrew> mScrews;
 
 		protected override void Update() {
 			// Changing defaults to true, so nothing is drawn until it is set to false. Setting it
@@ -308,7 +308,7 @@ namespace SOLLAVO.DrawElements {
 			// Drops the previous screws before rebuilding, so repeated updates do not stack
 			// copies.
 			Clear();
-			mScrews = new List<SOLLAVOScrew>();
+			mScrews = new List<SFSScrew>();
 			// Falls back to a length of 200 when no Screw is set, so the position-1 layout still
 			// has a value.
 			WidthDepth length = Screw == null ? (WidthDepth) 200 : Screw.Length;
@@ -345,7 +345,7 @@ namespace SOLLAVO.DrawElements {
 						offsetY = -TopHoleDistanceToBottom + TappingDepth;
 				}
 				for (int j = 0; j < NbParallelScrewRows; ++j) {
-					var screw = new SOLLAVOScrew() {
+					var screw = new SFSScrew() {
 						Screw = Screw,
 						OffsetX = offsetX,
 						OffsetY = offsetY,
