@@ -12,6 +12,11 @@ using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {
+  /// <summary>
+  /// Notch configuration: A square (angle 90° or no inclined length), B sloped.
+  /// </summary>
+  public enum cr { A, B }
+
   public partial class NotchReinforcementControlModel : AssemblyControlModel, IDisposable
   {
     #region Fields
@@ -949,9 +954,9 @@ namespace SOLLAVO.Controls
       {
         // Dimensions come from the design when it passes, or, when it fails, only if a per-count
         // row rather than a product-level row is selected.
-        if (IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Suitable || DesignResult == iProXpress.Data.DesignResult.Warning))
+        if (IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Pass || DesignResult == iProXpress.Data.DesignResult.Warning))
           return true;
-        if (IsDesigned && DesignResult == iProXpress.Data.DesignResult.NotSuitable)
+        if (IsDesigned && DesignResult == iProXpress.Data.DesignResult.Fail)
           if (SelectedResult != null && !SelectedResult.IsNRResult)
             return true;
         return false;
@@ -1767,16 +1772,16 @@ namespace SOLLAVO.Controls
       /// </summary>
       public Boolean IsNotSuitable { get { return IsSuitable ? false : IsWarning == false; } }
 
-      public ValueWithUnit StressRatio
+      public PassFailRatio StressRatio
       {
         get
         {
-          ValueWithUnit swu = new ValueWithUnit();
-          swu.Value = IsNRResult ? -1 : nrDesignResult.MaxStressRation;
+          PassFailRatio swu = new PassFailRatio();
+          swu.Value = IsNRResult ? -1 : nrDesignResult.MaxStressRatio;
 
-          // Unit carries the pass/fail limit: the project's custom limit when enabled, otherwise
-          // 1.
-          swu.Unit = IsNRResult ? (nrResult.ParentAssembly.Project.UseCustomPassFailLimit ? nrResult.ParentAssembly.Project.CustomPassFailLimit : 1) : (nrDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? nrDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1);
+          // The ratio limit is the pass/fail limit: the project's custom limit when enabled,
+          // otherwise 1.
+          swu.SetRatioLimit(IsNRResult ? (nrResult.ParentAssembly.Project.UseCustomPassFailLimit ? nrResult.ParentAssembly.Project.CustomPassFailLimit : 1) : (nrDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? nrDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1));
 
           return swu;
         }
