@@ -1661,7 +1661,7 @@ namespace SOLLAVO.Controls
     [DependsOn("LoadsArrowX")]
     public double LoadsDesignX { get { return LoadsArrowX; } }
 
-    [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+    [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
     public double LoadsDesignY { get { return LoadsArrowY + LoadsArrowHeight; } }
 
     [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
@@ -1676,7 +1676,7 @@ namespace SOLLAVO.Controls
     [DependsOn("LoadsArrowX")]
     public double LoadsPermVarX { get { return LoadsArrowX; } }
 
-    [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+    [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
     public double LoadsPermVarY { get { return LoadsArrowY + LoadsArrowHeight; } }
 
     [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
@@ -1706,7 +1706,7 @@ namespace SOLLAVO.Controls
     [DependsOn("LoadsArrowX")]
     public double LoadsCharacteristicsX { get { return LoadsArrowX; } }
 
-    [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+    [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
     public double LoadsCharacteristicsY { get { return LoadsArrowY + LoadsArrowHeight; } }
 
     [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
