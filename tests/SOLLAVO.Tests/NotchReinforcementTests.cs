@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using iProXpress.Data;
 using SOLLAVO.Controls;
 using SOLLAVO.Data;
+using SOLLAVO.Reports;
+using SOLLAVO.Reports.SubReports;
 using TellaRa.Common.Units;
 using Xunit;
 
@@ -137,7 +140,7 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
-		public void DesignDetailMakesItPrintable()
+		public void DesignDetailMakesItPrintableAndTheNotesNameTheApproval()
 		{
 			NotchReinforcementControlModel model = NewModel();
 
@@ -145,6 +148,10 @@ namespace SOLLAVO.Tests
 
 			Assert.True(model.IsDesigned);
 			Assert.True(nr.IsPrintable);
+			NotchReinforcementReportData data = new NotchReinforcementReportData(nr, model);
+			NotchReinforcementNotesSubReport notes = new NotchReinforcementNotesSubReport() { DataSource = new List<AssemblyReportData> { data } };
+			notes.CreateDocument();
+			Assert.Contains(string.Format("Design according to Z-NH 10.1-550 (Approval for {0})", nr.Project.CountryCode.CodeOutput), notes.Document);
 		}
 	}
 }

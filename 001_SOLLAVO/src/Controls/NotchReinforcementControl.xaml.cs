@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows;
+using System.Windows.Input;
 using System.ComponentModel;
 using TellaRa.Common.Windows;
 using TellaRa.Common.Draw;
@@ -29,10 +30,11 @@ namespace SOLLAVO.Controls
 
                 Loaded += NotchReinforcementControl_Loaded;
                 SizeChanged += NotchReinforcementControl_SizeChanged;
+                DataContextChanged += NotchReinforcementControl_DataContextChanged;
 
-                navBarControl.SetEnabledGroupView(nbgGeneral);
-                navBarControl.SelectGroup(nbgMembers);
-                nbgResults.SetIsResultsGroup(true);
+                navBarControl.SelectedGroup = nbgGeneral;
+                navBarControl.SelectedGroup = nbgMembers;
+                nbgResults.IsExpanded = true;
 
                 view.LoadsClicked += view_LoadsClicked;
 
@@ -57,7 +59,7 @@ namespace SOLLAVO.Controls
                 // Animation is off so the results group is already expanded when Resize measures.
                 // It is turned back on afterwards.
                 navBarControl.View.AnimateGroupExpansion = false;
-                navBarControl.SelectGroup(nbgResults);
+                navBarControl.SelectedGroup = nbgResults;
                 Resize();
                 navBarControl.View.AnimateGroupExpansion = true;
             }
@@ -69,6 +71,16 @@ namespace SOLLAVO.Controls
 
             // Cleared only after the initial group selection, resize and popup have run.
             ViewModel.Changing = false;
+        }
+
+        private void NotchReinforcementControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            // The model asks the view to show the results after a design, and the errors on a
+            // design of an invalid input.
+            if (ViewModel == null)
+                return;
+            ViewModel.ResultsChangedNotification.Raised += (s, a) => OnResultsChangedNotification(a);
+            ViewModel.ValidationErrorsOnDesignNotification.Raised += (s, a) => OnValidationErrorsOnDesignRequest(a);
         }
 
         private void NotchReinforcementControl_SizeChanged(object sender, SizeChangedEventArgs e)
@@ -107,7 +119,7 @@ namespace SOLLAVO.Controls
         public void OnResultsChangedNotification(EventArgs e)
         {
             navBarControl.View.AnimateGroupExpansion = false;
-            navBarControl.SelectGroup(nbgResults);
+            navBarControl.SelectedGroup = nbgResults;
             Resize();
             navBarControl.View.AnimateGroupExpansion = true;
 
@@ -195,40 +207,29 @@ namespace SOLLAVO.Controls
 
         private void view_LoadsClicked(object sender, EventArgs e)
         {
-            navBarControl.SelectGroup(nbgLoads);
+            navBarControl.SelectedGroup = nbgLoads;
 
             // IsChecked is a nullable bool, so only an explicit true selects a branch. The first
             // checked option takes focus and ends the method.
-            if (loadsControl.rbLive.IsChecked.HasValue)
-                if (loadsControl.rbLive.IsChecked.Value)
+            if (loadsControl.rbDesign.IsChecked.HasValue)
+                if (loadsControl.rbDesign.IsChecked.Value)
                 {
-                    loadsControl.live.loadLiveKpa.Focus();
+                    loadsControl.designLoads.designLoadR.Focus();
                     return;
                 }
 
-            if (loadsControl.rbWindKr.IsChecked.HasValue)
-                if (loadsControl.rbWindKr.IsChecked.Value)
+            if (loadsControl.rbPermVar.IsChecked.HasValue)
+                if (loadsControl.rbPermVar.IsChecked.Value)
                 {
-                    // Only one of the two length fields is expected to be visible. The second one
-                    // is focused whenever the first is hidden.
-                    if (loadsControl.windKr.tbPermissibleLength.IsVisible)
-                        loadsControl.windKr.tbPermissibleLength.Focus();
-                    else
-                        loadsControl.windKr.tbPermissibleLength2.Focus();
+                    loadsControl.permVarLoads.MoveFocus(new TraversalRequest(System.Windows.Input.FocusNavigationDirection.First));
                     return;
                 }
 
-            if (loadsControl.rbManual.IsChecked.HasValue)
-                if (loadsControl.rbManual.IsChecked.Value)
+            if (loadsControl.rbCharacteristic.IsChecked.HasValue)
+                if (loadsControl.rbCharacteristic.IsChecked.Value)
                 {
-                    // Focuses the first visible load field. If none is visible, the loads group is
-                    // shown with nothing focused.
-                    if (loadsControl.manual.tbPermissibleTensionLoad.IsVisible)
-                        loadsControl.manual.tbPermissibleTensionLoad.Focus();
-                    else if (loadsControl.manual.tbPermissibleCompressionLoad.IsVisible)
-                        loadsControl.manual.tbPermissibleCompressionLoad.Focus();
-                    else if (loadsControl.manual.tbLocalPermissibleCompressionLoad.IsVisible)
-                        loadsControl.manual.tbLocalPermissibleCompressionLoad.Focus();
+                    // Focuses the first load field.
+                    loadsControl.characteristicLoads.MoveFocus(new TraversalRequest(System.Windows.Input.FocusNavigationDirection.First));
                 }
         }
 
@@ -236,25 +237,26 @@ namespace SOLLAVO.Controls
         {
             #region Gruppenansprung-Liste (selectPropertyControl)
 
-            // Keys are model property names taken with nameof, so renaming a property keeps them
-            // in step. Each action opens the owning group first, then focuses the editor.
+            // Keys are the property names of the model's validation results, taken with nameof where
+            // the model has the property. Each action opens the owning group first, then focuses the
+            // editor.
             selectPropertyControl = new Dictionary<string, Action>
             {
                 // Tab General
 
-                { nameof(NotchReinforcementControlModel.BearingMember), () =>
+                { "BeamWidth", () =>
                 {
-                    navBarControl.SelectGroup(nbgMembers);
-                    beamControl.cbMemberTypes.Focus();
+                    navBarControl.SelectedGroup = nbgMembers;
+                    beamControl.WidthTextEdit.Focus();
                 }},
-                { nameof(NotchReinforcementControlModel.SupportMember), () =>
+                { "BeamHeight", () =>
                 {
-                    navBarControl.SelectGroup(nbgMembers);
-                    beamControl.cbSupportMemberTypes.Focus();
+                    navBarControl.SelectedGroup = nbgMembers;
+                    beamControl.HeightTextEdit.Focus();
                 }},
                 { nameof(NotchReinforcementControlModel.BearingLength), () =>
                 {
-                    navBarControl.SelectGroup(nbgMembers);
+                    navBarControl.SelectedGroup = nbgMembers;
                     txtBearingLength.Focus();
                 }},
 
@@ -262,43 +264,43 @@ namespace SOLLAVO.Controls
 
                 { nameof(NotchReinforcementControlModel.NotchDepth), () =>
                 {
-                    navBarControl.SelectGroup(nbgSettings);
+                    navBarControl.SelectedGroup = nbgSettings;
                     txtNotchDepth.Focus();
                 }},
                 { nameof(NotchReinforcementControlModel.InclinedNotchLength), () =>
                 {
-                    navBarControl.SelectGroup(nbgSettings);
+                    navBarControl.SelectedGroup = nbgSettings;
                     txtInclinedNotchLength.Focus();
                 }},
                 { nameof(NotchReinforcementControlModel.NotchAngle), () =>
                 {
-                    navBarControl.SelectGroup(nbgSettings);
+                    navBarControl.SelectedGroup = nbgSettings;
                     txtNotchAngle.Focus();
                 }},
                 { nameof(NotchReinforcementControlModel.BeamOverhang), () =>
                 {
-                    navBarControl.SelectGroup(nbgSettings);
+                    navBarControl.SelectedGroup = nbgSettings;
                     txtBeamOverhang.Focus();
                 }},
                 { nameof(NotchReinforcementControlModel.TappingDepth), () =>
                 {
-                    navBarControl.SelectGroup(nbgSettings);
+                    navBarControl.SelectedGroup = nbgSettings;
                     txtTappingDepth.Focus();
                 }},
-                { nameof(NotchReinforcementControlModel.CustomLengthScrews), () =>
+                { nameof(NotchReinforcementControlModel.CustomLengthScrewsMinLength), () =>
                 {
-                    navBarControl.SelectGroup(nbgSettings);
-                    customLengthScrewsControl.dgCustomLengthScrews.Focus();
+                    navBarControl.SelectedGroup = nbgSettings;
+                    customLengthScrewsControl.l6l.Focus();
                 }},
-                { nameof(NotchReinforcementControlModel.CustomScrewConfigA), () =>
+                { nameof(NotchReinforcementControlModel.CustomLengthScrewsMaxLength), () =>
                 {
-                    navBarControl.SelectGroup(nbgSettings);
-                    customLengthScrewsControl.btActivateConfigA.Focus();
+                    navBarControl.SelectedGroup = nbgSettings;
+                    customLengthScrewsControl.lU.Focus();
                 }},
-                { nameof(NotchReinforcementControlModel.CustomScrewConfigB), () =>
+                { nameof(NotchReinforcementControlModel.CustomLengthScrewsLengthIncrement), () =>
                 {
-                    navBarControl.SelectGroup(nbgSettings);
-                    customLengthScrewsControl.btActivateConfigB.Focus();
+                    navBarControl.SelectedGroup = nbgSettings;
+                    customLengthScrewsControl.l1.Focus();
                 }},
             };
 
@@ -306,16 +308,16 @@ namespace SOLLAVO.Controls
 
             // The error panel receives exactly these keys. Properties not listed here get no jump
             // target.
-            errorInfoControl.SetInfos(selectPropertyControl.Keys.ToList());
-            errorInfoControl.ErrorInfoClicked += errorInfoControl_ErrorInfoClicked;
+            errorInfoControl.SetClickablePropertyNames(selectPropertyControl.Keys.ToList());
+            errorInfoControl.ErrorClicked += errorInfoControl_ErrorInfoClicked;
         }
 
-        private void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorInfoEventArgs e)
+        private void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorClickedEventArgs e)
         {
             // Empty property names and names missing from the map are ignored, so clicking such an
             // error does nothing.
-            if (!string.IsNullOrEmpty(e.ErrorInfo.PropertyName) && selectPropertyControl.ContainsKey(e.ErrorInfo.PropertyName))
-                selectPropertyControl[e.ErrorInfo.PropertyName]();
+            if (!string.IsNullOrEmpty(e.Result.PropertyName) && selectPropertyControl.ContainsKey(e.Result.PropertyName))
+                selectPropertyControl[e.Result.PropertyName]();
         }
     }
 }

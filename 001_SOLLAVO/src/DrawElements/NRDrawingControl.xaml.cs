@@ -20,6 +20,16 @@ namespace SOLLAVO.DrawElements
 		}
 
 		/// <summary>
+		/// An off-screen drawing of the given size, for the report.
+		/// </summary>
+		public NRDrawingControl(Size size)
+			: this()
+		{
+			Width = size.Width;
+			Height = size.Height;
+		}
+
+		/// <summary>
 		/// Public so that a host can also raise the event directly.
 		/// </summary>
 		public void RaiseLoadsClicked()

@@ -454,7 +454,7 @@ namespace SOLLAVO.DrawElements
 
 		public static readonly DependencyProperty StatusProperty = DependencyProperty.Register(
 			y.apc(65062882), typeof(DesignResult), typeof(NRScrews),
-			new UIPropertyMetadata(DesignResult.Secure, new PropertyChangedCallback(OnStatusChanged)));
+			new UIPropertyMetadata(DesignResult.Pass, new PropertyChangedCallback(OnStatusChanged)));
 
 		private static void OnStatusChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
@@ -528,7 +528,7 @@ namespace SOLLAVO.DrawElements
 		#region UpdateColor
 
 		/// <summary>
-		/// Before a result, screws are always blue, whatever Status holds. After one, Secure and
+		/// Before a result, screws are always blue, whatever Status holds. After one, Pass and
 		/// Warning both give the same dark grey, and any other status gives red.
 		/// </summary>
 		private void UpdateColor()
@@ -539,7 +539,7 @@ namespace SOLLAVO.DrawElements
 			{
 				color = Colors.Blue;
 			}
-			else if (Status == DesignResult.Secure)
+			else if (Status == DesignResult.Pass)
 			{
 				color = Color.FromRgb(25,25,25);
 			}
@@ -598,27 +598,27 @@ namespace SOLLAVO.DrawElements
 			double angleX = 90;
 			// TappingDirection and ScrewPosition are held as ints, so they are compared against
 			// the enum values cast to int.
-			if (TappingDirection == (int)TappingDirections.Bottom)
+			if (TappingDirection == (int)SOLLAVO.Data.TappingDirection.Bottom)
 			{
 				angleX = -90;
 			}
 
 			// OffsetY places the screws vertically, by ScrewPosition and TappingDirection. In the
-			// Top position, screws driven from the top stay at 0 and screws driven from the bottom
+			// Flush position, screws driven from the top stay at 0 and screws driven from the bottom
 			// sit at -BeamHeight.
-			if (ScrewPosition == (int)ScrewPositions.Top)
+			if (ScrewPosition == (int)SOLLAVO.Data.ScrewPosition.Flush)
 			{
-				if (TappingDirection == (int)TappingDirections.Bottom)
+				if (TappingDirection == (int)SOLLAVO.Data.TappingDirection.Bottom)
 				{
 					offsetY = -BeamHeight;
 				}
 			}
 
-			else if (ScrewPosition == (int)ScrewPositions.Hide)
+			else if (ScrewPosition == (int)SOLLAVO.Data.ScrewPosition.Centred)
 			{
-				// Hide centres the screw half a length past -HEff, on the side it is driven from.
+				// Centred centres the screw half a length past -HEff, on the side it is driven from.
 				// With HEff 60 and a length of 200, this gives 40 for Top and -160 otherwise.
-				if (TappingDirection == (int)TappingDirections.Top)
+				if (TappingDirection == (int)SOLLAVO.Data.TappingDirection.Top)
 				{
 					offsetY = -HEff+screwLength/2;
 				}
@@ -631,7 +631,7 @@ namespace SOLLAVO.DrawElements
 			{
 				// Any other position measures TappingDepth from the face the screw enters. With
 				// BeamHeight 150 and TappingDepth 30, this gives -30 for Top and -120 otherwise.
-				if (TappingDirection == (int)TappingDirections.Top)
+				if (TappingDirection == (int)SOLLAVO.Data.TappingDirection.Top)
 				{
 					offsetY = -TappingDepth;
 				}

@@ -4,7 +4,7 @@ using TellaRa.Common.Draw;
 using TellaRa.Common.Localization;
 using SOLLAVO.DrawElements;
 using SOLLAVO.Controls;
-using SFS.Data;
+using SOLLAVO.Data;
 using System.Drawing;
 using TellaRa.Common.Units;
 
