@@ -81,9 +81,14 @@ namespace SOLLAVO.Tests
 			int notified = 0;
 			model.ValidationErrorsOnDesignNotification.Raised += (s, e) => notified++;
 
-			model.NotchDepth = new WidthDepth(120);
+			List<string> raised = new List<string>();
+			model.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
+			model.Beam.Height = new WidthDepth(500);
 			Assert.False(model.IsDesigned);
-			model.NotchDepth = new WidthDepth(300);
+			// The notch's height rules follow the beam's.
+			Assert.Contains("HEff", raised);
+			Assert.Equal(250, model.CustomLengthScrewsMinLength.Value);
+			model.NotchDepth = new WidthDepth(400);
 			model.Design();
 
 			Assert.Contains(model.ValidationErrors, r => r.PropertyName == "NotchDepth");

@@ -84,7 +84,7 @@ namespace SOLLAVO.Controls
       nr.Project.ConfigChanged += Project_ConfigChanged;
       nr.IsDesignedChanged += nr_DesignChanged;
 
-      beam = new MemberControlModel(this, "Member 1", nr.Beam, "Beam", "Member 1") { IsLengthVisible = false };
+      beam = new MemberControlModel(this, "Beam", nr.Beam, "Beam", "Member 1") { IsLengthVisible = false };
       beam.IsSpecieVisible = false;
       loads = new LoadsControlModel(this, "Loads", nr.Loads, true) { AreAddLoadsVisible = false };
 
