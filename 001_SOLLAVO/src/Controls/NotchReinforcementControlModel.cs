@@ -12,6 +12,11 @@ using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {
+  /// <summary>
+  /// Notch configuration: A square (angle 90° or no inclined length), B sloped.
+  /// </summary>
+  public enum cr { A, B }
+
   public partial class NotchReinforcementControlModel : AssemblyControlModel, IDisposable
   {
     #region Fields
@@ -79,7 +84,7 @@ namespace SOLLAVO.Controls
       nr.Project.ConfigChanged += Project_ConfigChanged;
       nr.IsDesignedChanged += nr_DesignChanged;
 
-      beam = new MemberControlModel(this, "Member 1", nr.Beam, "Beam", "Member 1") { IsLengthVisible = false };
+      beam = new MemberControlModel(this, "Beam", nr.Beam, "Beam", "Member 1") { IsLengthVisible = false };
       beam.IsSpecieVisible = false;
       loads = new LoadsControlModel(this, "Loads", nr.Loads, true) { AreAddLoadsVisible = false };
 
@@ -949,9 +954,9 @@ namespace SOLLAVO.Controls
       {
         // Dimensions come from the design when it passes, or, when it fails, only if a per-count
         // row rather than a product-level row is selected.
-        if (IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Suitable || DesignResult == iProXpress.Data.DesignResult.Warning))
+        if (IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Pass || DesignResult == iProXpress.Data.DesignResult.Warning))
           return true;
-        if (IsDesigned && DesignResult == iProXpress.Data.DesignResult.NotSuitable)
+        if (IsDesigned && DesignResult == iProXpress.Data.DesignResult.Fail)
           if (SelectedResult != null && !SelectedResult.IsNRResult)
             return true;
         return false;
@@ -1656,7 +1661,7 @@ namespace SOLLAVO.Controls
     [DependsOn("LoadsArrowX")]
     public double LoadsDesignX { get { return LoadsArrowX; } }
 
-    [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+    [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
     public double LoadsDesignY { get { return LoadsArrowY + LoadsArrowHeight; } }
 
     [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
@@ -1671,7 +1676,7 @@ namespace SOLLAVO.Controls
     [DependsOn("LoadsArrowX")]
     public double LoadsPermVarX { get { return LoadsArrowX; } }
 
-    [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+    [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
     public double LoadsPermVarY { get { return LoadsArrowY + LoadsArrowHeight; } }
 
     [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
@@ -1701,7 +1706,7 @@ namespace SOLLAVO.Controls
     [DependsOn("LoadsArrowX")]
     public double LoadsCharacteristicsX { get { return LoadsArrowX; } }
 
-    [DependsOn("LoadsArrowY", "LoadsArrowLength")]
+    [DependsOn("LoadsArrowY", "LoadsArrowHeight")]
     public double LoadsCharacteristicsY { get { return LoadsArrowY + LoadsArrowHeight; } }
 
     [DependsOn("LoadsArrowZ", "LoadsArrowWidth")]
@@ -1767,16 +1772,16 @@ namespace SOLLAVO.Controls
       /// </summary>
       public Boolean IsNotSuitable { get { return IsSuitable ? false : IsWarning == false; } }
 
-      public ValueWithUnit StressRatio
+      public PassFailRatio StressRatio
       {
         get
         {
-          ValueWithUnit swu = new ValueWithUnit();
-          swu.Value = IsNRResult ? -1 : nrDesignResult.MaxStressRation;
+          PassFailRatio swu = new PassFailRatio();
+          swu.Value = IsNRResult ? -1 : nrDesignResult.MaxStressRatio;
 
-          // Unit carries the pass/fail limit: the project's custom limit when enabled, otherwise
-          // 1.
-          swu.Unit = IsNRResult ? (nrResult.ParentAssembly.Project.UseCustomPassFailLimit ? nrResult.ParentAssembly.Project.CustomPassFailLimit : 1) : (nrDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? nrDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1);
+          // The ratio limit is the pass/fail limit: the project's custom limit when enabled,
+          // otherwise 1.
+          swu.SetRatioLimit(IsNRResult ? (nrResult.ParentAssembly.Project.UseCustomPassFailLimit ? nrResult.ParentAssembly.Project.CustomPassFailLimit : 1) : (nrDesignResult.Result.ParentAssembly.Project.UseCustomPassFailLimit ? nrDesignResult.Result.ParentAssembly.Project.CustomPassFailLimit : 1));
 
           return swu;
         }
