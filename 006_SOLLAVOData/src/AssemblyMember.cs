@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Xml.Serialization;
 using iProXpress.Data;
 using TellaRa.Common.Units;
@@ -15,6 +16,7 @@ namespace SOLLAVO.Data
 		private Length length = new Length();
 		private WidthDepth width = new WidthDepth();
 		private WidthDepth height = new WidthDepth();
+		private List<AssemblyMemberHole> holes = new List<AssemblyMemberHole>();
 
 		/// <summary>
 		/// For the XML serializer; the owning assembly sets Assembly.
@@ -92,6 +94,15 @@ namespace SOLLAVO.Data
 		{
 			get { return height; }
 			set { if (height != value) { height = value; Changed(); } }
+		}
+
+		/// <summary>
+		/// The holes in the member (a hole reinforcement's beam).
+		/// </summary>
+		[XmlArrayItem("Hole")]
+		public List<AssemblyMemberHole> Holes
+		{
+			get { return holes; }
 		}
 
 		private void Changed()
