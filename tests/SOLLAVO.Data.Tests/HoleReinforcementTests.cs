@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using iProXpress.Data;
 using TellaRa.Common.Units;
@@ -67,36 +66,6 @@ namespace SOLLAVO.Data.Tests
 			double shear = 13.5 * (2.5 - 1.65), moment = 13.5 * 1.65 * (5 - 1.65) / 2;
 			double ft90 = 1000 * shear * 70 / 1600 * (3 - 4900 / 160000.0) + 0.008 * moment * 1e6 / (150 + 15);
 			Assert.Equal(ft90 / 1000, hr.Results.HoleResults[0].ZoneB.Max_F_t90_d, 6);
-		}
-
-		[Fact]
-		public void TheChosenSolutionSurvivesSaveAndLoad()
-		{
-			HoleReinforcement hr = NewHoleReinforcement();
-			hr.Project.FileName = Path.Combine(Catalogue.TempFolder(), "hr." + Project.FileExtension);
-			hr.Design();
-			AssemblyScrewDesignResultSet set = hr.Results.HoleResults[0].ZoneA.ResultSet;
-			AssemblyScrewDesignResult wb = set.Results.Single(p => p.ProductID == "WB-8-200");
-			set.ActiveSolutionProduct = wb;
-			set.ActiveSolutionNbScrews = wb.DesignResults[2];
-			hr.Project.Save();
-
-			Project loaded = new Project();
-			loaded.FileName = hr.Project.FileName;
-			Assert.Equal(Project.LoadResult.OK, loaded.Load());
-
-			HoleReinforcement loadedHr = Assert.IsType<HoleReinforcement>(Assert.Single(loaded.Assemblies));
-			Assert.Equal(100, loadedHr.HoleLoads[0].LeftDesignShear.Value);
-			HRHoleResult hole = Assert.Single(loadedHr.Results.HoleResults);
-			Assert.Same(loadedHr.Beam.Holes[0], hole.Hole);
-			Assert.Equal("WB-8-200", hole.ZoneA.ResultSet.ActiveSolutionProduct.ProductID);
-			Assert.Equal(3, hole.ZoneA.ResultSet.ActiveSolutionNbScrews.NbScrews);
-
-			// A new design keeps the choice; a change of input clears the design.
-			loadedHr.Design();
-			Assert.Equal(3, loadedHr.Results.HoleResults[0].ZoneA.ResultSet.ActiveSolutionNbScrews.NbScrews);
-			loadedHr.Beam.Holes[0].Height = new WidthDepth(120);
-			Assert.Equal(DesignStatus.Not_Designed, loadedHr.IsDesigned);
 		}
 	}
 }

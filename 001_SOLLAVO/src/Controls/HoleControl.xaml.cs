@@ -2,7 +2,7 @@ namespace SOLLAVO.Controls
 {
     using TellaRa.Common.Units;
     using TellaRa.Common.Windows;
-    using SFS.Data;
+    using SOLLAVO.Data;
     using System.Windows;
     using System.Windows.Controls;
 
@@ -29,6 +29,14 @@ namespace SOLLAVO.Controls
         public HoleControlModel(ViewModelBase parent, string id, AssemblyMemberHole hole) : base(parent, id)
         {
             this.hole = hole;
+        }
+
+        /// <summary>
+        /// Tells the bindings that every property may have changed, e.g. after the hole moved.
+        /// </summary>
+        public void RaiseAllPropertyChanged()
+        {
+            Refresh();
         }
 
         public MemberHoleType Shape

@@ -6,12 +6,9 @@ using System.Windows.Controls;
 
 using TellaRa.Common.Windows;
 using TellaRa.Common.Units;
-using TellaRa.Common.Tools;
-using TellaRa.Common.IO;
 
-using SFS.Data;
+using SOLLAVO.Data;
 
-using DieuDuControl;
 
 namespace SOLLAVO.Controls
 {

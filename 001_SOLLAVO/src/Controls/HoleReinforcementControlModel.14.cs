@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using TellaRa.Common;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Units;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {
@@ -126,6 +126,18 @@ namespace SOLLAVO.Controls
             public string ScrewID
             {
                 get { return IsResult ? result.ProductID : designResult.Result.ProductID; }
+            }
+
+            /// <summary>
+            /// The product's ID and, for a paired row, the paired product's.
+            /// </summary>
+            public string[] ProductID
+            {
+                get
+                {
+                    AssemblyScrewDesignResult productC = resultC ?? (designResultC != null ? designResultC.Result : null);
+                    return productC == null ? new[] { ScrewID } : new[] { ScrewID, productC.ProductID };
+                }
             }
 
             public string ScrewModelName
@@ -272,7 +284,7 @@ namespace SOLLAVO.Controls
 
             public string ToolTipText
             {
-                get { return LocalizedString.GetByIDS(636, 351); }
+                get { return LocalizedString.GetByIDS("636", "351"); }
             }
 
             public override bool Equals(object obj)
@@ -335,6 +347,14 @@ namespace SOLLAVO.Controls
                 private set { id = value; }
             }
 
+            /// <summary>
+            /// The zone of the set, the last letter of its DataSubsetID (e.g. "1.B").
+            /// </summary>
+            public ZoneType ZoneType
+            {
+                get { return (ZoneType)(resultSet.DataSubsetID[resultSet.DataSubsetID.Length - 1] - 'A'); }
+            }
+
             public List<HoleReinforcementControlModel.ResultModel> Results
             {
                 get { return results; }
@@ -370,7 +390,7 @@ namespace SOLLAVO.Controls
                         // The paired set is matched by ProductID and then by NbScrews. First()
                         // throws InvalidOperationException if the paired set lacks that product or
                         // that count.
-                        resultSetC.ActiveSolutionProduct = resultSetC.Results.Where(nrs => nrs.Result.ProductID == value.Result.ProductID).First();
+                        resultSetC.ActiveSolutionProduct = resultSetC.Results.Where(nrs => nrs.ProductID == value.Result.ProductID).First();
                         // Selecting a product-level row clears the paired screw count too, so both
                         // sets stay at the same level.
                         if (value.DesignResult != null)
@@ -439,9 +459,14 @@ namespace SOLLAVO.Controls
                 get { return zone; }
             }
 
+            public ZoneType ZoneType
+            {
+                get { return (ZoneType)(holeZoneResult.ResultSubsetID - 1); }
+            }
+
             public string Check
             {
-                get { return LocalizedString.GetByIDS(636, 360); }
+                get { return LocalizedString.GetByIDS("636", "360"); }
             }
 
             public string Value

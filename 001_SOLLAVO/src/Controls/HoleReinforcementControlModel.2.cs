@@ -94,7 +94,7 @@ namespace SOLLAVO.Controls {
 			if (ScrewPosition != ScrewPosition.Distance)
 				return null;
 			if (DrillingDepth < minDrillingDepth || DrillingDepth > MaxDrillingDepth)
-				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0;1}", minDrillingDepth, MaxDrillingDepth), true);
+				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0};{1}", minDrillingDepth, MaxDrillingDepth), true);
 			return null;
 		}
 
@@ -126,7 +126,7 @@ namespace SOLLAVO.Controls {
 		public ValidationResult ValidateHole1Position() {
 			// Both bounds are exclusive.
 			if ((double) Hole1.Position <= (double) MinHole1Position || (double) Hole1.Position >= (double) MaxHole1Position)
-				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0;1}", MinHole1Position, MaxHole1Position), true);
+				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0};{1}", MinHole1Position, MaxHole1Position), true);
 			return null;
 		}
 
@@ -152,7 +152,7 @@ namespace SOLLAVO.Controls {
 			if ((double) MaxHole1Length <= 0)
 				return null;
 			if (Hole1.Length <= minHole1Length || Hole1.Length > MaxHole1Length)
-				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0;1}", minHole1Length, MaxHole1Length), true);
+				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0};{1}", minHole1Length, MaxHole1Length), true);
 			return null;
 		}
 
@@ -181,8 +181,8 @@ namespace SOLLAVO.Controls {
 				return null;
 			if (Hole1.Height <= minHole1Height || Hole1.Height > MaxHole1Height) {
 				if (Hole1.IsHoleCircular)
-					return ValidationError(LocalizedString.GetByIDS("SOLLAVO.HoleReinforcement", "holeDiameterMustBeInTheInterval{0;1}", minHole1Height, MaxHole1Height), true);
-				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.HoleReinforcement", "holeHeightMustBeInTheInterval{0;1}", minHole1Height, MaxHole1Height), true);
+					return ValidationError(LocalizedString.GetByIDS("SOLLAVO.HoleReinforcement", "holeDiameterMustBeInTheInterval{0};{1}", minHole1Height, MaxHole1Height), true);
+				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.HoleReinforcement", "holeHeightMustBeInTheInterval{0};{1}", minHole1Height, MaxHole1Height), true);
 			}
 			return null;
 		}
@@ -203,7 +203,7 @@ namespace SOLLAVO.Controls {
 			if ((double) MinHole1VerticalOffset > 0 || (double) MaxHole1VerticalOffset < 0)
 				return null;
 			if (Hole1.VerticalOffset < MinHole1VerticalOffset || Hole1.VerticalOffset > MaxHole1VerticalOffset)
-				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0;1}", MinHole1VerticalOffset, MaxHole1VerticalOffset), true);
+				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0};{1}", MinHole1VerticalOffset, MaxHole1VerticalOffset), true);
 			return null;
 		}
 
@@ -239,7 +239,7 @@ namespace SOLLAVO.Controls {
 			if (MinHole2Position >= MaxHole2Position)
 				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "bendingMomentIsZeroWithinHoles"), true);
 			if ((double) Hole2.Position <= (double) MinHole2Position || (double) Hole2.Position >= (double) MaxHole2Position)
-				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0;1}", MinHole2Position, MaxHole2Position), true);
+				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0};{1}", MinHole2Position, MaxHole2Position), true);
 			return null;
 		}
 
@@ -263,7 +263,7 @@ namespace SOLLAVO.Controls {
 			if ((double) MaxHole2Length < 0)
 				return null;
 			if (Hole2.Length <= minHole2Length || Hole2.Length > MaxHole2Length)
-				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0;1}", minHole2Length, MaxHole2Length), true);
+				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0};{1}", minHole2Length, MaxHole2Length), true);
 			return null;
 		}
 	}

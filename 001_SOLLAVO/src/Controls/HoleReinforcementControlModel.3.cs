@@ -3,7 +3,7 @@ using System.Windows.Input;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
-using SFS.Data;
+using SOLLAVO.Data;
 using iProXpress.Data;
 
 namespace SOLLAVO.Controls

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Windows;
-using TellaRa.iProSuite.Base;
 
 namespace SOLLAVO.Controls
 {
@@ -22,7 +21,7 @@ namespace SOLLAVO.Controls
                     // InitResults runs before the change is raised, so listeners read the
                     // refreshed result lists. Setting the same value does nothing.
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole1_ZoneA_ShowAllPassingResults), nameof(IsDesigned));
                 }
             }
         }
@@ -36,7 +35,7 @@ namespace SOLLAVO.Controls
                 {
                     hole1_ZoneA_ShowFailedResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole1_ZoneA_ShowFailedResults), nameof(IsDesigned));
                 }
             }
         }
@@ -50,7 +49,7 @@ namespace SOLLAVO.Controls
                 {
                     hole1_ZoneB_ShowAllPassingResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole1_ZoneB_ShowAllPassingResults), nameof(IsDesigned));
                 }
             }
         }
@@ -64,7 +63,7 @@ namespace SOLLAVO.Controls
                 {
                     hole1_ZoneB_ShowFailedResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole1_ZoneB_ShowFailedResults), nameof(IsDesigned));
                 }
             }
         }
@@ -78,7 +77,7 @@ namespace SOLLAVO.Controls
                 {
                     hole1_ZoneC_ShowAllPassingResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole1_ZoneC_ShowAllPassingResults), nameof(IsDesigned));
                 }
             }
         }
@@ -92,7 +91,7 @@ namespace SOLLAVO.Controls
                 {
                     hole1_ZoneC_ShowFailedResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole1_ZoneC_ShowFailedResults), nameof(IsDesigned));
                 }
             }
         }
@@ -321,7 +320,7 @@ namespace SOLLAVO.Controls
                     // Same order as the hole 1 settings: rebuild the results first, then raise the
                     // change, and only on a real change.
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole2_ZoneA_ShowAllPassingResults), nameof(IsDesigned));
                 }
             }
         }
@@ -335,7 +334,7 @@ namespace SOLLAVO.Controls
                 {
                     hole2_ZoneA_ShowFailedResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole2_ZoneA_ShowFailedResults), nameof(IsDesigned));
                 }
             }
         }
@@ -349,7 +348,7 @@ namespace SOLLAVO.Controls
                 {
                     hole2_ZoneB_ShowAllPassingResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole2_ZoneB_ShowAllPassingResults), nameof(IsDesigned));
                 }
             }
         }
@@ -363,7 +362,7 @@ namespace SOLLAVO.Controls
                 {
                     hole2_ZoneB_ShowFailedResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole2_ZoneB_ShowFailedResults), nameof(IsDesigned));
                 }
             }
         }
@@ -377,7 +376,7 @@ namespace SOLLAVO.Controls
                 {
                     hole2_ZoneC_ShowAllPassingResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole2_ZoneC_ShowAllPassingResults), nameof(IsDesigned));
                 }
             }
         }
@@ -391,7 +390,7 @@ namespace SOLLAVO.Controls
                 {
                     hole2_ZoneC_ShowFailedResults = value;
                     InitResults();
-                    RaisePropertyChanged("Hole1_ZoneA_ShowAllPassingResults");
+                    RaisePropertyChanged(nameof(Hole2_ZoneC_ShowFailedResults), nameof(IsDesigned));
                 }
             }
         }

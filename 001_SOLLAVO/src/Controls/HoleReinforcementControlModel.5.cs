@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TellaRa.Common.Windows;
-using TellaRa.iProSuite.LoadWizards;
-using TellaRa.iProSuite.LoadWizards.Data;
 using System.Linq;
 
 namespace SOLLAVO.Controls
@@ -68,7 +66,7 @@ namespace SOLLAVO.Controls
 				if (hole2_UnreinforcedDesignResults.Count == 0) return 1.0;
 				// Only zones A and B feed the ratio, and it never drops below 1.0: A 0.8 and B 1.3
 				// give 1.3, while A 0.6 and B 0.9 give 1.0.
-				return Math.Max(1.0, Math.Max(hole2_UnreinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneA).StressRatio.Value, hole2_UnreinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneB).StressRatio.Value));
+				return Math.Max(1.0, Math.Max(hole2_UnreinforcedDesignResults.Find(z => z.ZoneType == ZoneType.A).StressRatio.Value, hole2_UnreinforcedDesignResults.Find(z => z.ZoneType == ZoneType.B).StressRatio.Value));
 			}
 		}
 
@@ -79,13 +77,13 @@ namespace SOLLAVO.Controls
 		public List<ResultSetModel> Hole2_ReinforcedDesignResults => hole2_ReinforcedDesignResults;
 
 		[DependsOn(nameof(IsDesigned))]
-		public ResultSetModel Hole2_ZoneA_ReinforcedDesignResults => Hole2_ReinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneA);
+		public ResultSetModel Hole2_ZoneA_ReinforcedDesignResults => Hole2_ReinforcedDesignResults.Find(z => z.ZoneType == ZoneType.A);
 
 		[DependsOn(nameof(IsDesigned))]
-		public ResultSetModel Hole2_ZoneB_ReinforcedDesignResults => Hole2_ReinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneB);
+		public ResultSetModel Hole2_ZoneB_ReinforcedDesignResults => Hole2_ReinforcedDesignResults.Find(z => z.ZoneType == ZoneType.B);
 
 		[DependsOn(nameof(IsDesigned))]
-		public ResultSetModel Hole2_ZoneC_ReinforcedDesignResults => Hole2_ReinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneC);
+		public ResultSetModel Hole2_ZoneC_ReinforcedDesignResults => Hole2_ReinforcedDesignResults.Find(z => z.ZoneType == ZoneType.C);
 
 		/// <summary>
 		/// "Unreinforced" is inferred from zone A having no reinforced result set, not from the
@@ -130,10 +128,10 @@ namespace SOLLAVO.Controls
 				if (hole3_ZoneA_ShowAllPassingResults != value)
 				{
 					hole3_ZoneA_ShowAllPassingResults = value;
-					// Results are rebuilt before InfoText is raised so the text reflects the new
+					// Results are rebuilt before the change is raised so the lists reflect the new
 					// filter; the equality guard skips a rebuild when the same value is set again.
 					InitResults();
-					RaisePropertyChanged(nameof(InfoText));
+					RaisePropertyChanged(nameof(Hole3_ZoneA_ShowAllPassingResults), nameof(IsDesigned));
 				}
 			}
 		}
@@ -147,7 +145,7 @@ namespace SOLLAVO.Controls
 				{
 					hole3_ZoneA_ShowFailedResults = value;
 					InitResults();
-					RaisePropertyChanged(nameof(InfoText));
+					RaisePropertyChanged(nameof(Hole3_ZoneA_ShowFailedResults), nameof(IsDesigned));
 				}
 			}
 		}
@@ -161,7 +159,7 @@ namespace SOLLAVO.Controls
 				{
 					hole3_ZoneB_ShowAllPassingResults = value;
 					InitResults();
-					RaisePropertyChanged(nameof(InfoText));
+					RaisePropertyChanged(nameof(Hole3_ZoneB_ShowAllPassingResults), nameof(IsDesigned));
 				}
 			}
 		}
@@ -175,7 +173,7 @@ namespace SOLLAVO.Controls
 				{
 					hole3_ZoneB_ShowFailedResults = value;
 					InitResults();
-					RaisePropertyChanged(nameof(InfoText));
+					RaisePropertyChanged(nameof(Hole3_ZoneB_ShowFailedResults), nameof(IsDesigned));
 				}
 			}
 		}
@@ -189,7 +187,7 @@ namespace SOLLAVO.Controls
 				{
 					hole3_ZoneC_ShowAllPassingResults = value;
 					InitResults();
-					RaisePropertyChanged(nameof(InfoText));
+					RaisePropertyChanged(nameof(Hole3_ZoneC_ShowAllPassingResults), nameof(IsDesigned));
 				}
 			}
 		}
@@ -203,7 +201,7 @@ namespace SOLLAVO.Controls
 				{
 					hole3_ZoneC_ShowFailedResults = value;
 					InitResults();
-					RaisePropertyChanged(nameof(InfoText));
+					RaisePropertyChanged(nameof(Hole3_ZoneC_ShowFailedResults), nameof(IsDesigned));
 				}
 			}
 		}
@@ -213,11 +211,11 @@ namespace SOLLAVO.Controls
 		/// at least one result exceeds the compression limit.
 		/// </summary>
 		[DependsOn(nameof(IsDesigned))]
-		public bool Hole3_ZoneA_IsShowFailedResultsEnabled => Hole3_ZoneA_ReinforcedDesignResults is null ? true : Hole3_ZoneA_ReinforcedDesignResults.Results.Count(ZoneModel.WillExceedCompressionLimit) != 0;
+		public bool Hole3_ZoneA_IsShowFailedResultsEnabled => Hole3_ZoneA_ReinforcedDesignResults is null ? true : Hole3_ZoneA_ReinforcedDesignResults.Results.Count(r => r.IsWarning) != 0;
 		[DependsOn(nameof(IsDesigned))]
-		public bool Hole3_ZoneB_IsShowFailedResultsEnabled => Hole3_ZoneB_ReinforcedDesignResults is null ? true : Hole3_ZoneB_ReinforcedDesignResults.Results.Count(ZoneModel.WillExceedCompressionLimit) != 0;
+		public bool Hole3_ZoneB_IsShowFailedResultsEnabled => Hole3_ZoneB_ReinforcedDesignResults is null ? true : Hole3_ZoneB_ReinforcedDesignResults.Results.Count(r => r.IsWarning) != 0;
 		[DependsOn(nameof(IsDesigned))]
-		public bool Hole3_ZoneC_IsShowFailedResultsEnabled => Hole3_ZoneC_ReinforcedDesignResults is null ? true : Hole3_ZoneC_ReinforcedDesignResults.Results.Count(ZoneModel.WillExceedCompressionLimit) != 0;
+		public bool Hole3_ZoneC_IsShowFailedResultsEnabled => Hole3_ZoneC_ReinforcedDesignResults is null ? true : Hole3_ZoneC_ReinforcedDesignResults.Results.Count(r => r.IsWarning) != 0;
 
 		/// <summary>
 		/// When zones B and C are merged, the zone B column takes the combined header.
@@ -312,7 +310,7 @@ namespace SOLLAVO.Controls
 				if (hole3_UnreinforcedDesignResults.Count == 0) return 1.0;
 				// Same rule as hole 2: zone C is ignored and the result is floored at 1.0, e.g. A
 				// 1.4 and B 0.7 give 1.4.
-				return Math.Max(1.0, Math.Max(hole3_UnreinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneA).StressRatio.Value, hole3_UnreinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneB).StressRatio.Value));
+				return Math.Max(1.0, Math.Max(hole3_UnreinforcedDesignResults.Find(z => z.ZoneType == ZoneType.A).StressRatio.Value, hole3_UnreinforcedDesignResults.Find(z => z.ZoneType == ZoneType.B).StressRatio.Value));
 			}
 		}
 
@@ -323,13 +321,13 @@ namespace SOLLAVO.Controls
 		public List<ResultSetModel> Hole3_ReinforcedDesignResults => hole3_ReinforcedDesignResults;
 
 		[DependsOn(nameof(IsDesigned))]
-		public ResultSetModel Hole3_ZoneA_ReinforcedDesignResults => Hole3_ReinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneA);
+		public ResultSetModel Hole3_ZoneA_ReinforcedDesignResults => Hole3_ReinforcedDesignResults.Find(z => z.ZoneType == ZoneType.A);
 
 		[DependsOn(nameof(IsDesigned))]
-		public ResultSetModel Hole3_ZoneB_ReinforcedDesignResults => Hole3_ReinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneB);
+		public ResultSetModel Hole3_ZoneB_ReinforcedDesignResults => Hole3_ReinforcedDesignResults.Find(z => z.ZoneType == ZoneType.B);
 
 		[DependsOn(nameof(IsDesigned))]
-		public ResultSetModel Hole3_ZoneC_ReinforcedDesignResults => Hole3_ReinforcedDesignResults.Find(z => z.Zone == HoleZone.ZoneC);
+		public ResultSetModel Hole3_ZoneC_ReinforcedDesignResults => Hole3_ReinforcedDesignResults.Find(z => z.ZoneType == ZoneType.C);
 
 		/// <summary>
 		/// As for hole 2, a missing zone A result set is what marks the hole as unreinforced.

@@ -4,10 +4,7 @@ using System.Linq;
 using TellaRa.Common.Units;
 using System.Windows;
 using System.Windows.Input;
-using TellaRa.Common.Draw.Library;
-using TellaRa.Common.Windows.Input;
 using SOLLAVO.Data;
-using iProSOLLAVO.Modules.Home;
 using SOLLAVO.Controls;
 
 
@@ -435,7 +432,7 @@ namespace SOLLAVO.Controls
                                         {
                                             if (resultSet.ActiveSolutionNbScrews != null)
                                             {
-                                                if (results.Where(p => p.ProductID[0].Equals(resultSet.ActiveSolutionProduct.Name) && (p.NbScrews == resultSet.ActiveSolutionNbScrews)).Count() == 0)
+                                                if (results.Where(p => p.ProductID[0].Equals(resultSet.ActiveSolutionProduct.Name) && (p.NbScrews == resultSet.ActiveSolutionNbScrews.NbScrews)).Count() == 0)
                                                 {
                                                     assembly.SelectDefaultActiveSolution(resultSet, null);
                                                 }
@@ -799,7 +796,7 @@ namespace SOLLAVO.Controls
                                     {
                                         if (resultSet.ActiveSolutionNbScrews != null)
                                         {
-                                            if (results.Where(p => p.ProductID[0].Equals(resultSet.ActiveSolutionProduct.Name) && (p.NbScrews == resultSet.ActiveSolutionNbScrews)).Count() == 0)
+                                            if (results.Where(p => p.ProductID[0].Equals(resultSet.ActiveSolutionProduct.Name) && (p.NbScrews == resultSet.ActiveSolutionNbScrews.NbScrews)).Count() == 0)
                                             {
                                                 assembly.SelectDefaultActiveSolution(resultSet, null);
                                             }
@@ -1129,7 +1126,7 @@ namespace SOLLAVO.Controls
                                     {
                                         if (resultSet.ActiveSolutionNbScrews != null)
                                         {
-                                            if (results.Where(p => p.ProductID[0].Equals(resultSet.ActiveSolutionProduct.Name) && (p.NbScrews == resultSet.ActiveSolutionNbScrews)).Count() == 0)
+                                            if (results.Where(p => p.ProductID[0].Equals(resultSet.ActiveSolutionProduct.Name) && (p.NbScrews == resultSet.ActiveSolutionNbScrews.NbScrews)).Count() == 0)
                                             {
                                                 assembly.SelectDefaultActiveSolution(resultSet, null);
                                             }

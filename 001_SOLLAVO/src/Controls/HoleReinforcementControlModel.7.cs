@@ -6,11 +6,8 @@ using System.Windows;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
-using TellaRa.iProSuite.LoadWizards;
-using SFS.Data;
+using SOLLAVO.Data;
 using iProXpress.Data;
-using TellaRa.Common.Draw.DElements;
-using TellaRa.Common.Draw.Core;
 using TellaRa.Common.Draw;
 
 namespace SOLLAVO.Controls {
@@ -26,7 +23,7 @@ namespace SOLLAVO.Controls {
 		/// The custom-length option is offered only if at least one available screw has a non-fixed
 		/// length.
 		/// </summary>
-		public bool ShowCustomLengthScrews => Screw.AllAvailalable.Count(m => m.LengthFix == false) > 0;
+		public bool ShowCustomLengthScrews => Screw.AllAvailalable.Count(m => m.Model.CustomLength) > 0;
 
 		public bool UseCustomLengthScrews {
 			get => assembly.UseCustomLengthScrews;
@@ -345,7 +342,7 @@ namespace SOLLAVO.Controls {
 				}
 			}
 			InitResults();
-			RaisePropertyChanged(nameof(Results));
+			RaisePropertyChanged(nameof(IsDesigned));
 			if(assembly.IsDesigned == DesignStatus.Designed)
 				ResultsChangedNotification.Raise();
 			Changing = false;

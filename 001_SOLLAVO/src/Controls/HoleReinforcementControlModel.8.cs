@@ -1,6 +1,5 @@
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
-using TellaRa.iProSuite.LoadWizards;
 using iProXpress.Data;
 using SOLLAVO.Data;
 using System.Windows;

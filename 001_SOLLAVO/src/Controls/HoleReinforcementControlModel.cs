@@ -204,8 +204,8 @@ namespace SOLLAVO.Controls
 
 		public override bool IsDesigned
 		{
-			// Only the Calculated status counts as designed.
-			get { return assembly.IsDesigned == iProXpress.Data.DesignStatus.Calculated; }
+			// Only the Designed status counts as designed.
+			get { return assembly.IsDesigned == iProXpress.Data.DesignStatus.Designed; }
 		}
 
 		[DependsOn("IsDesigned")]

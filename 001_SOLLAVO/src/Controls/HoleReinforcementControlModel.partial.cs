@@ -1,5 +1,5 @@
 using TellaRa.Common.Windows;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls {
   partial class HoleReinforcementControlModel {

@@ -7,7 +7,7 @@ using DevExpress.Xpf.Editors;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using iProXpress.Data;
-using SFS.Data;
+using SOLLAVO.Data;
 
 namespace SOLLAVO.Controls
 {

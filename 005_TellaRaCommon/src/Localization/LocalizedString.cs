@@ -24,7 +24,7 @@ namespace TellaRa.Common.Localization
 		/// <summary>
 		/// As GetByIDS(id, defaultText), with {0}, {1}... of the text replaced by the arguments.
 		/// </summary>
-		public static string GetByIDS(string id, string defaultText, params string[] formatArgs)
+		public static string GetByIDS(string id, string defaultText, params object[] formatArgs)
 		{
 			return string.Format(GetByIDS(id, defaultText), formatArgs);
 		}

@@ -1,5 +1,8 @@
 // Stand-in for DevExpress.Xpf.Editors.TextEditBase, TextEdit and PasswordBoxEdit: WPF text boxes that
-// raise EditValueChanged when their text changes.
+// raise EditValueChanged when their text changes. EditValue is the text: set, it shows the value's
+// text; typed, it becomes the new text, which a binding converts to its source's type.
+using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -9,7 +12,16 @@ namespace DevExpress.Xpf.Editors
 	{
 		public static readonly RoutedEvent EditValueChangedEvent = EventManager.RegisterRoutedEvent("EditValueChanged", RoutingStrategy.Direct, typeof(EditValueChangedEventHandler), typeof(TextEditBase));
 
+		public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register("EditValue", typeof(object), typeof(TextEditBase),
+			new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((TextEditBase)d).Text = Convert.ToString(e.NewValue, CultureInfo.CurrentCulture)));
+
 		private string previousText = string.Empty;
+
+		public object EditValue
+		{
+			get { return GetValue(EditValueProperty); }
+			set { SetValue(EditValueProperty, value); }
+		}
 
 		public event EditValueChangedEventHandler EditValueChanged
 		{
@@ -22,6 +34,8 @@ namespace DevExpress.Xpf.Editors
 			base.OnTextChanged(e);
 			string oldText = previousText;
 			previousText = Text;
+			if (Convert.ToString(EditValue, CultureInfo.CurrentCulture) != Text)
+				EditValue = Text;
 			RaiseEvent(new EditValueChangedEventArgs(oldText, Text) { RoutedEvent = EditValueChangedEvent });
 		}
 	}
