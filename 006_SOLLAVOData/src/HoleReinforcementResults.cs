@@ -54,14 +54,8 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
-		/// Some layout of the product passes.
+		/// Some layout of the product is suitable.
 		/// </summary>
-		[XmlIgnore]
-		public bool IsSuitable
-		{
-			get { return DesignResults.Any(r => r.IsPass && r.DesignSolutions.Count > 0); }
-		}
-
 		[XmlIgnore]
 		public bool PassedDesign
 		{
