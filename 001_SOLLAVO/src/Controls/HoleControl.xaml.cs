@@ -13,6 +13,10 @@ namespace SOLLAVO.Controls
     /// </summary>
     public sealed partial class HoleControl : UserControl
     {
+        public HoleControl()
+        {
+            InitializeComponent();
+        }
     }
 
     /// <summary>

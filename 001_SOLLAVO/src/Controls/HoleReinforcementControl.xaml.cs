@@ -33,6 +33,7 @@ namespace SOLLAVO.Controls
             {
                 WindowLocalizer.Localize(this);
                 Loaded += HoleReinforcementControl_Loaded;
+                DataContextChanged += HoleReinforcementControl_DataContextChanged;
                 SizeChanged += HoleReinforcementControl_SizeChanged;
                
                 navBarControl.Collapse(nbgGeneral);
@@ -79,6 +80,18 @@ namespace SOLLAVO.Controls
 
             ViewModel.Changing = false;
         }
+        /// <summary>
+        /// The model asks the view to show the results after a design, and the errors on a design
+        /// of an invalid input.
+        /// </summary>
+        private void HoleReinforcementControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            if (ViewModel == null)
+                return;
+            ViewModel.ResultsChangedNotification.Raised += (s, a) => OnResultsChangedNotification(a);
+            ViewModel.ValidationErrorsOnDesignNotification.Raised += (s, a) => OnValidationErrorsOnDesignRequest(a);
+        }
+
         private void HoleReinforcementControl_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             Resize();
@@ -336,7 +349,7 @@ namespace SOLLAVO.Controls
         {
             // Expand nav bar and set focus to GUI controls for element corresponding to the chosen view
             navBarControl.Expand(nbgMembers);
-            beamControl.txbBeamLoadHeight.Focus();
+            beamControl.HeightTextEdit.Focus();
         }
         private void lblHole1View_MouseUp(object sender, MouseButtonEventArgs e)
         {
@@ -356,14 +369,8 @@ namespace SOLLAVO.Controls
         private void view_LinearLoadsClicked(object sender, EventArgs e)
         {
             navBarControl.Expand(nbgLoads);
-            // Focus goes to the first visible load box; if none is visible, focus is left
-            // unchanged.
-            if (ccharacteristicLoadsControl.txbNentry.IsVisible)
-                ccharacteristicLoadsControl.txbNentry.Focus();
-            else if (ccharacteristicLoadsControl.txbNexit.IsVisible)
-                ccharacteristicLoadsControl.txbNexit.Focus();
-            else if (ccharacteristicLoadsControl.txbMax.IsVisible)
-                ccharacteristicLoadsControl.txbMax.Focus();
+            // Focus goes to the first load box of the characteristic loads.
+            ccharacteristicLoadsControl.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
         }
         private void view_Hole1LoadsClicked(object sender, EventArgs e)
         {
@@ -389,47 +396,47 @@ namespace SOLLAVO.Controls
         {
             // Dictionnary of Properties related to the controls shown, an action redirecting the user into an available control for the property is defined
             selectPropertyControl = new Dictionary<string, Action> {
-                {"BeamSpan", () => { navBarControl.Expand(nbgMembers); beamControl.txbBeamSpan.Focus(); }},
-                {"BeamSpacing", () => { navBarControl.Expand(nbgMembers); beamControl.txbBeamSpacing.Focus(); }},
+                {"BeamSpan", () => { navBarControl.Expand(nbgMembers); txtBeamSpan.Focus(); }},
+                {"BeamSpacing", () => { navBarControl.Expand(nbgLoads); txtBeamSpacing.Focus(); }},
                 {"BearingLength", () => { navBarControl.Expand(nbgMembers); txtBearingLength.Focus(); }}, 
-                {"BeamLeftOverhang", () => { navBarControl.Expand(nbgMembers); txtLeftBeamOverhang.Focus(); }}, 
-                {"BeamRightOverhang", () => { navBarControl.Expand(nbgMembers); txtRightBeamOverhang.Focus(); }}, 
-                {"TappingDepth", () => { navBarControl.Expand(nbgSettings); txtTappingDepth.Focus(); }},         
+                {"BeamOverhang", () => { navBarControl.Expand(nbgMembers); txtLeftBeamOverhang.Focus(); }}, 
+                {"BeamOverhangRight", () => { navBarControl.Expand(nbgMembers); txtRightBeamOverhang.Focus(); }}, 
+                {"DrillingDepth", () => { navBarControl.Expand(nbgSettings); txtTappingDepth.Focus(); }},         
                 
 
-                {"Hole1X", () => { navBarControl.Expand(nbgHole1); hole1Control.txtHolex.Focus(); }},
-                {"Hole1HeightOrTorsorThickness", () => { navBarControl.Expand(nbgHole1); if (ViewModel.Hole1.IsHoleCircular) hole1Control.txtDiameter.Focus(); else hole1Control.txtHolehh.Focus(); }},
-                {"Hole1Widthholeb", () => { navBarControl.Expand(nbgHole1); if (ViewModel.Hole1.IsHoleCircular) hole1Control.txtDiameter.Focus(); else hole1Control.txtHolelB.Focus(); }},
+                {"Hole1Position", () => { navBarControl.Expand(nbgHole1); hole1Control.txtHolex.Focus(); }},
+                {"Hole1Height", () => { navBarControl.Expand(nbgHole1); if (ViewModel.Hole1.IsHoleCircular) hole1Control.txtDiameter.Focus(); else hole1Control.txtHolehh.Focus(); }},
+                {"Hole1Length", () => { navBarControl.Expand(nbgHole1); if (ViewModel.Hole1.IsHoleCircular) hole1Control.txtDiameter.Focus(); else hole1Control.txtHolelB.Focus(); }},
                 {"Hole1ShearDesign", ()=>{ navBarControl.Expand(nbgHole1); hole1Control.txtHoleV_Design.Focus(); }},
 
-                {"Hole2X", () => { navBarControl.Expand(nbgHole2); hole2Control.txtHolex.Focus(); }},
-                {"Hole2RectangularHeight", () => { navBarControl.Expand(nbgHole2); if (ViewModel.Hole2.IsHoleCircular) hole2Control.txtDiameter.Focus(); else hole2Control.txtHolehh.Focus(); }},
-                {"Hole2CircularWidth", () => { navBarControl.Expand(nbgHole2); if (ViewModel.Hole2.IsHoleCircular) hole2Control.txtDiameter.Focus(); else hole2Control.txtHolelB.Focus(); }},
+                {"Hole2Position", () => { navBarControl.Expand(nbgHole2); hole2Control.txtHolex.Focus(); }},
+                {"Hole2Height", () => { navBarControl.Expand(nbgHole2); if (ViewModel.Hole2.IsHoleCircular) hole2Control.txtDiameter.Focus(); else hole2Control.txtHolehh.Focus(); }},
+                {"Hole2Length", () => { navBarControl.Expand(nbgHole2); if (ViewModel.Hole2.IsHoleCircular) hole2Control.txtDiameter.Focus(); else hole2Control.txtHolelB.Focus(); }},
                 {"Hole2ShearDesign", () => { navBarControl.Expand(nbgHole2); hole2Control.txtHoleV_Design.Focus(); }},
 
-                {"Hole3X", () => { navBarControl.Expand(nbgHole3); hole3Control.txtHolex.Focus(); }},
-                {"Hole3HeightOrTorsorThickness", () => { navBarControl.Expand(nbgHole3); if (ViewModel.Hole3.IsHoleCircular) hole3Control.txtDiameter.Focus(); else hole3Control.txtHolehh.Focus(); }},
-                {"Hole3Widthholeb", () => { navBarControl.Expand(nbgHole3); if (ViewModel.Hole3.IsHoleCircular) hole3Control.txtDiameter.Focus(); else hole3Control.txtHolelB.Focus(); }},
+                {"Hole3Position", () => { navBarControl.Expand(nbgHole3); hole3Control.txtHolex.Focus(); }},
+                {"Hole3Height", () => { navBarControl.Expand(nbgHole3); if (ViewModel.Hole3.IsHoleCircular) hole3Control.txtDiameter.Focus(); else hole3Control.txtHolehh.Focus(); }},
+                {"Hole3Length", () => { navBarControl.Expand(nbgHole3); if (ViewModel.Hole3.IsHoleCircular) hole3Control.txtDiameter.Focus(); else hole3Control.txtHolelB.Focus(); }},
                 {"Hole3ShearDesign", () => { navBarControl.Expand(nbgHole3); hole3Control.txtHoleV_Design.Focus(); } },
                  
                 {"BeamCLT", () => { navBarControl.Expand(nbgSettings); txtBeamSpan.Focus(); }},
-                {"CustomLengthScrewsControl", () => { navBarControl.Expand(nbgSettings); customLengthScrewsControl.txtd1.Focus(); }},
-                {"CustomLengthScrewsControl.d2", () => { navBarControl.Expand(nbgSettings); customLengthScrewsControl.txtd2.Focus(); }},
-                {"CustomLengthScrewsControl.L", () => { navBarControl.Expand(nbgSettings); customLengthScrewsControl.txtsd.Focus(); }}
+                {"CustomLengthScrewsMinLength", () => { navBarControl.Expand(nbgSettings); customLengthScrewsControl.l6l.Focus(); }},
+                {"CustomLengthScrewsMaxLength", () => { navBarControl.Expand(nbgSettings); customLengthScrewsControl.lU.Focus(); }},
+                {"CustomLengthScrewsLengthIncrement", () => { navBarControl.Expand(nbgSettings); customLengthScrewsControl.l1.Focus(); }}
             };
             
             // The same keys are handed to the error control, so the excluded list and the map stay
             // in step.
-            errorInfoControl.ExcludedColumns = selectPropertyControl.Keys.ToList();
-            errorInfoControl.ErrorInfoClicked += errorInfoControl_ErrorInfoClicked;
+            errorInfoControl.SetClickablePropertyNames(selectPropertyControl.Keys.ToList());
+            errorInfoControl.ErrorClicked += errorInfoControl_ErrorInfoClicked;
         }
 
-        void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorInfoClickedEventArgs e)
+        void errorInfoControl_ErrorInfoClicked(object sender, ErrorInfoControl.ErrorClickedEventArgs e)
         {
             // An empty or null property name, or one missing from the map, leaves focus where it
             // is.
-            if (!string.IsNullOrEmpty(e.ErrorInfo.PropertyName) && selectPropertyControl.ContainsKey(e.ErrorInfo.PropertyName))
-                selectPropertyControl[e.ErrorInfo.PropertyName]();
+            if (!string.IsNullOrEmpty(e.Result.PropertyName) && selectPropertyControl.ContainsKey(e.Result.PropertyName))
+                selectPropertyControl[e.Result.PropertyName]();
         }
 
 	}

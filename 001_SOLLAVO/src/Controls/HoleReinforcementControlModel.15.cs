@@ -1,6 +1,7 @@
 using System.Linq;
 using SOLLAVO.Data;
 using TellaRa.Common.Localization;
+using TellaRa.Common.Windows;
 
 namespace SOLLAVO.Controls
 {
@@ -74,6 +75,30 @@ namespace SOLLAVO.Controls
 		private void SetHole3DefaultResultSetPerfProfiles(AssemblyScrewDesignResultSet resultSet)
 		{
 			RaiseSelectedResultsChanged(3);
+		}
+
+		/// <summary>
+		/// The screw position as the screen's toggle buttons set it: any write selects.
+		/// </summary>
+		[DependsOn("ScrewPosition")]
+		public bool IsFlushScrewPosition
+		{
+			get { return ScrewPosition == ScrewPosition.Flush; }
+			set { ScrewPosition = ScrewPosition.Flush; }
+		}
+
+		[DependsOn("ScrewPosition")]
+		public bool IsCentredScrewPosition
+		{
+			get { return ScrewPosition == ScrewPosition.Centred; }
+			set { ScrewPosition = ScrewPosition.Centred; }
+		}
+
+		[DependsOn("ScrewPosition")]
+		public bool IsDistanceScrewPosition
+		{
+			get { return ScrewPosition == ScrewPosition.Distance; }
+			set { ScrewPosition = ScrewPosition.Distance; }
 		}
 
 		private void RaiseSelectedResultsChanged(int hole)

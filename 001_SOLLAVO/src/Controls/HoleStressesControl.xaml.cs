@@ -16,6 +16,10 @@ namespace SOLLAVO.Controls
 	/// </summary>
 	public sealed partial class HoleStressesControl : UserControl
 	{
+		public HoleStressesControl()
+		{
+			InitializeComponent();
+		}
 	}
 
 	/// <summary>

@@ -8,6 +8,19 @@ namespace SOLLAVO.Controls
 	/// </summary>
 	public class SOLLAVONavBarControl : NavBarControl
 	{
+		public void Expand(SOLLAVONavBarGroup group)
+		{
+			group.IsExpanded = true;
+		}
+
+		/// <summary>
+		/// A group that disables collapsing stays open.
+		/// </summary>
+		public void Collapse(SOLLAVONavBarGroup group)
+		{
+			if (!group.DisableCollapsing)
+				group.IsExpanded = false;
+		}
 	}
 
 	/// <summary>
@@ -17,5 +30,6 @@ namespace SOLLAVO.Controls
 	[ContentProperty("Content")]
 	public class SOLLAVONavBarGroup : NavBarGroup
 	{
+		public bool DisableCollapsing { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
@@ -14,6 +15,21 @@ namespace SOLLAVO.DrawElements
     /// </summary>
     public partial class HRDrawingControl : DCanvas
     {
+        public HRDrawingControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// An off-screen drawing of the given size, for the reports.
+        /// </summary>
+        public HRDrawingControl(Size size)
+            : this()
+        {
+            Width = size.Width;
+            Height = size.Height;
+        }
+
         /// <summary>
         /// Each load event sends EventArgs.Empty, so subscribers tell the chosen load only by which
         /// event fired. With no subscribers, a Raise method does nothing.
