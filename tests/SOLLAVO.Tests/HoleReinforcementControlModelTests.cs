@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using iProXpress.Data;
 using SOLLAVO.Controls;
 using SOLLAVO.Data;
+using SOLLAVO.Reports;
+using SOLLAVO.Reports.SubReports;
 using TellaRa.Common.Units;
 using Xunit;
 
@@ -127,6 +130,17 @@ namespace SOLLAVO.Tests
 			LoadCase loadCase = Assert.Single(active.ResultDetails.LoadCases);
 			Assert.Equal(hr.Results.HoleResults[0].ZoneA.Max_F_t90_d, loadCase.Withdrawal.Max);
 			Assert.Equal(active.MaxStressRatio, loadCase.Withdrawal.Max / loadCase.Withdrawal.Control, 6);
+
+			// The report data merges the zones' load cases; the summary prints each hole's zones.
+			HoleReinforcementReportData data = new HoleReinforcementReportData(hr, model);
+			HoleReinforcementReportData.ReportHoleLoadCase row = Assert.Single(data.LoadCases);
+			Assert.Same(loadCase, row.ZoneALoadCase);
+			Assert.NotNull(row.ZoneBLoadCase);
+			Assert.False(data.NoReinforcementRequired);
+			HoleReinforcementSummarySubReport summary = new HoleReinforcementSummarySubReport() { DataSource = new List<AssemblyReportData> { data } };
+			summary.Parameters["ShowMemberDesign"].Value = false;
+			summary.CreateDocument();
+			Assert.Contains(string.Format("Main body overlap | {0:0.00} | 1 x WR-T 13x400 | {1:0.00}", loadCase.Withdrawal.Max, active.MaxStressRatio), summary.Document.OfType<string>());
 		}
 	}
 }

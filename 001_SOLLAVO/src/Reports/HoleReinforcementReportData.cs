@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SFS.Data;
+using SOLLAVO.Data;
 using System.Windows;
 using SOLLAVO.DrawElements;
 using System.Windows.Media.Imaging;
@@ -10,7 +10,6 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 using SOLLAVO.Controls;
 using iProXpress.Data;
-using TellaRa.Common.Localization.XtraReports;
 using TellaRa.Common.Localization;
 using TellaRa.Common.Draw;
 using Size = System.Windows.Size;
@@ -196,7 +195,7 @@ namespace SOLLAVO.Reports
             {
                 // Text comes from localized string IDs, so the displayed names follow the current
                 // language.
-                return LocalizedString.GetByIDS(13991, 14037);
+                return LocalizedString.GetByIDS("13991", "14037");
             }
         }
 
@@ -204,14 +203,14 @@ namespace SOLLAVO.Reports
         {
             get
             {
-                return LocalizedString.GetByIDS(14005, 113737);
+                return LocalizedString.GetByIDS("14005", "113737");
             }
         }
         public override string ScrewMember3Name
         {
             get
             {
-                return LocalizedString.GetByIDS(113738, 113724);
+                return LocalizedString.GetByIDS("113738", "113724");
             }
         }
 

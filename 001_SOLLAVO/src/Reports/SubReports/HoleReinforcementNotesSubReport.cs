@@ -6,12 +6,9 @@ using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using SOLLAVO.Reports.Controls;
 
-using TellaRa.Common.Resources.Localization;
 using System.Xml;
 using System.Drawing.Printing;
-using SOLLAVO.Data.Resources;
 
 namespace SOLLAVO.Reports.SubReports {
   public class HoleReinforcementNotesSubReport : XtraReport {
@@ -76,6 +73,10 @@ namespace SOLLAVO.Reports.SubReports {
     private DevExpress.XtraReports.UI.XRTableCell xrtcNoteDesignAccordingToWB;
     private DevExpress.XtraReports.UI.FormattingRule HiddenIfWB;
     private DevExpress.XtraReports.UI.FormattingRule HiddenIfNotWB;
+
+    public HoleReinforcementNotesSubReport() {
+      InitializeComponent();
+    }
 
     private void xrtcNoteDesignAccordingTo_BeforePrint(object sender, PrintEventArgs e) {
 
