@@ -170,11 +170,23 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
-		/// The screws designed: every available one no longer than the beam is high.
+		/// The screws designed: every available one no longer than the beam is high and, with
+		/// custom-length screws, those of each custom-length model and diameter from the minimum to
+		/// the maximum length in steps of the increment.
 		/// </summary>
 		private List<Screw> Screws()
 		{
-			return Screw.AllAvailalable.Where(s => s.Length <= (double)beam.Height).ToList();
+			double h = (double)beam.Height;
+			List<Screw> screws = Screw.AllAvailalable.Where(s => s.Length <= h).ToList();
+			if (useCustomLengthScrews && (double)customLengthScrewsLengthIncrement > 0)
+				foreach (Screw screw in Screw.AllAvailalable.Where(s => s.Model.CustomLength).GroupBy(s => new { s.Model, s.Diameter }).Select(g => g.First()).ToList())
+					for (double length = (double)customLengthScrewsMinLength; length <= Math.Min((double)customLengthScrewsMaxLength, h); length += (double)customLengthScrewsLengthIncrement)
+					{
+						Screw custom = Screw.FindCustomLengthScrew(screw, length);
+						if (!screws.Contains(custom))
+							screws.Add(custom);
+					}
+			return screws;
 		}
 
 		/// <summary>

@@ -51,6 +51,21 @@ namespace SOLLAVO.Data.Tests
 		}
 
 		[Fact]
+		public void CustomLengthScrewsAreDesignedFromTheMinimumToTheMaximumLength()
+		{
+			HoleReinforcement hr = NewHoleReinforcement();
+			hr.UseCustomLengthScrews = true;
+			hr.CustomLengthScrewsMinLength = new WidthDepth(200);
+			hr.CustomLengthScrewsLengthIncrement = new WidthDepth(100);
+
+			hr.Design();
+
+			// The WR model is made to any length: 200 and 400 besides the catalogue's 300.
+			Assert.Equal(new[] { "WR-8-300", "WR-8-200", "WR-8-400" }, hr.Results.Sets[0].Results.Select(p => p.ProductID).Where(id => id.StartsWith("WR-8")));
+			Assert.Equal(400, Screw.FindByID("WR-8-400").Length);
+		}
+
+		[Fact]
 		public void CharacteristicLoadsActOnASimpleSpan()
 		{
 			HoleReinforcement hr = NewHoleReinforcement();
