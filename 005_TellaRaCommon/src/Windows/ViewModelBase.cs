@@ -25,6 +25,7 @@ namespace TellaRa.Common.Windows
 
 		private readonly Rules rules;
 		private readonly List<ViewModelChild> children = new List<ViewModelChild>();
+		private readonly Stack<string> changing = new Stack<string>();
 		private int validationSuspended;
 
 		protected ViewModelBase()
@@ -62,6 +63,20 @@ namespace TellaRa.Common.Windows
 			}
 			if (!raised.Contains("ValidationResults") && validationSuspended == 0)
 				Validate();
+		}
+
+		/// <summary>
+		/// Opens a change of the property: EndPropertyChange raises it, as RaisePropertyChanged
+		/// does, once the changes made in between are done. Brackets may nest.
+		/// </summary>
+		public void BeginPropertyChange(string propertyName)
+		{
+			changing.Push(propertyName);
+		}
+
+		public void EndPropertyChange()
+		{
+			RaisePropertyChanged(changing.Pop());
 		}
 
 		/// <summary>
