@@ -26,6 +26,20 @@ namespace SOLLAVO.Controls
 				other.IsExpanded = other == group;
 			SelectedGroup = group;
 		}
+
+		public void Expand(SOLLAVONavBarGroup group)
+		{
+			group.IsExpanded = true;
+		}
+
+		/// <summary>
+		/// A group that disables collapsing stays open.
+		/// </summary>
+		public void Collapse(SOLLAVONavBarGroup group)
+		{
+			if (!group.DisableCollapsing)
+				group.IsExpanded = false;
+		}
 	}
 
 	/// <summary>
@@ -43,5 +57,7 @@ namespace SOLLAVO.Controls
 			get { return IsExpanded; }
 			set { IsExpanded = value; }
 		}
+
+		public bool DisableCollapsing { get; set; }
 	}
 }
