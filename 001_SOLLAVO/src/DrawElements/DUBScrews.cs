@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using TellaRa.Common.Draw;
+using TellaRa.iProSuite.LoadWizards;
 using TellaRa.Common.Units;
 using iProXpress.Data;
 using SOLLAVO.Data;

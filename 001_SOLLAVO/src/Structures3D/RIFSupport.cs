@@ -6,6 +6,7 @@ using System.Drawing;
 using TellaRa.Common.Draw.Core.Engines;
 using TellaRa.Common.Draw.Core.Standard;
 using TellaRa.Common.Units;
+using TellaRa.Common.Tools;
 using SOLLAVO.Data;
 using iProXpress.Data;
 using System.ComponentModel;

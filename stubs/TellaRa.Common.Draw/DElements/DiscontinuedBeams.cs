@@ -1,3 +1,5 @@
+// Stand-in for the blocks of TellaRa.Common.Draw.DElements that the compression perpendicular to grain
+// drawing uses (Block and the beams drawn with break lines): plain outlines.
 using System;
 using System.Windows;
 using System.Windows.Media.Media3D;

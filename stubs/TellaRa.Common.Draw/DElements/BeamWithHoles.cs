@@ -1,3 +1,5 @@
+// Stand-in for TellaRa.Common.Draw.BeamWithHoles and its hole shapes: the beam with its holes, drawn
+// as plain outlines.
 using System;
 using System.Collections.Generic;
 using System.Windows;
