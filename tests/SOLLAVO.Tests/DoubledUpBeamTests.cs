@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using DevExpress.XtraReports.UI;
 using iProXpress.Data;
 using SOLLAVO.Controls;
 using SOLLAVO.Data;
@@ -178,7 +177,7 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
-		public void APrintableBeamGivesItsReportDataAndTheScrewCapacities()
+		public void APrintableBeamGivesItsReportDataAndDetailedCalculation()
 		{
 			DoubledUpBeam dub;
 			DoubledUpBeamControlModel model = NewModel(out dub);
@@ -193,15 +192,17 @@ namespace SOLLAVO.Tests
 			// One row of five screws, as perpendicular + parallel.
 			Assert.Equal("1+5", dataType.GetProperty("NbScrews").GetValue(data, null));
 			Assert.Equal(string.Empty, data.ScrewMember3Name);
-			// The detailed calculation's first check: the screw's characteristic capacities.
-			Check check = new Check(ScrewCheck.ForKind("DoubledUpBeam").First());
-			XtraReport capacities = Assert.Single(Assert.Single(check.Equations).GetSubreports(check, dub.Results.ActiveSolutionNbScrews.Equations)).ReportSource;
+			// The detailed calculation: the screw's characteristic capacities, then the engine's check
+			// of the layout (n, F_Rk, kmod, γM, F_Rd, F_Ed, η).
+			DetailedCalculationsSubReport detailed = new DetailedCalculationsSubReport() { DataSource = new List<AssemblyReportData> { data } };
 
-			capacities.CreateDocument();
+			detailed.CreateDocument();
 
-			string text = string.Join("\n", capacities.Document.OfType<string>());
+			string text = string.Join("\n", detailed.Document.OfType<string>());
 			Assert.Contains(Format.Amount(36000), text);
 			Assert.Contains(Format.Amount(53000), text);
+			Assert.Contains(EquationJob.FormatValue(5 * 36000 * 0.8 / 1.3), text);
+			Assert.Contains(EquationJob.FormatValue(100000 / (5 * 36000 * 0.8 / 1.3)), text);
 		}
 	}
 }
