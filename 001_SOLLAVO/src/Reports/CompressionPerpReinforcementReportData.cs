@@ -83,6 +83,20 @@ namespace SOLLAVO.Reports
             get { return new ReadOnlyCollection<AssemblyScrewDesignResultSet>(Assembly.Results.ResultSets.Where(a => !a.ActiveSolutionIsUnreinforced).ToList()); }
         }
 
+        /// <summary>
+        /// kc,90 as the user gives it (0 for the standard value) and the pitch of the beam in
+        /// degrees, which the notes print.
+        /// </summary>
+        public double UserDefinedKc90
+        {
+            get { return Assembly.UserDefinedKc90; }
+        }
+
+        public double PitchAngle
+        {
+            get { return Assembly.PitchAngle; }
+        }
+
         public AssemblyDesignResult BotResult
         {
             get
@@ -115,14 +129,14 @@ namespace SOLLAVO.Reports
                     // itself.
                     return Assembly.BottomResults != null
                         ? (Assembly.Loads.HasAddPointLoad
-                            ? ((Assembly.BottomResults != null && Assembly.TopResults != null) ? (!Assembly.BottomResults.ActiveSolutionIsUnreinforced && (Assembly.BottomResults.ActiveSolutionNbScrews == null || (Assembly.BottomResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Failed)) || (!Assembly.TopResults.ActiveSolutionIsUnreinforced && (Assembly.TopResults.ActiveSolutionNbScrews == null || (Assembly.TopResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Failed)))) : true)
-                            : !Assembly.BottomResults.ActiveSolutionIsUnreinforced && (Assembly.BottomResults.ActiveSolutionNbScrews == null || (Assembly.BottomResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Failed))) : true;
+                            ? ((Assembly.BottomResults != null && Assembly.TopResults != null) ? (!Assembly.BottomResults.ActiveSolutionIsUnreinforced && (Assembly.BottomResults.ActiveSolutionNbScrews == null || (Assembly.BottomResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Fail)) || (!Assembly.TopResults.ActiveSolutionIsUnreinforced && (Assembly.TopResults.ActiveSolutionNbScrews == null || (Assembly.TopResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Fail)))) : true)
+                            : !Assembly.BottomResults.ActiveSolutionIsUnreinforced && (Assembly.BottomResults.ActiveSolutionNbScrews == null || (Assembly.BottomResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Fail))) : true;
                 }
                 else if (Assembly.Config == CPRConfig.C)
                 {
                     // Configuration C is judged on the top side only, and missing top results
                     // count as failed.
-                    return Assembly.TopResults != null ? (!Assembly.TopResults.ActiveSolutionIsUnreinforced && (Assembly.TopResults.ActiveSolutionNbScrews == null || (Assembly.TopResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Failed))) : true;
+                    return Assembly.TopResults != null ? (!Assembly.TopResults.ActiveSolutionIsUnreinforced && (Assembly.TopResults.ActiveSolutionNbScrews == null || (Assembly.TopResults.ActiveSolutionNbScrews.MemberDesignResult == DesignResult.Fail))) : true;
                 }
                 // Any other configuration is reported as failed.
                 return true;
