@@ -25,8 +25,8 @@ namespace TellaRa.Common.Windows
 
 		private readonly Rules rules;
 		private readonly List<ViewModelChild> children = new List<ViewModelChild>();
-		private int validationSuspended;
 		private readonly Stack<string> changing = new Stack<string>();
+		private int validationSuspended;
 
 		protected ViewModelBase()
 		{
@@ -66,6 +66,20 @@ namespace TellaRa.Common.Windows
 		}
 
 		/// <summary>
+		/// Opens a change of the property: EndPropertyChange raises it, as RaisePropertyChanged
+		/// does, once the changes made in between are done. Brackets may nest.
+		/// </summary>
+		public void BeginPropertyChange(string propertyName)
+		{
+			changing.Push(propertyName);
+		}
+
+		public void EndPropertyChange()
+		{
+			RaisePropertyChanged(changing.Pop());
+		}
+
+		/// <summary>
 		/// Until the matching ResumeValidation, RaisePropertyChanged leaves the validation results
 		/// alone, so that the in-between values of a change of several properties raise no message.
 		/// </summary>
@@ -78,20 +92,6 @@ namespace TellaRa.Common.Windows
 		{
 			if (validationSuspended > 0)
 				validationSuspended--;
-		}
-
-		/// <summary>
-		/// Opens a change of the property: EndPropertyChange raises it, as RaisePropertyChanged
-		/// does, once the changes made in between are done. Brackets may nest.
-		/// </summary>
-		public void BeginPropertyChange(string propertyName)
-		{
-			changing.Push(propertyName);
-		}
-
-		public void EndPropertyChange()
-		{
-			RaisePropertyChanged(changing.Pop());
 		}
 
 		/// <summary>
