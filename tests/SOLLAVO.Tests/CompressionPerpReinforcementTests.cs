@@ -6,6 +6,7 @@ using SOLLAVO.Controls;
 using SOLLAVO.Data;
 using SOLLAVO.Reports;
 using SOLLAVO.Reports.SubReports;
+using TellaRa.Common.Localization;
 using TellaRa.Common.Units;
 using TellaRa.Common.Windows;
 using Xunit;
@@ -75,6 +76,22 @@ namespace SOLLAVO.Tests
 			model.Design();
 			Assert.Equal(1, raised);
 			Assert.False(model.IsDesigned);
+		}
+
+		[Fact]
+		public void ADesignLoadUnderTheIncludedPlateLoadGivesItsMessage()
+		{
+			CompressionPerpReinforcementControlModel model = NewDesignedModel();
+			model.Loads.AreAddLoadsEnabled = true;
+			model.Loads.IsPLIncluded = true;
+			model.Loads.AddDesign = 60;
+
+			ValidationResult error = Assert.Single(model.ValidationErrors);
+			Assert.Equal(LocalizedString.GetByIDS("Control.Compression_PerpReinforcement.Warning.MinDesignLoad", model.Loads.AddDesign), error.Message);
+			Assert.False(model.IsDesigned);
+
+			model.Loads.DesignLoad = 60;
+			Assert.Empty(model.ValidationErrors);
 		}
 
 		[Fact]
