@@ -54,8 +54,8 @@ namespace TellaRa.Common.Draw
 	public static class ViewNames
 	{
 		public const string CrossSection = "CrossSection";
-		public const string FrontElevation = "FrontElevation";
-		public const string TopPlan = "TopPlan";
+		public const string FrontElevation = "FrontView";
+		public const string TopPlan = "TopView";
 		public const string RightSide = "RightSide";
 	}
 }
