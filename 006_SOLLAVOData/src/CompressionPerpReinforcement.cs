@@ -244,15 +244,17 @@ namespace SOLLAVO.Data
 				.Add("plEndDist", plEndDist.Value).Add("plOffset", plOffset.Value).Add("plLength", plLength.Value).Add("plWidth", plWidth.Value)
 				.Add("kc90", Kc90).Add("kc90Top", Kc90Top);
 
-			double kmod = 0;
+			// A candidate takes one kmod: the smallest of the combinations', each that of its shortest load.
+			List<double> kmods = new List<double>();
 			int id = 1;
 			foreach (KeyValuePair<double[], DesignDOL[]> lc in LoadCombinations())
 			{
 				DesignFile.Section section = input.Add("loadcase").Add("id", id++);
 				if (HasBottom) section.Add("action.Bottom", lc.Key[0] * 1000);
 				if (HasTop) section.Add("action.Top", lc.Key[1] * 1000);
-				kmod = Math.Max(kmod, lc.Value.Where(d => d != null).Select(d => d.Kmod).DefaultIfEmpty(0).Max());
+				kmods.Add(lc.Value.Where(d => d != null).Select(d => d.Kmod).DefaultIfEmpty(0).Max());
 			}
+			double kmod = kmods.Min();
 
 			MemberMaterialGammaM gammaM = beam.Material != null ? beam.Material.GetGammaM() : null;
 			double fc90k = beam.Grade != null ? beam.Grade.Fc90k : 0;
@@ -285,7 +287,7 @@ namespace SOLLAVO.Data
 				AssemblyScrewDesignResultSet set = new AssemblyScrewDesignResultSet() { IsTop = top };
 
 				AssemblyScrewDesignResult none = new AssemblyScrewDesignResult() { IsRejected = true };
-				none.DesignResults.Add(NewLayout(byCandidate[0], 0, 0, null, top, limit));
+				none.DesignResults.Add(NewLayout(byCandidate[0], 0, 0, null, limit));
 				none.IsValid = none.DesignResults[0].IsValid;
 				set.Results.Add(none);
 
@@ -294,7 +296,7 @@ namespace SOLLAVO.Data
 				{
 					AssemblyScrewDesignResult product = new AssemblyScrewDesignResult() { ProductID = screw.ID };
 					foreach (int[] layout in Layouts(screw))
-						product.DesignResults.Add(NewLayout(byCandidate[id++], layout[0], layout[1], screw, top, limit));
+						product.DesignResults.Add(NewLayout(byCandidate[id++], layout[0], layout[1], screw, limit));
 					product.IsValid = product.DesignResults.Any(d => d.IsValid);
 					product.IsInvalidForProduct = product.DesignResults.Count == 0;
 					set.Results.Add(product);
@@ -311,10 +313,11 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
-		/// A layout centred on the bearing or the plate, its ratio against the pass limit: Pass up
-		/// to the limit, Warning above it up to 1, Fail above 1.
+		/// A layout of the bearing or the plate, its ratio against the pass limit: Pass up to 1,
+		/// Warning above it up to the project's custom pass/fail limit, Fail above. The engine gives
+		/// no spacings or distances: they stay unset.
 		/// </summary>
-		private AssemblyDesignResult NewLayout(DesignFile.Section result, int n0, int n90, Screw screw, bool top, double limit)
+		private AssemblyDesignResult NewLayout(DesignFile.Section result, int n0, int n90, Screw screw, double limit)
 		{
 			double ratio = result.GetDouble("ratio");
 			AssemblyDesignResult layout = new AssemblyDesignResult()
@@ -322,7 +325,7 @@ namespace SOLLAVO.Data
 				N_0 = n0,
 				N_90 = n90,
 				NbScrews = n0 * n90,
-				MemberDesignResult = ratio <= limit ? DesignResult.Pass : ratio <= 1 ? DesignResult.Warning : DesignResult.Fail,
+				MemberDesignResult = ratio <= 1 ? DesignResult.Pass : ratio <= limit ? DesignResult.Warning : DesignResult.Fail,
 				ResultDetails = new ResultDetails()
 			};
 			layout.DesignResult = layout.MemberDesignResult;
@@ -336,16 +339,6 @@ namespace SOLLAVO.Data
 				CLCNumber = int.Parse(result["loadcase"]),
 				AxialCompression = new LoadCaseCheck() { Max = result.GetDouble("action"), Control = result.GetDouble("resistance") }
 			});
-			if (screw != null)
-			{
-				double length = top ? plLength.Value : bearingLength.Value;
-				double width = top ? plWidth.Value : bearingWidth.Value;
-				layout.Dist_a1_Mbr1 = A1 * screw.Diameter;
-				layout.Dist_a2_Mbr1 = A2 * screw.Diameter;
-				layout.Dist_a1_c_Mbr1 = new WidthDepth((length - (n0 - 1) * layout.Dist_a1_Mbr1) / 2);
-				layout.Dist_a2_cG_Mbr1 = (width - (n90 - 1) * layout.Dist_a2_Mbr1) / 2;
-				layout.Dist_a1_cG_Mbr1 = layout.Dist_a1_c_Mbr1.Value + (top ? (config == CPRConfig.A ? plEndDist.Value : 0) : (config == CPRConfig.A && (double)pitchAngle == 0 ? beamOverhang.Value : 0));
-			}
 			return layout;
 		}
 

@@ -72,11 +72,12 @@ namespace SOLLAVO.Data.Tests
 
 			cpr.Design();
 
-			// 1.35 x 5 kN + 1.5 x 10 kN governs over 1.35 x 5 kN; snow is short-term: kmod 0.9.
+			// 1.35 x 5 kN + 1.5 x 10 kN governs over 1.35 x 5 kN; the dead load alone is permanent,
+			// so the resistance takes kmod 0.6, not the snow's 0.9.
 			LoadCase lc = cpr.BottomResults.Results[0].DesignResults[0].ResultDetails.LoadCases.Single();
 			Assert.Equal(21750, lc.AxialCompression.Max, 6);
-			// kc,90 fc,90,k b lef kmod / γM = 1 x 2.5 x 100 x 130 x 0.9 / 1.3 for C24.
-			Assert.Equal(2.5 * 100 * 130 * 0.9 / 1.3, lc.AxialCompression.Control, 6);
+			// kc,90 fc,90,k b lef kmod / γM = 1 x 2.5 x 100 x 130 x 0.6 / 1.3 for C24.
+			Assert.Equal(2.5 * 100 * 130 * 0.6 / 1.3, lc.AxialCompression.Control, 6);
 		}
 	}
 }
