@@ -388,7 +388,7 @@ namespace SOLLAVO.Data
 		/// The design actions in kN at the bearing and at the plate, with the load-duration
 		/// classes of each combination. The additional loads act on the plate and reach the bearing
 		/// unless the loads already hold them (IsPLIncluded). Design loads: as given; permanent and
-		/// variable: γG G + γQ Q; characteristic: 1.35 G, 1.35 G + 1.5 Q for each variable load,
+		/// variable: γG G + γQ Q; characteristic: γG G, γG G + γQ Q for each variable load,
 		/// G + the accidental snow, each as a point load.
 		/// </summary>
 		private IEnumerable<KeyValuePair<double[], DesignDOL[]>> LoadCombinations()
@@ -407,10 +407,10 @@ namespace SOLLAVO.Data
 					break;
 				default:
 					double g = PointLoad(l.Dead) + extra * l.AddDead;
-					yield return Combination(1.35 * g, 1.35 * l.AddDead, l.DeadDOL);
+					yield return Combination(l.PermanentFactor * g, l.PermanentFactor * l.AddDead, l.DeadDOL);
 					foreach (var q in new[] { Tuple.Create(l.Floor, (double)l.AddFloor, l.FloorDOL), Tuple.Create(l.Roof, (double)l.AddRoof, l.RoofDOL), Tuple.Create(l.Snow, (double)l.AddSnow, l.SnowDOL), Tuple.Create(l.Wind, (double)l.AddWind, l.WindDOL) })
 						if (q.Item1 != 0 || q.Item2 != 0)
-							yield return Combination(1.35 * g + 1.5 * (PointLoad(q.Item1) + extra * q.Item2), 1.35 * l.AddDead + 1.5 * q.Item2, l.DeadDOL, q.Item3);
+							yield return Combination(l.PermanentFactor * g + l.VariableFactor * (PointLoad(q.Item1) + extra * q.Item2), l.PermanentFactor * l.AddDead + l.VariableFactor * q.Item2, l.DeadDOL, q.Item3);
 					if (l.AccidentalSnow != 0 || l.AddAccidentalSnow != 0)
 						yield return Combination(g + PointLoad(l.AccidentalSnow) + extra * l.AddAccidentalSnow, l.AddDead + l.AddAccidentalSnow, l.DeadDOL, l.AccidentalSnowDOL);
 					break;

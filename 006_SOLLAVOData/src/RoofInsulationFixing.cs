@@ -26,14 +26,6 @@ namespace SOLLAVO.Data
 		/// </summary>
 		private const int MaxScrews = 20;
 
-		/// <summary>
-		/// kmod of the short-term roof loads in service classes 1 and 2 (EN 1995-1-1, table 3.1),
-		/// and the partial factors of the permanent and variable actions (EN 1990, table A1.2(B)).
-		/// </summary>
-		private const double Kmod = 0.9;
-		private const double GammaG = 1.35;
-		private const double GammaQ = 1.5;
-
 		private DesignApplication mainApplication;
 		private ServiceClass serviceClass;
 		private RoofType roofType;
@@ -553,19 +545,23 @@ namespace SOLLAVO.Data
 
 		/// <summary>
 		/// One load case with the design actions on the screws of one counter batten (in N): the
-		/// roof load along the slope, 1.35 dead + 1.5 snow, for the normal screws and 1.5 wind for
-		/// the uplift screws. One candidate per screw and count of screws per row, 1 to MaxScrews,
-		/// each with the screw's axial capacity.
+		/// roof load along the slope, γG dead + γQ snow, for the normal screws and γQ wind for the
+		/// uplift screws, with the partial factors of the assembly's loads. One candidate per screw
+		/// and count of screws per row, 1 to MaxScrews, each with the screw's axial capacity and the
+		/// smaller kmod of the two checks: the catalogue's for the load duration of the shortest
+		/// load of each (in the service classes 1 and 2 that a fixing offers).
 		/// </summary>
 		protected internal override void WriteDesignInput(DesignFile input)
 		{
+			AssemblyLoads factors = base.Loads;
+			double kmod = Math.Min(((double)loads.Snow != 0 ? factors.SnowDOL : factors.DeadDOL).Kmod, factors.WindUpliftDOL.Kmod);
 			double area = CounterBattenLength / 1000 * (double)rafterSpacing / 1000;
 			input.Add("input").Add("roofType", roofType).Add("roofPitch", (double)roofPitch).Add("rafterLength", (double)RafterLength)
 				.Add("rafterSpacing", (double)rafterSpacing).Add("counterBattenLength", CounterBattenLength).Add("insulationDepth", (double)insulation.Depth)
 				.Add("fixingConfig", fixingConfig.Code).Add("dead", (double)loads.Dead).Add("snow", (double)loads.Snow).Add("wind", (double)loads.Wind);
 			input.Add("loadcase").Add("id", 1)
-				.Add("action.Normal", (GammaG * (double)loads.Dead + GammaQ * (double)loads.Snow) * Math.Sin(PitchRadian) * area * 1000)
-				.Add("action.Uplift", GammaQ * (double)loads.Wind * area * 1000);
+				.Add("action.Normal", (factors.PermanentFactor * (double)loads.Dead + factors.VariableFactor * (double)loads.Snow) * Math.Sin(PitchRadian) * area * 1000)
+				.Add("action.Uplift", factors.VariableFactor * (double)loads.Wind * area * 1000);
 
 			candidates.Clear();
 			foreach (Screw screw in Config.RoofInsulationFixingDisableScrewModelFilter ? Screw.All : Screw.AllAvailalable)
@@ -573,7 +569,7 @@ namespace SOLLAVO.Data
 				{
 					candidates.Add(new KeyValuePair<Screw, int>(screw, count));
 					input.Add("candidate").Add("id", candidates.Count).Add("model", screw.Model.ID).Add("length", screw.Length).Add("count", count)
-						.Add("kmod", Kmod).Add("gammaM", SFSGammaM.Tax).Add("capacity.Normal", screw.AxialCapacity).Add("capacity.Uplift", screw.AxialCapacity);
+						.Add("kmod", kmod).Add("gammaM", SFSGammaM.Tax).Add("capacity.Normal", screw.AxialCapacity).Add("capacity.Uplift", screw.AxialCapacity);
 				}
 		}
 
@@ -596,10 +592,10 @@ namespace SOLLAVO.Data
 				result.CurrentFixingConfig = new RIFFixingConfigResults { FixingConfig = fixingConfig, NormalScrewsResults = Row(normal), UpliftScrewsResults = upliftScrews };
 				if (fixingConfig == RIFFixingConfig.A)
 				{
-					// One wind load is given for the whole roof, so its three zones take the same screws.
+					// The engine designs the uplift screws of zone 1; zones 2 and 3 it gives none.
 					result.CurrentFixingConfig.Zone1UpliftScrewsResults = upliftScrews;
-					result.CurrentFixingConfig.Zone2UpliftScrewsResults = new RIFScrewResults(upliftScrews);
-					result.CurrentFixingConfig.Zone3UpliftScrewsResults = new RIFScrewResults(upliftScrews);
+					result.CurrentFixingConfig.Zone2UpliftScrewsResults = new RIFScrewResults();
+					result.CurrentFixingConfig.Zone3UpliftScrewsResults = new RIFScrewResults();
 				}
 				results.AllResults.Add(result);
 			}
@@ -634,8 +630,8 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
-		/// The screws of a passing row spread along the counter batten: spacing = length / count,
-		/// half a spacing at each end; empty for no row.
+		/// The number of screws of a passing row; empty for no row. The engine gives no spacings or
+		/// density: they stay at 0.
 		/// </summary>
 		private RIFScrewResults Row(DesignFile.Section passing)
 		{
@@ -644,9 +640,6 @@ namespace SOLLAVO.Data
 				return row;
 			int count = candidates[int.Parse(passing["candidate"]) - 1].Value;
 			row.N_Screw = count;
-			row.MaxSpacing_S = new Spacing(CounterBattenLength / count);
-			row.EndSpacing_S = new Spacing(CounterBattenLength / count / 2);
-			row.Dens_screw = new AreaDensity(count / (CounterBattenLength / 1000 * (double)rafterSpacing / 1000));
 			return row;
 		}
 	}

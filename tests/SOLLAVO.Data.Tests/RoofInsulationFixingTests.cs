@@ -21,6 +21,8 @@ namespace SOLLAVO.Data.Tests
 		{
 			RoofInsulationFixing rif = NewFixing();
 			rif.Loads.UserDefinedWind = new AreaLoad(30);
+			// With snow, the load of the normal screws is short-term: kmod 0.9 (without, 0.6).
+			rif.Loads.UserDefinedSnow = new AreaLoad(1.2);
 
 			rif.Design();
 
@@ -42,7 +44,6 @@ namespace SOLLAVO.Data.Tests
 			Assert.Equal("WRT-13-400", best.Screw.ID);
 			Assert.Equal(9, best.N_Screw_U);
 			Assert.Equal(1, best.N_Screw);
-			Assert.Equal(length / 9, best.MaxSpacing_S_U.Value, 6);
 			Assert.Same(best.CurrentFixingConfig.UpliftScrewsResults, best.FixingConfigA.Zone1UpliftScrewsResults);
 		}
 

@@ -87,12 +87,13 @@ namespace SOLLAVO.Tests
 
 			Assert.True(model.IsDesigned);
 			Assert.Equal(Screw.AllAvailalable.Count(), model.Results.Count);
-			Assert.Equal(new[] { "WRT-8-330", "WRT-13-400" }, model.Results.Where(r => r.DesignResult == DesignResult.Pass).Select(r => r.Screw.ID));
+			// Without snow the normal screws carry the permanent dead load: kmod 0.6 for both checks.
+			Assert.Equal(new[] { "WRT-13-400" }, model.Results.Where(r => r.DesignResult == DesignResult.Pass).Select(r => r.Screw.ID));
 			Assert.Equal("WRT-13-400", model.SelectedResult.Screw.ID);
 			Assert.True(model.IsSelectedResultValid);
 			// Configuration A: normal screws and the uplift screws of the three zones.
 			Assert.Equal(4, model.DetailedResults.Count);
-			Assert.Equal(9, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
+			Assert.Equal(13, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
 
 			// Compressible insulation takes configuration B, whose screws come in pairs.
 			model.IsInsulationTypeCompressibleInsulation = true;
@@ -100,7 +101,7 @@ namespace SOLLAVO.Tests
 			Assert.True(model.IsFixingConfigB);
 			model.UpdateResults.Execute(null);
 			Assert.Equal(2, model.DetailedResults.Count);
-			Assert.Equal(18, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
+			Assert.Equal(26, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
 		}
 
 		[Fact]
