@@ -192,6 +192,15 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
+		/// A partial factor γM of the screws: the project's custom one when it gives one, else the
+		/// design code's (SFSGammaM).
+		/// </summary>
+		protected static double ScrewGammaM(double custom, double standard)
+		{
+			return custom > 0 ? custom : standard;
+		}
+
+		/// <summary>
 		/// Adds the kind's sections to the engine's input: [input], at least one [loadcase] and
 		/// at least one [candidate]. SFSDesign has written the [assembly] section.
 		/// </summary>

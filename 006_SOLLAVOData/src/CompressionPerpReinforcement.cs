@@ -267,7 +267,7 @@ namespace SOLLAVO.Data
 			foreach (Screw screw in Screws())
 				foreach (int[] layout in Layouts(screw))
 					input.Add("candidate").Add("id", id++).Add("model", screw.Model.ID).Add("length", screw.Length).Add("count", layout[0] * layout[1])
-						.Add("kmod", kmod).Add("gammaM", SFSGammaM.Tax).Add("capacity.Bottom", screw.AxialCapacity).Add("capacity.Top", screw.AxialCapacity);
+						.Add("kmod", kmod).Add("gammaM", ScrewGammaM(Project.CustomSFSGammaMTax, SFSGammaM.Tax)).Add("capacity.Bottom", screw.AxialCapacity).Add("capacity.Top", screw.AxialCapacity);
 		}
 
 		/// <summary>

@@ -231,7 +231,7 @@ namespace SOLLAVO.Data
 			}
 
 			double kmod = Loads.DesignDOL != null ? Loads.DesignDOL.Kmod : 0;
-			double gammaM = Project.UseCustomGammaMValues && Project.CustomSFSGammaMTax > 0 ? Project.CustomSFSGammaMTax : SFSGammaM.Tax;
+			double gammaM = ScrewGammaM(Project.CustomSFSGammaMTax, SFSGammaM.Tax);
 			int id = 0;
 			foreach (Screw screw in Screws())
 				for (int count = 1; count <= MaxNbScrews; count++)

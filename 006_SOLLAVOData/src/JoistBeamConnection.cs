@@ -243,7 +243,7 @@ namespace SOLLAVO.Data
 						product.DesignResults.Add(layout);
 						candidates.Add(layout);
 						input.Add("candidate").Add("id", candidates.Count).Add("model", screw.Model.ID).Add("length", screw.Length)
-							.Add("count", layout.NbScrews).Add("kmod", kmod).Add("gammaM", SFSGammaM.Tax)
+							.Add("count", layout.NbScrews).Add("kmod", kmod).Add("gammaM", ScrewGammaM(Project.CustomSFSGammaMTax, SFSGammaM.Tax))
 							.Add("capacity.Rax", screw.AxialCapacity);
 					}
 			}

@@ -569,7 +569,7 @@ namespace SOLLAVO.Data
 				{
 					candidates.Add(new KeyValuePair<Screw, int>(screw, count));
 					input.Add("candidate").Add("id", candidates.Count).Add("model", screw.Model.ID).Add("length", screw.Length).Add("count", count)
-						.Add("kmod", kmod).Add("gammaM", SFSGammaM.Tax).Add("capacity.Normal", screw.AxialCapacity).Add("capacity.Uplift", screw.AxialCapacity);
+						.Add("kmod", kmod).Add("gammaM", ScrewGammaM(Project.CustomSFSGammaMTax, SFSGammaM.Tax)).Add("capacity.Normal", screw.AxialCapacity).Add("capacity.Uplift", screw.AxialCapacity);
 				}
 		}
 

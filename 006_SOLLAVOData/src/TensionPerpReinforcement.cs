@@ -315,7 +315,7 @@ namespace SOLLAVO.Data
 				{
 					candidates.Add(new KeyValuePair<AssemblyScrewDesignResult, int>(product, nb));
 					input.Add("candidate").Add("id", candidates.Count).Add("model", screw.Model.ID).Add("length", screw.Length)
-						.Add("count", nb * (bothSides ? 2 : 1)).Add("kmod", kmod).Add("gammaM", SFSGammaM.Tax)
+						.Add("count", nb * (bothSides ? 2 : 1)).Add("kmod", kmod).Add("gammaM", ScrewGammaM(Project.CustomSFSGammaMTax, SFSGammaM.Tax))
 						.Add("capacity.Withdrawal", screw.AxialCapacity);
 				}
 			}

@@ -64,6 +64,17 @@ namespace SOLLAVO.Data.Tests
 		}
 
 		[Fact]
+		public void TheProjectsCustomGammaMReplacesTheStandardOne()
+		{
+			TensionPerpReinforcement tpr = NewTPR(20);
+			tpr.Project.CustomSFSGammaMTax = 2.6;
+
+			tpr.Design();
+
+			Assert.Equal(20000 / (14500 * 0.9 / 2.6), tpr.Results.Results[0].DesignResults[0].MaxStressRatio, 6);
+		}
+
+		[Fact]
 		public void CustomLengthScrewsRunFromTheMinimumToTheMaximumLength()
 		{
 			TensionPerpReinforcement tpr = NewTPR(20);
