@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml.Serialization;
 using iProXpress.Data;
 using TellaRa.Common.Units;
@@ -189,6 +190,85 @@ namespace SOLLAVO.Data
 			IsDetailed = false;
 			IsPrintable = false;
 			IsDesignedChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Makes the optimum of the results the active solution: the first product with a
+		/// suitable or warning layout, with the fewest screws (of equals, the fewest up the
+		/// member); with none, the first product's layout of the smallest ratio.
+		/// </summary>
+		public void SelectDefaultActiveSolution()
+		{
+			AssemblyScrewDesignResult product = Results.Results.FirstOrDefault(p => p.DesignResults.Any(d => d.IsSuitable || d.IsWarning));
+			AssemblyDesignResult design;
+			if (product != null)
+			{
+				design = product.DesignResults.Where(d => d.IsSuitable || d.IsWarning).OrderBy(d => d.NbScrews).ThenBy(d => d.NbScrewsV).First();
+			}
+			else
+			{
+				product = Results.Results.FirstOrDefault();
+				design = product != null ? product.DesignResults.OrderBy(d => d.MaxStressRatio).FirstOrDefault() : null;
+			}
+			Results.OptimumSolutionProduct = product;
+			Results.OptimumSolutionNbScrews = design;
+			Results.ActiveSolutionProduct = product;
+			Results.ActiveSolutionNbScrews = design;
+		}
+
+		/// <summary>
+		/// The design reaction at the member's end (the load on the joist's end, the connection or
+		/// the bearing) in N and its load-duration class. Permanent and variable loads, and
+		/// characteristic ones as point loads, are combined with the loads' partial factors; the
+		/// class is that of the shortest load present. Accidental snow and wind uplift are left
+		/// out.
+		/// </summary>
+		protected double DesignAction(out DesignDOL dol)
+		{
+			AssemblyLoads loads = Loads;
+			switch (loads.LoadsInputMode)
+			{
+				case LoadsInputMode.Design:
+					dol = loads.DesignDOL;
+					return loads.Design.ValueIn(PointLoadUnit.N);
+				case LoadsInputMode.PermVar:
+					dol = loads.Variable != 0 ? loads.VariableDOL : DesignDOL.FindByID(1);
+					return (loads.PermanentFactor * loads.Permanent + loads.VariableFactor * loads.Variable) * 1000;
+				default:
+					var variables = new[] { new { Load = loads.Floor, DOL = loads.FloorDOL }, new { Load = loads.Roof, DOL = loads.RoofDOL }, new { Load = loads.Snow, DOL = loads.SnowDOL }, new { Load = loads.Wind, DOL = loads.WindDOL } }.Where(v => v.Load != 0);
+					dol = variables.Select(v => v.DOL).Concat(new[] { loads.DeadDOL }).OrderByDescending(d => d != null ? d.ID : 0).First();
+					return PointLoad(loads.PermanentFactor * loads.Dead + loads.VariableFactor * variables.Sum(v => v.Load)) * 1000;
+			}
+		}
+
+		/// <summary>
+		/// A characteristic load as the point load on the bearing, in kN: a linear load over half
+		/// the span, an area load over the spacing and half the span, in metres.
+		/// </summary>
+		protected double PointLoad(double load)
+		{
+			double span = BeamSpan.ValueIn(LengthUnit.Meters);
+			switch (Loads.LoadType)
+			{
+				case AssemblyLoads.LoadTypeEnum.LinearLoad:
+					return load * span / 2;
+				case AssemblyLoads.LoadTypeEnum.AreaLoad:
+					return load * BeamSpacing.ValueIn(SpacingUnit.Meters) * span / 2;
+				default:
+					return load;
+			}
+		}
+
+		/// <summary>
+		/// Sets an input's field and clears the design when the value changes.
+		/// </summary>
+		protected void Set<T>(ref T field, T value)
+		{
+			if (!Equals(field, value))
+			{
+				field = value;
+				Invalidate();
+			}
 		}
 
 		/// <summary>

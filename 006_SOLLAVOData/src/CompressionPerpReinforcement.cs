@@ -421,32 +421,5 @@ namespace SOLLAVO.Data
 		{
 			return new KeyValuePair<double[], DesignDOL[]>(new double[] { bottom, top }, dols);
 		}
-
-		/// <summary>
-		/// A characteristic load as the point load on the bearing: a linear load over half the span,
-		/// an area load over the spacing and half the span, in metres.
-		/// </summary>
-		private double PointLoad(double load)
-		{
-			double span = BeamSpan.ValueIn(LengthUnit.Meters);
-			switch (Loads.LoadType)
-			{
-				case AssemblyLoads.LoadTypeEnum.LinearLoad:
-					return load * span / 2;
-				case AssemblyLoads.LoadTypeEnum.AreaLoad:
-					return load * BeamSpacing.ValueIn(SpacingUnit.Meters) * span / 2;
-				default:
-					return load;
-			}
-		}
-
-		private void Set(ref WidthDepth field, WidthDepth value)
-		{
-			if (field != value)
-			{
-				field = value;
-				Invalidate();
-			}
-		}
 	}
 }

@@ -188,30 +188,6 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
-		/// Makes the optimum of the results the active solution: the first product with a
-		/// suitable or warning layout, with the fewest screws up the joist over the fewest across
-		/// it; with none, the first product's layout of the smallest ratio.
-		/// </summary>
-		public void SelectDefaultActiveSolution()
-		{
-			AssemblyScrewDesignResult product = Results.Results.FirstOrDefault(p => p.DesignResults.Any(d => d.IsSuitable || d.IsWarning));
-			AssemblyDesignResult design;
-			if (product != null)
-			{
-				design = product.DesignResults.Where(d => d.IsSuitable || d.IsWarning).OrderBy(d => d.NbScrews).ThenBy(d => d.NbScrewsV).First();
-			}
-			else
-			{
-				product = Results.Results.FirstOrDefault();
-				design = product != null ? product.DesignResults.OrderBy(d => d.MaxStressRatio).FirstOrDefault() : null;
-			}
-			Results.OptimumSolutionProduct = product;
-			Results.OptimumSolutionNbScrews = design;
-			Results.ActiveSolutionProduct = product;
-			Results.ActiveSolutionNbScrews = design;
-		}
-
-		/// <summary>
 		/// One load case whose withdrawal action (Rax) is the joist's end reaction along the
 		/// screws, V / sin α; per available screw, a candidate for each layout of H x V screws
 		/// (pairs when crossed).
@@ -270,45 +246,6 @@ namespace SOLLAVO.Data
 			Results = designed;
 			SelectDefaultActiveSolution();
 			return Results.ActiveSolutionNbScrews != null ? Results.ActiveSolutionNbScrews.DesignResult : DesignResult.Fail;
-		}
-
-		/// <summary>
-		/// The joist's design end reaction in N and its load-duration class. Permanent and
-		/// variable loads, and characteristic ones as point loads (linear over half the span, area
-		/// over the spacing and half the span), are combined with the loads' partial factors; the
-		/// class is that of the shortest load present. Accidental snow and wind uplift are left
-		/// out.
-		/// </summary>
-		private double DesignAction(out DesignDOL dol)
-		{
-			AssemblyLoads loads = Loads;
-			switch (loads.LoadsInputMode)
-			{
-				case LoadsInputMode.Design:
-					dol = loads.DesignDOL;
-					return loads.Design.ValueIn(PointLoadUnit.N);
-				case LoadsInputMode.PermVar:
-					dol = loads.Variable != 0 ? loads.VariableDOL : DesignDOL.FindByID(1);
-					return (loads.PermanentFactor * loads.Permanent + loads.VariableFactor * loads.Variable) * 1000;
-				default:
-					double factor = 1;
-					if (loads.LoadType != AssemblyLoads.LoadTypeEnum.PointLoad)
-						factor = BeamSpan.ValueIn(LengthUnit.Meters) / 2;
-					if (loads.LoadType == AssemblyLoads.LoadTypeEnum.AreaLoad)
-						factor *= BeamSpacing.ValueIn(SpacingUnit.Meters);
-					var variables = new[] { new { Load = loads.Floor, DOL = loads.FloorDOL }, new { Load = loads.Roof, DOL = loads.RoofDOL }, new { Load = loads.Snow, DOL = loads.SnowDOL }, new { Load = loads.Wind, DOL = loads.WindDOL } }.Where(v => v.Load != 0);
-					dol = variables.Select(v => v.DOL).Concat(new[] { loads.DeadDOL }).OrderByDescending(d => d != null ? d.ID : 0).First();
-					return (loads.PermanentFactor * loads.Dead + loads.VariableFactor * variables.Sum(v => v.Load)) * factor * 1000;
-			}
-		}
-
-		private void Set<T>(ref T field, T value)
-		{
-			if (!Equals(field, value))
-			{
-				field = value;
-				Invalidate();
-			}
 		}
 	}
 }
