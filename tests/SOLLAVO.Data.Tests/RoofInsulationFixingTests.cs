@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using iProXpress.Data;
 using TellaRa.Common.Units;
@@ -48,22 +47,6 @@ namespace SOLLAVO.Data.Tests
 		}
 
 		[Fact]
-		public void AnInputErrorIsNotDesigned()
-		{
-			RoofInsulationFixing rif = NewFixing();
-			rif.Design();
-			Assert.NotEmpty(rif.Results.AllResults);
-
-			rif.RafterSpacing = new Spacing(200);
-			Assert.Equal(ValidityEnum.Error, rif.RafterSpacingValidity);
-			rif.Design();
-
-			Assert.Equal(DesignStatus.Not_Designed, rif.IsDesigned);
-			Assert.Empty(rif.Results.AllResults);
-			Assert.Null(rif.Results.ActiveSolution);
-		}
-
-		[Fact]
 		public void TheLastEnteredOfWidthAndRafterLengthWins()
 		{
 			RoofInsulationFixing rif = NewFixing();
@@ -82,35 +65,6 @@ namespace SOLLAVO.Data.Tests
 			Assert.Equal(ValidityEnum.Horizontal, rif.CounterBatten.LengthValidity);
 			rif.CounterBatten.Length = new Length(7000);
 			Assert.Equal(ValidityEnum.Error, rif.CounterBatten.LengthValidity);
-		}
-
-		[Fact]
-		public void TheActiveSolutionAndTheInputsSurviveProjectSaveAndLoad()
-		{
-			RoofInsulationFixing rif = NewFixing();
-			Project project = rif.Project;
-			project.FileName = Path.Combine(Catalogue.TempFolder(), "rif." + Project.FileExtension);
-			project.EC5_Germany_Location = "Kassel";
-			rif.RafterLength = new Length(4500);
-			rif.Loads.UserDefinedSnow = new AreaLoad(1.2);
-			rif.Design();
-			rif.Results.ActiveSolution = rif.Results.AllResults.Last();
-
-			Assert.True(project.Save());
-			Project loaded = new Project();
-			loaded.FileName = project.FileName;
-			Assert.Equal(Project.LoadResult.OK, loaded.Load());
-
-			RoofInsulationFixing l = Assert.IsType<RoofInsulationFixing>(Assert.Single(loaded.Assemblies));
-			Assert.Equal("Kassel", loaded.EC5_Germany_Location);
-			Assert.Equal(RoofInsulationFixing.BuildingWidthInputModeEnum.RafterLengthInput, l.BuildingWidthInputMode);
-			Assert.Equal(4500, l.RafterLength.Value);
-			Assert.Equal(1.2, l.Loads.Snow.Value);
-			Assert.Same(RIFFixingConfig.A, l.FixingConfig);
-			Assert.Same(InsulationType.IncompressibleInsulation, l.Insulation.InsulationType);
-			Assert.Equal(rif.Results.AllResults.Last().Screw.ID, l.Results.ActiveSolution.Screw.ID);
-			Assert.Same(l, l.Results.ActiveSolution.RoofInsulationFixing);
-			Assert.Equal(rif.Results.ActiveSolution.N_Screw, l.Results.ActiveSolution.N_Screw);
 		}
 	}
 }

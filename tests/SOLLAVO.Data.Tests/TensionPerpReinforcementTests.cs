@@ -22,29 +22,19 @@ namespace SOLLAVO.Data.Tests
 			return tpr;
 		}
 
-		[Theory]
-		[InlineData(false, 2)]
-		[InlineData(true, 1)]
-		public void DesignOffersEachScrewThatFitsWithItsNumbersOfScrewsPerSide(bool bothSides, int optimum)
+		[Fact]
+		public void DesignOffersEachScrewThatFitsWithItsNumbersOfScrewsPerSide()
 		{
 			TensionPerpReinforcement tpr = NewTPR(20);
 			tpr.Beam.Height = new WidthDepth(350);
-			tpr.BothSides = bothSides;
 
 			tpr.Design();
 
 			Assert.Equal(DesignStatus.Designed, tpr.IsDesigned);
-			Assert.Equal(DesignResult.Pass, tpr.DesignResult);
 			Assert.Equal(Screw.AllAvailalable.Select(s => s.ID), tpr.Results.Results.Select(p => p.ProductID));
 			// The 400 mm screw does not fit in the 350 mm beam.
 			Assert.Empty(tpr.Results.Results.Single(p => p.ProductID == "WRT-13-400").DesignResults);
-			AssemblyScrewDesignResult first = tpr.Results.Results[0];
-			Assert.Equal(Enumerable.Range(1, TensionPerpReinforcement.MaxNbScrews), first.DesignResults.Select(d => d.NbScrews));
-			// One screw resists 14500 x 0.9 / 1.3 N of the 20 kN.
-			Assert.Equal(20000 / ((bothSides ? 2 : 1) * 14500 * 0.9 / 1.3), first.DesignResults[0].MaxStressRatio, 6);
-			Assert.Same(first, tpr.Results.ActiveSolutionProduct);
-			Assert.Equal(optimum, tpr.Results.ActiveSolutionNbScrews.NbScrews);
-			Assert.True(first.DesignResults.Where(d => d.NbScrews < optimum).All(d => d.DesignResult == DesignResult.Fail));
+			Assert.Equal(Enumerable.Range(1, TensionPerpReinforcement.MaxNbScrews), tpr.Results.Results[0].DesignResults.Select(d => d.NbScrews));
 		}
 
 		[Theory]

@@ -10,7 +10,7 @@ namespace SOLLAVO.Tests
 {
 	public class LoadsControlModelTests
 	{
-		private readonly TestAssembly assembly;
+		private readonly TensionPerpReinforcement assembly;
 		private readonly LoadsControlModel model;
 
 		public LoadsControlModelTests()
@@ -19,7 +19,7 @@ namespace SOLLAVO.Tests
 			Assert.Equal(Config.InitResult.Successful, Config.InitAll("SOLLAVO", "en", 6, UnitSystem.Metric, LengthUnit.Millimeters, 0, WidthDepthUnit.Millimeters,
 				SpacingUnit.Millimeters, AngleUnit.Degree, PointLoadUnit.kN, LinearLoadUnit.kNperM, AreaLoadUnit.kNperM2, MomentUnit.kN_M, StressUnit.NperMM2, false));
 			Project project = new Project(false, null, 2, false, 1, -1, -1, -1, -1, -1, -1) { CountryCode = CountryCode.FindByID(6) };
-			assembly = new TestAssembly(project);
+			assembly = new TensionPerpReinforcement(project);
 			model = new LoadsControlModel(null, "Loads", assembly.Loads);
 		}
 

@@ -110,6 +110,7 @@ namespace SOLLAVO.Tests
 			RoofInsulationFixingControlModel model = NewModel();
 			Project project = model.RoofInsulationFixing.Project;
 			project.FileName = Path.Combine(folder, "rif." + Project.FileExtension);
+			model.RoofInsulationFixing.RafterLength = new Length(4500);
 			model.Design();
 			int changed = 0;
 			model.RoofInsulationFixing.Results.ActiveSolutionChanged += (s, e) => changed++;
@@ -124,6 +125,9 @@ namespace SOLLAVO.Tests
 			Assert.Equal(Project.LoadResult.OK, loaded.Load());
 			RoofInsulationFixingControlModel loadedModel = new RoofInsulationFixingControlModel((RoofInsulationFixing)loaded.Assemblies.Single());
 			Assert.Equal(model.Results.Last().Screw.ID, loadedModel.SelectedResult.Screw.ID);
+			// The file keeps the one of width and rafter length that was entered.
+			Assert.Equal(RoofInsulationFixing.BuildingWidthInputModeEnum.RafterLengthInput, loadedModel.RoofInsulationFixing.BuildingWidthInputMode);
+			Assert.Equal(4500, loadedModel.RoofInsulationFixing.RafterLength.Value);
 		}
 
 		[Fact]

@@ -120,6 +120,8 @@ namespace SOLLAVO.Tests
 		public void TheChosenSolutionSurvivesSaveAndLoad()
 		{
 			TensionPerpReinforcementControlModel model = NewModel();
+			tpr.Loads.CustomDOLs = true;
+			tpr.Loads.SnowDOL = DesignDOL.FindByID(3);
 			model.Design();
 			model.ShowAllPassingResults = true;
 			TensionPerpReinforcementControlModel.TPRResultModel chosen = model.Results.First(r => r.ScrewID == "WRT-8-330" && r.NbScrews == 3);
@@ -139,6 +141,8 @@ namespace SOLLAVO.Tests
 			Assert.Equal("WRT-8-330", reopened.SelectedResult.ScrewID);
 			Assert.Equal(3, reopened.SelectedResult.NbScrews);
 			Assert.Equal(20, reopened.Loads.DesignLoad.Value);
+			// Custom load durations are not set back to the standard ones.
+			Assert.Same(DesignDOL.FindByID(3), loaded.Assemblies.Single().Loads.SnowDOL);
 		}
 
 		[Fact]
