@@ -246,13 +246,13 @@ namespace SOLLAVO.Data
 		/// <summary>
 		/// The design shear (kN) and moment (kNm) at hole i, x mm from the beam's end: the larger
 		/// of the hole's left and right values; with characteristic linear or area loads, those of
-		/// a simple span under 1.35 × dead + 1.5 × the largest variable load.
+		/// a simple span under γG × dead + γQ × the largest variable load, with the loads' factors.
 		/// </summary>
 		private void DesignShearAndMoment(int i, double x, out double shear, out double moment)
 		{
 			if (Loads.LoadsInputMode == LoadsInputMode.Characteristic)
 			{
-				double q = 1.35 * Loads.Dead + 1.5 * new[] { Loads.Floor, Loads.Roof, Loads.Snow, Loads.Wind }.Max();
+				double q = Loads.PermanentFactor * Loads.Dead + Loads.VariableFactor * new[] { Loads.Floor, Loads.Roof, Loads.Snow, Loads.Wind }.Max();
 				if (Loads.LoadType == AssemblyLoads.LoadTypeEnum.AreaLoad)
 					q *= BeamSpacing.ValueIn(SpacingUnit.Meters);
 				else if (Loads.LoadType != AssemblyLoads.LoadTypeEnum.LinearLoad)
