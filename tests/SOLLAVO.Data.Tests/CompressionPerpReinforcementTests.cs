@@ -59,6 +59,20 @@ namespace SOLLAVO.Data.Tests
 		}
 
 		[Fact]
+		public void ARatioAboveOneIsAWarningUpToTheCustomPassFailLimit()
+		{
+			CompressionPerpReinforcement cpr = NewCPR();
+			cpr.Project.UseCustomPassFailLimit = true;
+			cpr.Project.CustomPassFailLimit = 1.05;
+			// 1.02 x the bearing's kc,90 fc,90,k b lef kmod / γM = 2.5 x 100 x 130 x 0.8 / 1.3 N.
+			cpr.Loads.Design = new PointLoad(1.02 * 2.5 * 100 * 130 * 0.8 / 1.3 / 1000);
+
+			cpr.Design();
+
+			Assert.Equal(DesignResult.Warning, cpr.BottomResults.Results[0].DesignResults[0].MemberDesignResult);
+		}
+
+		[Fact]
 		public void CharacteristicLoadsCombineAsPointLoadsOverHalfTheSpan()
 		{
 			CompressionPerpReinforcement cpr = NewCPR();
