@@ -89,9 +89,10 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
-		/// The distance of the first screw row from the start of the bearing or the plate.
+		/// The distance of the first screw row from the start of the bearing or the plate; 0 until
+		/// the engine gives it, as the drawing reads its value.
 		/// </summary>
-		public WidthDepth Dist_a1_c_Mbr1 { get; set; }
+		public WidthDepth Dist_a1_c_Mbr1 { get; set; } = new WidthDepth();
 
 		/// <summary>
 		/// Thickness of a steel plate over the screw heads; 0 for none.

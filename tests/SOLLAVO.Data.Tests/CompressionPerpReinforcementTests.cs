@@ -59,6 +59,20 @@ namespace SOLLAVO.Data.Tests
 		}
 
 		[Fact]
+		public void ARatioAboveOneIsAWarningUpToTheCustomPassFailLimit()
+		{
+			CompressionPerpReinforcement cpr = NewCPR();
+			cpr.Project.UseCustomPassFailLimit = true;
+			cpr.Project.CustomPassFailLimit = 1.05;
+			// 1.02 x the bearing's kc,90 fc,90,k b lef kmod / γM = 2.5 x 100 x 130 x 0.8 / 1.3 N.
+			cpr.Loads.Design = new PointLoad(1.02 * 2.5 * 100 * 130 * 0.8 / 1.3 / 1000);
+
+			cpr.Design();
+
+			Assert.Equal(DesignResult.Warning, cpr.BottomResults.Results[0].DesignResults[0].MemberDesignResult);
+		}
+
+		[Fact]
 		public void CharacteristicLoadsCombineAsPointLoadsOverHalfTheSpan()
 		{
 			CompressionPerpReinforcement cpr = NewCPR();
@@ -72,11 +86,12 @@ namespace SOLLAVO.Data.Tests
 
 			cpr.Design();
 
-			// 1.35 x 5 kN + 1.5 x 10 kN governs over 1.35 x 5 kN; snow is short-term: kmod 0.9.
+			// 1.35 x 5 kN + 1.5 x 10 kN governs over 1.35 x 5 kN; the dead load alone is permanent,
+			// so the resistance takes kmod 0.6, not the snow's 0.9.
 			LoadCase lc = cpr.BottomResults.Results[0].DesignResults[0].ResultDetails.LoadCases.Single();
 			Assert.Equal(21750, lc.AxialCompression.Max, 6);
-			// kc,90 fc,90,k b lef kmod / γM = 1 x 2.5 x 100 x 130 x 0.9 / 1.3 for C24.
-			Assert.Equal(2.5 * 100 * 130 * 0.9 / 1.3, lc.AxialCompression.Control, 6);
+			// kc,90 fc,90,k b lef kmod / γM = 1 x 2.5 x 100 x 130 x 0.6 / 1.3 for C24.
+			Assert.Equal(2.5 * 100 * 130 * 0.6 / 1.3, lc.AxialCompression.Control, 6);
 		}
 	}
 }

@@ -87,12 +87,13 @@ namespace SOLLAVO.Tests
 
 			Assert.True(model.IsDesigned);
 			Assert.Equal(Screw.AllAvailalable.Count(), model.Results.Count);
-			Assert.Equal(new[] { "WRT-8-330", "WRT-13-400" }, model.Results.Where(r => r.DesignResult == DesignResult.Pass).Select(r => r.Screw.ID));
+			// Without snow the normal screws carry the permanent dead load: kmod 0.6 for both checks.
+			Assert.Equal(new[] { "WRT-13-400" }, model.Results.Where(r => r.DesignResult == DesignResult.Pass).Select(r => r.Screw.ID));
 			Assert.Equal("WRT-13-400", model.SelectedResult.Screw.ID);
 			Assert.True(model.IsSelectedResultValid);
 			// Configuration A: normal screws and the uplift screws of the three zones.
 			Assert.Equal(4, model.DetailedResults.Count);
-			Assert.Equal(9, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
+			Assert.Equal(13, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
 
 			// Compressible insulation takes configuration B, whose screws come in pairs.
 			model.IsInsulationTypeCompressibleInsulation = true;
@@ -100,7 +101,7 @@ namespace SOLLAVO.Tests
 			Assert.True(model.IsFixingConfigB);
 			model.UpdateResults.Execute(null);
 			Assert.Equal(2, model.DetailedResults.Count);
-			Assert.Equal(18, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
+			Assert.Equal(26, model.DetailedResults[1].NbOfScrewsPerCounterBatten);
 		}
 
 		[Fact]
@@ -109,6 +110,7 @@ namespace SOLLAVO.Tests
 			RoofInsulationFixingControlModel model = NewModel();
 			Project project = model.RoofInsulationFixing.Project;
 			project.FileName = Path.Combine(folder, "rif." + Project.FileExtension);
+			model.RoofInsulationFixing.RafterLength = new Length(4500);
 			model.Design();
 			int changed = 0;
 			model.RoofInsulationFixing.Results.ActiveSolutionChanged += (s, e) => changed++;
@@ -123,6 +125,9 @@ namespace SOLLAVO.Tests
 			Assert.Equal(Project.LoadResult.OK, loaded.Load());
 			RoofInsulationFixingControlModel loadedModel = new RoofInsulationFixingControlModel((RoofInsulationFixing)loaded.Assemblies.Single());
 			Assert.Equal(model.Results.Last().Screw.ID, loadedModel.SelectedResult.Screw.ID);
+			// The file keeps the one of width and rafter length that was entered.
+			Assert.Equal(RoofInsulationFixing.BuildingWidthInputModeEnum.RafterLengthInput, loadedModel.RoofInsulationFixing.BuildingWidthInputMode);
+			Assert.Equal(4500, loadedModel.RoofInsulationFixing.RafterLength.Value);
 		}
 
 		[Fact]
