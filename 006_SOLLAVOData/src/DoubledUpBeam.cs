@@ -375,7 +375,7 @@ namespace SOLLAVO.Data
 
 		/// <summary>
 		/// The design action on the screws of one half-span, in N, and its kmod: the design
-		/// reaction of the beam (EN 1990, 6.10 with γG 1.35 and γQ 1.5 for characteristic loads),
+		/// reaction of the beam (EN 1990, 6.10 with the loads' γG and γQ for characteristic loads),
 		/// with the additional point load's share at PLPosition.
 		/// </summary>
 		private double DesignAction(out double kmod)
@@ -404,8 +404,8 @@ namespace SOLLAVO.Data
 					Tuple.Create(loads.Snow, loads.AddSnow.Value, loads.SnowDOL),
 					Tuple.Create(loads.Wind, loads.AddWind.Value, loads.WindDOL)
 				}.Where(v => v.Item1 != 0 || v.Item2 != 0).ToList();
-				action = 1.35 * (OnBearing(loads.Dead, loads.LoadType) + loads.AddDead.Value * plShare)
-					+ 1.5 * variable.Sum(v => OnBearing(v.Item1, loads.LoadType) + v.Item2 * plShare);
+				action = loads.PermanentFactor * (OnBearing(loads.Dead, loads.LoadType) + loads.AddDead.Value * plShare)
+					+ loads.VariableFactor * variable.Sum(v => OnBearing(v.Item1, loads.LoadType) + v.Item2 * plShare);
 				DesignDOL dol = variable.Select(v => v.Item3).Where(d => d != null).OrderByDescending(d => d.ID).FirstOrDefault() ?? loads.DeadDOL;
 				kmod = dol.Kmod;
 			}
@@ -442,8 +442,8 @@ namespace SOLLAVO.Data
 			double sin = Math.Sin(screwAngle.Value * Math.PI / 180);
 			bool shear = Check == "Shear";
 			double gammaM = shear
-				? (Project.CustomSFSGammaMV > 0 ? Project.CustomSFSGammaMV : SFSGammaM.V)
-				: (Project.CustomSFSGammaMTax > 0 ? Project.CustomSFSGammaMTax : SFSGammaM.Tax);
+				? ScrewGammaM(Project.CustomSFSGammaMV, SFSGammaM.V)
+				: ScrewGammaM(Project.CustomSFSGammaMTax, SFSGammaM.Tax);
 			candidates.Clear();
 			lastKmod = kmod;
 			lastGammaM = gammaM;
@@ -544,14 +544,5 @@ namespace SOLLAVO.Data
 		}
 
 		#endregion design input and output
-
-		private void Set<T>(ref T field, T value)
-		{
-			if (!EqualityComparer<T>.Default.Equals(field, value))
-			{
-				field = value;
-				Invalidate();
-			}
-		}
 	}
 }
