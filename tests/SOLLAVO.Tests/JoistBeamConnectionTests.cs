@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using iProXpress.Data;
@@ -146,6 +148,19 @@ namespace SOLLAVO.Tests
 			Assert.Equal("4 x 3", reopened.DetailedResultsNbScrews);
 		}
 
+		/// <summary>
+		/// The report data with what needs WPF, which Mono lacks, left out: the drawings and the
+		/// program's version.
+		/// </summary>
+		private class PrintData : JoistBeamConnectionReportData
+		{
+			public PrintData(JoistBeamConnection jbc, JoistBeamConnectionControlModel model) : base(jbc, model) { }
+			public new Bitmap MainDrawing { get { return null; } }
+			public new Bitmap FrontDrawing { get { return null; } }
+			public new Bitmap TopDrawing { get { return null; } }
+			public new string SOLLAVOVersionText { get { return null; } }
+		}
+
 		[Fact]
 		public void DesignDetailMakesItPrintableWithItsReportData()
 		{
@@ -159,6 +174,16 @@ namespace SOLLAVO.Tests
 			// Three crossed pairs side by side.
 			Assert.Equal(6, data.NbScrews);
 			Assert.False(data.IsTappingDepthVisible);
+			JoistBeamConnectionReport report = new JoistBeamConnectionReport() { DataSource = new List<JoistBeamConnectionReportData> { new PrintData(jbc, model) } };
+
+			report.CreateDocument();
+
+			Assert.Contains("Screw Model | WRT-8-240 WR-T 8x240", report.Document);
+			Assert.Contains("Number of Screws | 6", report.Document);
+			Assert.Contains("Member 1 | " + jbc.Beam.Width + " | " + jbc.Beam.Height, report.Document);
+			Assert.Contains("Screw Orientation | Crossed", report.Document);
+			// Flush screws have no drill point distance.
+			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Drill Point Distance"));
 		}
 	}
 }

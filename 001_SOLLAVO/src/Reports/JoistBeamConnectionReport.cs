@@ -911,7 +911,7 @@ namespace SOLLAVO.Reports {
             this.imgMainView.BackColor = System.Drawing.Color.Transparent;
             this.imgMainView.Borders = DevExpress.XtraPrinting.BorderSide.All;
             this.imgMainView.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "ImageData")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "MainDrawing")});
             this.imgMainView.Dpi = 254F;
             this.imgMainView.LocationFloat = new DevExpress.Utils.PointFloat(482.6001F, 696.3834F);
             this.imgMainView.Name = "imgMainView";
@@ -1233,7 +1233,7 @@ namespace SOLLAVO.Reports {
             // xrPictureBox3
             // 
             this.xrPictureBox3.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "General_MainView")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "FrontDrawing")});
             this.xrPictureBox3.Dpi = 254F;
             this.xrPictureBox3.LocationFloat = new DevExpress.Utils.PointFloat(791.1042F, 1417.637F);
             this.xrPictureBox3.Name = "xrPictureBox3";
@@ -1243,7 +1243,7 @@ namespace SOLLAVO.Reports {
             // xrPictureBox4
             // 
             this.xrPictureBox4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "General_SideView")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "TopDrawing")});
             this.xrPictureBox4.Dpi = 254F;
             this.xrPictureBox4.LocationFloat = new DevExpress.Utils.PointFloat(791.0998F, 1824.038F);
             this.xrPictureBox4.Name = "xrPictureBox4";

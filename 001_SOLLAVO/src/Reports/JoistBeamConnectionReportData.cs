@@ -3,6 +3,8 @@ namespace SOLLAVO.Reports
 	using SOLLAVO.Data;
 	using System.Windows;
 	using SOLLAVO.DrawElements;
+	using TellaRa.Common.Units;
+	using iProXpress.Data;
 
 	public class JoistBeamConnectionReportData : AssemblyReportData
 	{
@@ -41,6 +43,32 @@ namespace SOLLAVO.Reports
 				return Result.NbScrewsH * Result.NbScrewsV * ((Assembly.ScrewPairOrientation == ScrewPairOrientation.Crossed) ? 2 : 1);
 			}
 		}
+
+		/// <summary>
+		/// The values the report's cells bind, under the names the cells give them: member 1 (the
+		/// beam) is the middle member, member 2 (the joist) the secondary one; the minimum distances
+		/// are the active layout's, as the engine gives them.
+		/// </summary>
+		public int TotalNumberOfScrews { get { return NbScrews; } }
+		public string ScrewArticleNumberAndModel { get { return Result.ParentResult.ProductID + " " + Result.ParentResult.Screw; } }
+		public object AssemblyMinimumDistances { get { return new { AStarVMin = Result.Dist_a1_v, AStarHMin = Result.Dist_a2, AStarHsMin = Result.Dist_a2_s, AStarHCgMin = Result.Dist_a2_cG }; } }
+		public object ScrewCaps { get { return new { IsFlushScrew = Assembly.ScrewPosition == ScrewPosition.Flush }; } }
+		public Angle PitchAngle { get { return Assembly.PitchAngle; } }
+		public Angle Skewangle { get { return Assembly.SkewAngle; } }
+		public Angle Screwangle { get { return Assembly.ScrewAngle; } }
+		public ScrewPairOrientation ScrewPairOrientationCaption { get { return Assembly.ScrewPairOrientation; } }
+		public ParallelScrewDrillMember ParallelScrewDrillMemberCaption { get { return Assembly.ParallelScrewDrillMember; } }
+		public ScrewSkewOrientation ScrewSkewOrientationCaption { get { return Assembly.ScrewSkewOrientation; } }
+		public ScrewPosition ScrewPositionCaption { get { return Assembly.ScrewPosition; } }
+		public WidthDepth DrillPointDistance { get { return Assembly.DrillPointDistance; } }
+		public WidthDepth MiddleWidth { get { return Assembly.Beam.Width; } }
+		public WidthDepth MiddleDepth { get { return Assembly.Beam.Height; } }
+		public MemberMaterial MiddleMaterial { get { return Assembly.Beam.Material; } }
+		public MemberGrade MiddleSteelGrade { get { return Assembly.Beam.Grade; } }
+		public WidthDepth SecondaryWidth { get { return Assembly.Joist.Width; } }
+		public WidthDepth SecondaryDepth { get { return Assembly.Joist.Height; } }
+		public MemberMaterial SecondaryMaterial { get { return Assembly.Joist.Material; } }
+		public MemberGrade SecondarySteelGrade { get { return Assembly.Joist.Grade; } }
 
 		public override bool IsAutoCalc
 		{
