@@ -192,6 +192,14 @@ namespace SOLLAVO.Tests
 			// One row of five screws, as perpendicular + parallel.
 			Assert.Equal("1+5", dataType.GetProperty("NbScrews").GetValue(data, null));
 			Assert.Equal(string.Empty, data.ScrewMember3Name);
+			// The values the report's cells bind, by their paths (WPF, which the drawings need, is
+			// not on Mono, so the report itself is not made here).
+			Func<string, object> bound = path => path.Split('.').Aggregate((object)data, (o, name) => o.GetType().GetProperties().First(p => p.Name == name).GetValue(o, null));
+			Assert.Equal(dub.Results.ActiveSolutionProduct.Screw.Name, bound("Produkt.Screw.Name"));
+			Assert.Equal("1+5", bound("Assembly.Config.NumberOfScrews"));
+			Assert.Equal("A1", bound("Assembly.Config").ToString());
+			Assert.Same(dub.BeamSpan, bound("Assembly.Span"));
+			Assert.Equal(WidthDepthUnit.Millimeters, bound("Assembly.Member2.Unit"));
 			// The detailed calculation: the screw's characteristic capacities, then the engine's check
 			// of the layout (n, F_Rk, kmod, γM, F_Rd, F_Ed, η).
 			DetailedCalculationsSubReport detailed = new DetailedCalculationsSubReport() { DataSource = new List<AssemblyReportData> { data } };

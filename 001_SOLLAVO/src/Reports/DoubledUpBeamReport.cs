@@ -942,7 +942,7 @@ namespace SOLLAVO.Reports {
             this.imgMainView.BackColor = System.Drawing.Color.Transparent;
             this.imgMainView.Borders = DevExpress.XtraPrinting.BorderSide.All;
             this.imgMainView.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "Assembly.DrawingOfMainView")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "MainDrawing")});
             this.imgMainView.Dpi = 254F;
             this.imgMainView.LocationFloat = new DevExpress.Utils.PointFloat(482.6002F, 691.3034F);
             this.imgMainView.Name = "imgMainView";
@@ -1496,7 +1496,7 @@ namespace SOLLAVO.Reports {
             // xrPictureBox3
             // 
             this.xrPictureBox3.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "Assembly.DrawingOfFirstSection")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "FrontDrawing")});
             this.xrPictureBox3.Dpi = 254F;
             this.xrPictureBox3.LocationFloat = new DevExpress.Utils.PointFloat(791.1042F, 1399.117F);
             this.xrPictureBox3.Name = "xrPictureBox3";
@@ -1506,7 +1506,7 @@ namespace SOLLAVO.Reports {
             // xrPictureBox4
             // 
             this.xrPictureBox4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "Assembly.DrawingOfSecondSection")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "TopDrawing")});
             this.xrPictureBox4.Dpi = 254F;
             this.xrPictureBox4.LocationFloat = new DevExpress.Utils.PointFloat(791.1042F, 1805.117F);
             this.xrPictureBox4.Name = "xrPictureBox4";

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using TellaRa.Common.Draw;
 using TellaRa.Common.Units;
+using iProXpress.Data;
 using System.Windows.Media.Imaging;
 
 namespace SOLLAVO.Reports
@@ -19,7 +20,96 @@ namespace SOLLAVO.Reports
 			this.model = model;
 		}
 
-		public DoubledUpBeam Assembly { get { return base.Assembly as DoubledUpBeam; } }
+		public DUBAssembly Assembly { get { return new DUBAssembly(this); } }
+
+		/// <summary>
+		/// The values the report's cells bind, under the names they bind: the active screw, member
+		/// 1's grade and the active layout's distances a1,cg and a2,cg.
+		/// </summary>
+		public AssemblyScrewDesignResult Produkt { get { return Result.ParentResult; } }
+		public MemberGrade SteelGrade { get { return Assembly.Member1.Grade; } }
+		public WidthDepth VectorScrewSpacingX1 { get { return Result.Dist_a1_cG_Mbr1; } }
+		public WidthDepth VectorScrewSpacingX2 { get { return Result.Dist_a2_cG_Mbr1; } }
+
+		/// <summary>
+		/// The doubled-up beam as the report binds it: its span, spacing and members, and under
+		/// Config the layout with the active layout's screws and distances, as the engine gives them.
+		/// </summary>
+		public class DUBAssembly
+		{
+			private DoubledUpBeamReportData data;
+			private DoubledUpBeam dub;
+
+			public DUBAssembly(DoubledUpBeamReportData data)
+			{
+				this.data = data;
+				dub = ((AssemblyReportData)data).Assembly as DoubledUpBeam;
+			}
+
+			public string Name { get { return dub.Name; } }
+			public AssemblyLoads Loads { get { return dub.Loads; } }
+			public bool NonStructMbr3 { get { return dub.NonStructMbr3; } }
+			public ScrewPosition ScrewPosition { get { return dub.ScrewPosition; } }
+			public Angle ScrewAngle { get { return dub.ScrewAngle; } }
+			public Length Span { get { return dub.BeamSpan; } }
+			public Spacing ScrewPositionBeam { get { return dub.BeamSpacing; } }
+			public DUBConfiguration Config { get { return new DUBConfiguration(data); } }
+			public DUBMember Member1 { get { return new DUBMember(dub.Member1, dub); } }
+			public DUBMember Member2 { get { return new DUBMember(dub.Member2, dub); } }
+			public DUBMember Member3 { get { return new DUBMember(dub.Member3, dub); } }
+		}
+
+		/// <summary>
+		/// The layout, compared as DUBConfig and named as the screen names it (A1, A2, B1, B2).
+		/// </summary>
+		public class DUBConfiguration
+		{
+			private DoubledUpBeamReportData data;
+			private DoubledUpBeam dub;
+
+			public DUBConfiguration(DoubledUpBeamReportData data)
+			{
+				this.data = data;
+				dub = ((AssemblyReportData)data).Assembly as DoubledUpBeam;
+			}
+
+			public static implicit operator DUBConfig(DUBConfiguration config) { return config.dub.Config; }
+
+			public string NumberOfScrews { get { return data.NbScrews; } }
+			public ScrewPosition ScrewPosition { get { return dub.ScrewPosition; } }
+			public double Distance_e1 { get { return data.Result.Dist_e1; } }
+			public double Distance_e2 { get { return data.Result.Dist_e2; } }
+			public WidthDepth Distance_a1 { get { return data.Result.Dist_a1_Mbr1; } }
+			public WidthDepth Distance_a21 { get { return data.Result.Dist_a2_Mbr1; } }
+			public double Distance_a22 { get { return data.Result.Dist_a2_Mbr2; } }
+			public double Distance_a23 { get { return data.Result.Dist_a2_Mbr3; } }
+			public double Distance_a2s { get { return data.Result.SOLLAVODist_a2_s; } }
+
+			public override string ToString()
+			{
+				return dub.Config == DUBConfig.A ? (dub.Member2Deck == MemberDeck.DeckOrPlate ? "A2" : "A1") : (dub.NonStructMbr3 ? "B1" : "B2");
+			}
+		}
+
+		/// <summary>
+		/// A member with its width's unit and the tapping depth of the screws.
+		/// </summary>
+		public class DUBMember
+		{
+			private AssemblyMember member;
+			private DoubledUpBeam dub;
+
+			public DUBMember(AssemblyMember member, DoubledUpBeam dub)
+			{
+				this.member = member;
+				this.dub = dub;
+			}
+
+			public WidthDepth Width { get { return member.Width; } }
+			public WidthDepthUnit Unit { get { return member.Width.Unit; } }
+			public MemberGrade Grade { get { return member.Grade; } }
+			public WidthDepth TappingDepthWithoutHead { get { return dub.TappingDepth; } }
+		}
 
 		public bool IsTappingDepthVisible
 		{
