@@ -211,6 +211,17 @@ namespace SOLLAVO.Tests
 			notes.CreateDocument();
 			Assert.Contains("- User-specified conservative value for kc,90, kc,90 = 1.1", notes.Document);
 			Assert.DoesNotContain(notes.Document.OfType<string>(), l => l.Contains("Pitch Angle"));
+
+			CompressionPerpReinforcementReport report = new CompressionPerpReinforcementReport() { DataSource = new System.Collections.Generic.List<CompressionPerpReinforcementReportData> { data } };
+			TensionPerpReinforcementTests.LeaveOutWpf(report);
+			report.CreateDocument();
+
+			// The bearing's side alone: its spacing a1 = 5 d, the beam and the bearing (Set 4), no
+			// beam overhang and no top plate.
+			Assert.Contains(report.Document.OfType<string>(), l => l.StartsWith("a1min | 40mm"));
+			Assert.Contains("Set 1 | 120 | 240 | N/A | Solid timber | C24", report.Document);
+			Assert.Contains("Set 4 | 120 | N/A | 200 | N/A | N/A", report.Document);
+			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Beam Overhang") || l.StartsWith("Point Load"));
 		}
 	}
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using DevExpress.XtraReports.UI;
 using iProXpress.Data;
 using SOLLAVO.Controls;
 using SOLLAVO.Data;
@@ -158,6 +160,35 @@ namespace SOLLAVO.Tests
 			Assert.Equal("2", data.NbScrews);
 			Assert.True(data.IsConfigB);
 			Assert.Equal("The side member is too high and/or not overlapping the beam enough.", data.SMRAlphaNote);
+
+			TensionPerpReinforcementReport report = new TensionPerpReinforcementReport() { DataSource = new List<TensionPerpReinforcementReportData> { data } };
+			LeaveOutWpf(report);
+			report.CreateDocument();
+
+			// The solution, the member sizes under their units and configuration B's geometry alone.
+			Assert.Contains("Screw model | WR-T 8x240", report.Document);
+			Assert.Contains("Number of screws | 2", report.Document);
+			Assert.Contains("[mm] | [mm]", report.Document);
+			Assert.Contains("Beam | 100mm | 400mm", report.Document);
+			Assert.Contains("Side member on both sides | True", report.Document);
+			Assert.Contains("Top Hole Distance To Bottom | 60mm", report.Document);
+			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Cross Spacing") || l.StartsWith("Overlap"));
+		}
+
+		/// <summary>
+		/// Leaves out of a report what needs WPF, which is not on Mono: the footer, with the
+		/// program's version, and the drawings.
+		/// </summary>
+		internal static void LeaveOutWpf(XtraReport report)
+		{
+			report.Bands.Remove(report.Bands.OfType<PageFooterBand>().Single());
+			foreach (XRPictureBox picture in report.Bands.SelectMany(AllControls).OfType<XRPictureBox>())
+				picture.DataBindings.Clear();
+		}
+
+		private static IEnumerable<XRControl> AllControls(XRControl control)
+		{
+			return control.Controls.SelectMany(AllControls).Concat(new[] { control });
 		}
 	}
 }

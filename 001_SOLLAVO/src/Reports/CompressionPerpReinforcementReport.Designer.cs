@@ -233,7 +233,7 @@ namespace SOLLAVO.Reports
             // xrPictureBox5
             // 
             this.xrPictureBox5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "SideBottom2DImage")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "BotSideDrawing")});
             this.xrPictureBox5.Dpi = 254F;
             this.xrPictureBox5.LocationFloat = new DevExpress.Utils.PointFloat(474.8001F, 75.80908F);
             this.xrPictureBox5.Name = "xrPictureBox5";
@@ -244,7 +244,7 @@ namespace SOLLAVO.Reports
             // 
             this.xrPictureBox6.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.xrPictureBox6.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "FrontBottom2DImage")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "BotFrontDrawing")});
             this.xrPictureBox6.Dpi = 254F;
             this.xrPictureBox6.LocationFloat = new DevExpress.Utils.PointFloat(0.0002422333F, 75.80917F);
             this.xrPictureBox6.Name = "xrPictureBox6";
@@ -489,7 +489,7 @@ namespace SOLLAVO.Reports
             // xrPictureBox4
             // 
             this.xrPictureBox4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "SideBottom2DImage")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "BotSideDrawing")});
             this.xrPictureBox4.Dpi = 254F;
             this.xrPictureBox4.LocationFloat = new DevExpress.Utils.PointFloat(1445F, 75.8092F);
             this.xrPictureBox4.Name = "xrPictureBox4";
@@ -500,7 +500,7 @@ namespace SOLLAVO.Reports
             // 
             this.xrPictureBox3.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.xrPictureBox3.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "FrontBottom2DImage")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "BotFrontDrawing")});
             this.xrPictureBox3.Dpi = 254F;
             this.xrPictureBox3.LocationFloat = new DevExpress.Utils.PointFloat(970.2001F, 75.80933F);
             this.xrPictureBox3.Name = "xrPictureBox3";
@@ -851,7 +851,7 @@ namespace SOLLAVO.Reports
             // xrPictureBox2
             // 
             this.xrPictureBox2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "SideTop2DImage")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "TopSideDrawing")});
             this.xrPictureBox2.Dpi = 254F;
             this.xrPictureBox2.LocationFloat = new DevExpress.Utils.PointFloat(474.7997F, 1223.485F);
             this.xrPictureBox2.Name = "xrPictureBox2";
@@ -861,7 +861,7 @@ namespace SOLLAVO.Reports
             // xrPictureBox1
             // 
             this.xrPictureBox1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "FrontTop2DImage")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "TopFrontDrawing")});
             this.xrPictureBox1.Dpi = 254F;
             this.xrPictureBox1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 1223.175F);
             this.xrPictureBox1.Name = "xrPictureBox1";
@@ -1551,7 +1551,7 @@ namespace SOLLAVO.Reports
             // xrTableCell84
             // 
             this.xrTableCell84.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "[Set1CompressionMemberLength]")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "[Set1CompressionMemberMaterial]")});
             this.xrTableCell84.Dpi = 254F;
             this.xrTableCell84.Name = "xrTableCell84";
             this.xrTableCell84.StylePriority.UseTextAlignment = false;
@@ -1563,7 +1563,7 @@ namespace SOLLAVO.Reports
             // 
             this.xrTableCell80.Borders = DevExpress.XtraPrinting.BorderSide.Right;
             this.xrTableCell80.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "[Set1CompressionMemberMaterial]")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "[Set1CompressionMemberGrade]")});
             this.xrTableCell80.Dpi = 254F;
             this.xrTableCell80.Name = "xrTableCell80";
             this.xrTableCell80.StylePriority.UseBorders = false;
@@ -1805,7 +1805,7 @@ namespace SOLLAVO.Reports
             this.imgMainView.BackColor = System.Drawing.Color.Transparent;
             this.imgMainView.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.imgMainView.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "[MainView2DImage]")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "MainDrawing")});
             this.imgMainView.Dpi = 254F;
             this.imgMainView.LocationFloat = new DevExpress.Utils.PointFloat(633F, 527.2227F);
             this.imgMainView.Name = "imgMainView";

@@ -9,6 +9,7 @@ using SOLLAVO.DrawElements;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
+using TellaRa.Common.Units;
 
 namespace SOLLAVO.Reports
 {
@@ -178,6 +179,66 @@ namespace SOLLAVO.Reports
                 return Assembly.BottomResults != null && Assembly.BottomResults.ActiveSolutionNbScrews != null && Assembly.BottomResults.ActiveSolutionNbScrews.ResultDetails != null && Assembly.TopResults != null && Assembly.TopResults.ActiveSolutionNbScrews != null && Assembly.TopResults.ActiveSolutionNbScrews.ResultDetails != null;
             } 
         }
+
+        #region Report values
+
+        /// <summary>
+        /// The values the report binds. Set 1 of the spacings is the bearing (bottom), Set 2 the top
+        /// load plate; in the member table Set 1 is the beam, the compression member, and Set 4 the
+        /// bearing. Lengths are in mm, as the report prints them.
+        /// </summary>
+        public ReportSetsConfiguration ReportConfiguration { get { return new ReportSetsConfiguration(this); } }
+        public SpacingDistances Set1SpacingDistances { get { return BotResult != null ? new SpacingDistances(BotResult) : null; } }
+        public SpacingDistances Set2SpacingDistances { get { return TopResult != null ? new SpacingDistances(TopResult) : null; } }
+        public double Set1CompressionMemberWidth { get { return Assembly.Beam.Width.Value; } }
+        public double Set1CompressionMemberDepth { get { return Assembly.Beam.Height.Value; } }
+        public MemberMaterial Set1CompressionMemberMaterial { get { return Assembly.Beam.Material; } }
+        public MemberGrade Set1CompressionMemberGrade { get { return Assembly.Beam.Grade; } }
+        public double Set4MemberWidth { get { return Assembly.BearingWidth.Value; } }
+        public double Set4MemberLength { get { return Assembly.BearingLength.Value; } }
+        public double AssemblyPointLoadBeamWidth { get { return Assembly.PLWidth.Value; } }
+        public double AssemblyLength { get { return Assembly.PLLength.Value; } }
+        public double MemberOverhang { get { return Assembly.BeamOverhang.Value; } }
+        public double MemberPointLoadOffset { get { return Assembly.PLOffset.Value; } }
+        public double AssemblyTopPlateThickness { get { return TopResult != null ? TopResult.t_SteelPlate : 0; } }
+
+        /// <summary>
+        /// The sides that have results and the names that head their columns.
+        /// </summary>
+        public class ReportSetsConfiguration
+        {
+            private CompressionPerpReinforcementReportData data;
+
+            public ReportSetsConfiguration(CompressionPerpReinforcementReportData data)
+            {
+                this.data = data;
+            }
+
+            public string ReportSet1Name { get { return data.Assembly.BottomResults != null ? data.Assembly.BottomResults.Name : null; } }
+            public string ReportSet2Name { get { return data.Assembly.TopResults != null ? data.Assembly.TopResults.Name : null; } }
+            public bool BottomResults { get { return data.BotResult != null; } }
+            public bool TopResults { get { return data.TopResult != null; } }
+        }
+
+        /// <summary>
+        /// The spacings and distances of a side's active layout.
+        /// </summary>
+        public class SpacingDistances
+        {
+            private AssemblyDesignResult layout;
+
+            public SpacingDistances(AssemblyDesignResult layout)
+            {
+                this.layout = layout;
+            }
+
+            public WidthDepth A1 { get { return layout.Dist_a1_Mbr1; } }
+            public WidthDepth A1CG { get { return layout.Dist_a1_cG_Mbr1; } }
+            public WidthDepth A2 { get { return layout.Dist_a2_Mbr1; } }
+            public WidthDepth A2CG { get { return layout.Dist_a2_cG_Mbr1; } }
+        }
+
+        #endregion Report values
 
         #region Images
 

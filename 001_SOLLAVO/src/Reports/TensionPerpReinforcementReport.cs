@@ -46,8 +46,7 @@ namespace SOLLAVO.Reports {
         private DevExpress.XtraReports.UI.XRTableCell xrtcMemberInfosDepthHeader;
         private DevExpress.XtraReports.UI.XRLabel xrMemberInfosHeader;
         /// <summary>
-        /// Both sketch boxes and imgMainView bind to SOLLAVOProject.Image and zoom it to fit their
-        /// own sizes.
+        /// The front and top drawings (imgMainView the main one), each zoomed to fit its own size.
         /// </summary>
         private DevExpress.XtraReports.UI.XRPictureBox xrPictureBox4;
         private DevExpress.XtraReports.UI.XRPictureBox xrPictureBox3;
@@ -715,7 +714,7 @@ namespace SOLLAVO.Reports {
             this.xrTableCell69.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(242)))), ((int)(((byte)(243)))));
             this.xrTableCell69.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.xrTableCell69.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.MeasuringUnit", "\\[(?<=\\[).*?(?=\\]])")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.MeasuringUnit", "[{0}]")});
             this.xrTableCell69.Dpi = 254F;
             this.xrTableCell69.Name = "xrTableCell69";
             this.xrTableCell69.StylePriority.UseBackColor = false;
@@ -730,7 +729,7 @@ namespace SOLLAVO.Reports {
             this.xrTableCell70.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(242)))), ((int)(((byte)(243)))));
             this.xrTableCell70.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.xrTableCell70.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.Unit", "\\[(?<=\\[).*?(?=\\]])")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.Unit", "[{0}]")});
             this.xrTableCell70.Dpi = 254F;
             this.xrTableCell70.Name = "xrTableCell70";
             this.xrTableCell70.StylePriority.UseBackColor = false;
@@ -745,7 +744,7 @@ namespace SOLLAVO.Reports {
             this.xrtcMemberInfosThicknessUnit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(242)))), ((int)(((byte)(243)))));
             this.xrtcMemberInfosThicknessUnit.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.xrtcMemberInfosThicknessUnit.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.ThicknessCurrentUnitAbbreviation", "\\[(?<=\\[).*?(?=\\]])")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.ThicknessCurrentUnitAbbreviation", "[{0}]")});
             this.xrtcMemberInfosThicknessUnit.Dpi = 254F;
             this.xrtcMemberInfosThicknessUnit.Name = "xrtcMemberInfosThicknessUnit";
             this.xrtcMemberInfosThicknessUnit.StylePriority.UseBackColor = false;
@@ -941,7 +940,7 @@ namespace SOLLAVO.Reports {
             // 
             this.xrTableCell94.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableCell94.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.JoistMaterial")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.JoistGrade")});
             this.xrTableCell94.Dpi = 254F;
             this.xrTableCell94.Name = "xrTableCell94";
             this.xrTableCell94.StylePriority.UseBorders = false;
@@ -1161,7 +1160,7 @@ namespace SOLLAVO.Reports {
             // 
             // VisibleIfConfigB
             // 
-            this.VisibleIfConfigB.Condition = "[TensionPerpReinforcementReport.IsConfigB] = False";
+            this.VisibleIfConfigB.Condition = "[TensionPerpReinforcementReport.IsConfigB] = True";
             this.VisibleIfConfigB.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
             this.VisibleIfConfigB.Name = "VisibleIfConfigB";
             // 
@@ -1431,7 +1430,7 @@ namespace SOLLAVO.Reports {
             // 
             // VisibleIfConfigA
             // 
-            this.VisibleIfConfigA.Condition = "[TensionPerpReinforcementReport.IsConfigA] = False";
+            this.VisibleIfConfigA.Condition = "[TensionPerpReinforcementReport.IsConfigA] = True";
             this.VisibleIfConfigA.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
             this.VisibleIfConfigA.Name = "VisibleIfConfigA";
             // 
@@ -1643,7 +1642,7 @@ namespace SOLLAVO.Reports {
             // xrTableCell464
             // 
             this.xrTableCell464.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.GeometryConfigCEndDistanceTop")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TensionPerpReinforcementReport.GeometryConfigCOverlap")});
             this.xrTableCell464.Dpi = 254F;
             this.xrTableCell464.Name = "xrTableCell464";
             this.xrTableCell464.Text = "xrTableCell464";
@@ -1727,7 +1726,7 @@ namespace SOLLAVO.Reports {
             // 
             // VisibleIfConfigC
             // 
-            this.VisibleIfConfigC.Condition = "[TensionPerpReinforcementReport.IsConfigC] = False";
+            this.VisibleIfConfigC.Condition = "[TensionPerpReinforcementReport.IsConfigC] = True";
             this.VisibleIfConfigC.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
             this.VisibleIfConfigC.Name = "VisibleIfConfigC";
             // 
@@ -1736,7 +1735,7 @@ namespace SOLLAVO.Reports {
             this.imgMainView.BackColor = System.Drawing.Color.Transparent;
             this.imgMainView.Borders = DevExpress.XtraPrinting.BorderSide.All;
             this.imgMainView.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "SOLLAVOProject.Image")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "MainDrawing")});
             this.imgMainView.Dpi = 254F;
             this.imgMainView.LocationFloat = new DevExpress.Utils.PointFloat(482.6F, 696.3834F);
             this.imgMainView.Name = "imgMainView";
@@ -2045,7 +2044,7 @@ namespace SOLLAVO.Reports {
             // xrPictureBox3
             // 
             this.xrPictureBox3.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "SOLLAVOProject.Image")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "FrontDrawing")});
             this.xrPictureBox3.Dpi = 254F;
             this.xrPictureBox3.LocationFloat = new DevExpress.Utils.PointFloat(791.1041F, 1399.117F);
             this.xrPictureBox3.Name = "xrPictureBox3";
@@ -2055,7 +2054,7 @@ namespace SOLLAVO.Reports {
             // xrPictureBox4
             // 
             this.xrPictureBox4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "SOLLAVOProject.Image")});
+            new DevExpress.XtraReports.UI.XRBinding("Image", null, "TopDrawing")});
             this.xrPictureBox4.Dpi = 254F;
             this.xrPictureBox4.LocationFloat = new DevExpress.Utils.PointFloat(791.1041F, 1805.117F);
             this.xrPictureBox4.Name = "xrPictureBox4";

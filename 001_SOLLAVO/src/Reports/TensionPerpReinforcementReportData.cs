@@ -1,4 +1,5 @@
 using SOLLAVO.Data;
+using iProXpress.Data;
 using TellaRa.Common.Units;
 using TellaRa.Common.Localization;
 using System.Windows;
@@ -41,6 +42,57 @@ namespace SOLLAVO.Reports
         public bool IsConfigA { get { return Assembly.Config == TensionPerpReinforcement.ConfigEnum.A; } }
         public bool IsConfigB { get { return Assembly.Config == TensionPerpReinforcement.ConfigEnum.B; } }
         public bool IsConfigC { get { return Assembly.Config == TensionPerpReinforcement.ConfigEnum.C; } }
+
+        /// <summary>
+        /// The report binds its values under "TensionPerpReinforcementReport.": those of this data,
+        /// the members below.
+        /// </summary>
+        public TensionPerpReinforcementReportData TensionPerpReinforcementReport { get { return this; } }
+
+        public bool IsTappingVisible { get { return IsTappingDepthVisible; } }
+        public string SolutionSummaryNumberOfScrews { get { return NbScrews; } }
+        public Screw SolutionSummaryScrewModel { get { return Assembly.Results.ActiveSolutionProduct.Screw; } }
+        public WidthDepth MinDist_a1 { get { return Result.Dist_a1_Mbr1; } }
+        public WidthDepth MinDist_a2 { get { return Result.Dist_a2_Mbr1; } }
+        public WidthDepth MinDist_a2cg { get { return Result.Dist_a2_cG_Mbr1; } }
+
+        /// <summary>
+        /// The member table: the unit of its width, depth and thickness columns, the beam's width
+        /// and depth, and the joist's, which are the side members in configuration C.
+        /// </summary>
+        public string MeasuringUnit { get { return Assembly.Beam.Width.DisplayedUnit.DisplayString; } }
+        public string Unit { get { return Assembly.Beam.Height.DisplayedUnit.DisplayString; } }
+        public string ThicknessCurrentUnitAbbreviation { get { return Assembly.Joist.Height.DisplayedUnit.DisplayString; } }
+        public WidthDepth MeasuringBeamThickness { get { return Assembly.Beam.Width; } }
+        public WidthDepth BeamThickness { get { return Assembly.Beam.Height; } }
+        public MemberMaterial BeamMaterial { get { return Assembly.Beam.Material; } }
+        public MemberGrade BeamGrade { get { return Assembly.Beam.Grade; } }
+        public WidthDepth JoistWidth { get { return Assembly.Joist.Width; } }
+        public WidthDepth JoistDepth { get { return Assembly.Joist.Height; } }
+        public MemberMaterial JoistMaterial { get { return Assembly.Joist.Material; } }
+        public MemberGrade JoistGrade { get { return Assembly.Joist.Grade; } }
+
+        /// <summary>
+        /// The geometry of configurations A (crossed screws), B (hanger) and C (side members); the
+        /// screw position and the tapping are those of every configuration.
+        /// </summary>
+        public bool SideMemberBothSides { get { return Assembly.BothSides; } }
+        public int GeometryConfigASideRows { get { return Assembly.XScrewNbHorizontalScrewRows; } }
+        public WidthDepth GeometryConfigACrossSpacing { get { return Assembly.XScrewCrossSpacing; } }
+        public WidthDepth GeometryConfigAPairSpacing { get { return Assembly.XScrewPairSpacing; } }
+        public WidthDepth GeometryConfigAEdgeDistance { get { return Assembly.XScrewEdgeDistance; } }
+        public WidthDepth GeometryConfigAEndDistanceBottom { get { return Assembly.XScrewEndDistanceBottom; } }
+        public WidthDepth GeometryConfigBHolesSpacing { get { return Assembly.HangerOuterHoleSpacing; } }
+        public WidthDepth GeometryConfigBTopHoleToBottom { get { return Assembly.HangerTopHoleDistanceToBottom; } }
+        public ScrewPosition GeometryConfigBScrewPosition { get { return Assembly.ScrewPosition; } }
+        public TappingDirection GeometryConfigBTappingDirection { get { return Assembly.TappingDirection; } }
+        public int GeometryConfigCVertRows { get { return Assembly.SideMemberNbVerticalScrewRows; } }
+        public int GeometryConfigCHorRows { get { return Assembly.SideMemberNbHorizontalScrewRows; } }
+        public WidthDepth GeometryConfigCEdgeDistance { get { return Assembly.SideMemberEdgeDistance; } }
+        public WidthDepth GeometryConfigCEndDistanceTop { get { return Assembly.SideMemberEndDistanceTop; } }
+        public WidthDepth GeometryConfigCEndDistanceBottom { get { return Assembly.SideMemberEndDistanceBottom; } }
+        public WidthDepth GeometryConfigCOverlap { get { return Assembly.SideMemberOverlap; } }
+        public WidthDepth GeometryConfigTappingHoleDepth { get { return Assembly.TappingDepth; } }
 
         public string SMRAlphaNote
         {
