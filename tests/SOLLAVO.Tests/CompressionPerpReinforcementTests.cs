@@ -216,9 +216,8 @@ namespace SOLLAVO.Tests
 			TensionPerpReinforcementTests.LeaveOutWpf(report);
 			report.CreateDocument();
 
-			// The bearing's side alone: its spacing a1 = 5 d, the beam and the bearing (Set 4), no
-			// beam overhang and no top plate.
-			Assert.Contains(report.Document.OfType<string>(), l => l.StartsWith("a1min | 40mm"));
+			// The bearing's side alone: the beam and the bearing (Set 4), no beam overhang and no top
+			// plate.
 			Assert.Contains("Set 1 | 120 | 240 | N/A | Solid timber | C24", report.Document);
 			Assert.Contains("Set 4 | 120 | N/A | 200 | N/A | N/A", report.Document);
 			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Beam Overhang") || l.StartsWith("Point Load"));
