@@ -88,6 +88,8 @@ namespace SOLLAVO.Controls
         return;
       ViewModel.ResultsChangedNotification.Raised += (s, a) => OnResultsChangedNotification(a);
       ViewModel.ValidationErrorsOnDesignNotification.Raised += (s, a) => OnValidationErrorsOnDesignRequest(a);
+      ViewModel.WaitRequest.WaitRaised += (s, a) => Cursor = Cursors.Wait;
+      ViewModel.WaitRequest.ResumeRaised += (s, a) => Cursor = null;
     }
 
     private void DoubledUpBeamControl_SizeChanged(object sender, SizeChangedEventArgs e)

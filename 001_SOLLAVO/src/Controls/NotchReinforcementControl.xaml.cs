@@ -81,6 +81,8 @@ namespace SOLLAVO.Controls
                 return;
             ViewModel.ResultsChangedNotification.Raised += (s, a) => OnResultsChangedNotification(a);
             ViewModel.ValidationErrorsOnDesignNotification.Raised += (s, a) => OnValidationErrorsOnDesignRequest(a);
+            ViewModel.WaitRequest.WaitRaised += (s, a) => Cursor = Cursors.Wait;
+            ViewModel.WaitRequest.ResumeRaised += (s, a) => Cursor = null;
         }
 
         private void NotchReinforcementControl_SizeChanged(object sender, SizeChangedEventArgs e)
