@@ -224,6 +224,15 @@ namespace SOLLAVO
             }
         }
 
+        /// <summary>
+        /// Called once the main window is on screen: the splash, which covered the start up to
+        /// here, closes. The program carries no release notes, so there is nothing new to show.
+        /// </summary>
+        public void ShowWhatsNewOnFirstRelease()
+        {
+            CloseSplashScreen();
+        }
+
         private void Application_Startup(object sender, StartupEventArgs e)
         {
             bool mustQuit = false;

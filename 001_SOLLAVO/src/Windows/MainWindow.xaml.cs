@@ -64,7 +64,7 @@ namespace SOLLAVO.Windows
             if (DesignerProperties.GetIsInDesignMode(this))
                 return;
 
-            Title = App.AppTitle;
+            Title = App.ApplicationName_ShortName;
 
             // Customize for TwinUD only.
             if (Properties.Settings.Default.TwinUDOnly)
@@ -127,9 +127,9 @@ namespace SOLLAVO.Windows
 
             // A file passed in at start-up is opened. Otherwise the window starts with a new
             // project.
-            if (App.ProjectFileToLoad != null)
+            if (App.OpenFile != null)
             {
-                Open(App.ProjectFileToLoad);
+                Open(App.OpenFile);
             }
             else
             {
@@ -211,9 +211,9 @@ namespace SOLLAVO.Windows
                 (TellaRa.Common.Units.WidthDepthUnit)SOLLAVO.Properties.Settings.Default.WidthDepthUnit,
                 (TellaRa.Common.Units.SpacingUnit)SOLLAVO.Properties.Settings.Default.SpacingUnit,
                 (TellaRa.Common.Units.AngleUnit)SOLLAVO.Properties.Settings.Default.AngleUnit,
-                UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)SOLLAVO.Properties.Settings.Default.LoadUnit).Point,
-                UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)SOLLAVO.Properties.Settings.Default.LoadUnit).Linear,
-                UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)SOLLAVO.Properties.Settings.Default.LoadUnit).Area,
+                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)SOLLAVO.Properties.Settings.Default.LoadUnit).PointLoadUnit,
+                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)SOLLAVO.Properties.Settings.Default.LoadUnit).LinearLoadUnit,
+                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)SOLLAVO.Properties.Settings.Default.LoadUnit).AreaLoadUnit,
                 (TellaRa.Common.Units.MomentUnit)SOLLAVO.Properties.Settings.Default.MomentUnit,
                 (TellaRa.Common.Units.StressUnit)SOLLAVO.Properties.Settings.Default.PressureUnit,
                 Config.RoofInsulationFixingDisableScrewModelFilter);
@@ -254,7 +254,7 @@ namespace SOLLAVO.Windows
                 // their view model so displayed values take the new language.
                 if (dp.Content is ProjectControl)
                 {
-                    (dp.Content as ProjectControl).OnLanguageChanged();
+                    (dp.Content as ProjectControl).UpdateCountryCode();
                 }
                 else if (dp.Content is UserControl && (dp.Content as UserControl).DataContext is ViewModelBase)
                 {
@@ -291,9 +291,9 @@ namespace SOLLAVO.Windows
                 (TellaRa.Common.Units.WidthDepthUnit)SOLLAVO.Properties.Settings.Default.WidthDepthUnit,
                 (TellaRa.Common.Units.SpacingUnit)SOLLAVO.Properties.Settings.Default.SpacingUnit,
                 (TellaRa.Common.Units.AngleUnit)SOLLAVO.Properties.Settings.Default.AngleUnit,
-                UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)SOLLAVO.Properties.Settings.Default.LoadUnit).Point,
-                UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)SOLLAVO.Properties.Settings.Default.LoadUnit).Linear,
-                UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)SOLLAVO.Properties.Settings.Default.LoadUnit).Area,
+                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)SOLLAVO.Properties.Settings.Default.LoadUnit).PointLoadUnit,
+                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)SOLLAVO.Properties.Settings.Default.LoadUnit).LinearLoadUnit,
+                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)SOLLAVO.Properties.Settings.Default.LoadUnit).AreaLoadUnit,
                 (TellaRa.Common.Units.MomentUnit)SOLLAVO.Properties.Settings.Default.MomentUnit,
                 (TellaRa.Common.Units.StressUnit)SOLLAVO.Properties.Settings.Default.PressureUnit,
                 Config.RoofInsulationFixingDisableScrewModelFilter);
@@ -466,7 +466,7 @@ namespace SOLLAVO.Windows
                 project.TitleChanged += new EventHandler(project_TitleChanged);
 
                 ProjectControl projectControl = new ProjectControl();
-                projectControl.LoadFromProject(project);
+                projectControl.Project = project;
 
                 uc = projectControl;
                 title = project.Title;
@@ -898,7 +898,7 @@ namespace SOLLAVO.Windows
             RegistrationWindow dlgReg;
 
             // An existing registration returns true at once without showing the dialog.
-            if (!App.LiveUpdateSettings.CheckRegistration())
+            if (!App.Current.CheckUserRegistrationPassword())
             {
                 dlgReg = new RegistrationWindow();
                 dlgReg.Owner = this;
@@ -914,8 +914,8 @@ namespace SOLLAVO.Windows
             {
                 // The entered code is stored and then checked again. Cancelling the dialog returns
                 // false with no message.
-                App.LiveUpdateSettings.AddRegistration(dlgReg.txtRegistration.Text);
-                if (App.LiveUpdateSettings.CheckRegistration())
+                App.Current.ClearRegistrationPassword(dlgReg.keyPasswordEdit.Text);
+                if (App.Current.CheckUserRegistrationPassword())
                 {
                     return true;
                 }
@@ -1079,10 +1079,10 @@ namespace SOLLAVO.Windows
         /// Shows the user settings window on the given tab and applies the settings when they are confirmed.
         /// </summary>
         /// <param name="tab">The tab to show.</param>
-        private void ShowSettingsWindow(UserSettingsWindow.UserSettingsTab tab)
+        private void ShowSettingsWindow(UserSettingsWindow.UserSettingsWindowPage tab)
         {
             UserSettingsWindow dlgSettings = new UserSettingsWindow();
-            dlgSettings.SelectTab(tab);
+            dlgSettings.WindowPage = tab;
             dlgSettings.Owner = this;
             if (dlgSettings.ShowDialog() == true)
             {
@@ -1096,12 +1096,12 @@ namespace SOLLAVO.Windows
                     (TellaRa.Common.Units.WidthDepthUnit)Properties.Settings.Default.WidthDepthUnit,
                     (TellaRa.Common.Units.SpacingUnit)Properties.Settings.Default.SpacingUnit,
                     (TellaRa.Common.Units.AngleUnit)Properties.Settings.Default.AngleUnit,
-                    UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Point,
-                    UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Linear,
-                    UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Area,
+                    UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).PointLoadUnit,
+                    UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).LinearLoadUnit,
+                    UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).AreaLoadUnit,
                     (TellaRa.Common.Units.MomentUnit)Properties.Settings.Default.MomentUnit,
                     (TellaRa.Common.Units.StressUnit)Properties.Settings.Default.PressureUnit,
-                    App.IsAdvancedUser && Properties.Settings.Default.RoofInsulationFixingDisableScrewModelFilter);
+                    App.ResetSettings && Properties.Settings.Default.RoofInsulationFixingDisableScrewModelFilter);
 
                 Project.RaiseConfigChanged();
                 // User details are copied only into a project that already has unsaved changes.
@@ -1113,7 +1113,7 @@ namespace SOLLAVO.Windows
                 {
                     if (dp.Content is ProjectControl)
                     {
-                        (dp.Content as ProjectControl).OnLanguageChanged();
+                        (dp.Content as ProjectControl).UpdateCountryCode();
                     }
                     else if (dp.Content is RoofInsulationFixingControl)
                     {
@@ -1123,7 +1123,7 @@ namespace SOLLAVO.Windows
             }
 
             // Read whether or not the settings dialog was confirmed.
-            if (dlgSettings.CheckForUpdates)
+            if (dlgSettings.FormIsValid)
             {
                 bool proceed = true;
 
@@ -1131,7 +1131,7 @@ namespace SOLLAVO.Windows
                 // update check run on a modified project.
                 if ((Project != null) && Project.Modified)
                 {
-                    switch (DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_SAVE_BEFORE_UPDATE", "Save the current project before checking for updates?"), App.AppTitle, MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation, MessageBoxResult.Cancel))
+                    switch (DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_SAVE_BEFORE_UPDATE", "Save the current project before checking for updates?"), App.ApplicationName_ShortName, MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation, MessageBoxResult.Cancel))
                     {
                         case MessageBoxResult.Yes: // Save
                             proceed = SaveExistingFile();
@@ -1158,7 +1158,7 @@ namespace SOLLAVO.Windows
                     {
                         if (updates.Updates.Count > 0)
                         {
-                            if (TellaRa.Common.LiveUpdate.LiveUpdate.DisplayUpdates((System.Windows.Forms.IWin32Window)null, App.LiveUpdateProduct, updates) == System.Windows.Forms.DialogResult.OK)
+                            if (TellaRa.Common.LiveUpdate.LiveUpdate.DisplayUpdates((System.Windows.Forms.IWin32Window)null, App.ApplicationIcon, updates) == System.Windows.Forms.DialogResult.OK)
                             {
                                 // The check time is stamped once the user accepts the update list,
                                 // before the updates are applied. When no updates are found it is
@@ -1186,7 +1186,7 @@ namespace SOLLAVO.Windows
         /// <param name="e">The <see cref="DevExpress.Xpf.Bars.ItemClickEventArgs"/> instance containing the event data.</param>
         private void barHomeUserSettings_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ShowSettingsWindow(UserSettingsWindow.UserSettingsTab.Home);
+            ShowSettingsWindow(UserSettingsWindow.UserSettingsWindowPage.UserSettings);
         }
 
         /// <summary>
@@ -1196,7 +1196,7 @@ namespace SOLLAVO.Windows
         /// <param name="e">The <see cref="DevExpress.Xpf.Bars.ItemClickEventArgs"/> instance containing the event data.</param>
         private void barDisplayDisplaySettings_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ShowSettingsWindow(UserSettingsWindow.UserSettingsTab.Display);
+            ShowSettingsWindow(UserSettingsWindow.UserSettingsWindowPage.UserSettings);
         }
 
         /// <summary>
@@ -1248,7 +1248,7 @@ namespace SOLLAVO.Windows
 
             if ((Project != null) && Project.Modified)
             {
-                switch (DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_SAVE_CURRENT_PROJECT", "Save the current project?"), App.AppTitle, MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation, MessageBoxResult.Cancel))
+                switch (DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_SAVE_CURRENT_PROJECT", "Save the current project?"), App.ApplicationName_ShortName, MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation, MessageBoxResult.Cancel))
                 {
                     case MessageBoxResult.Yes: // Save
                         proceed = SaveExistingFile();
@@ -1296,9 +1296,9 @@ namespace SOLLAVO.Windows
                     (TellaRa.Common.Units.WidthDepthUnit)Properties.Settings.Default.WidthDepthUnit,
                     (TellaRa.Common.Units.SpacingUnit)Properties.Settings.Default.SpacingUnit,
                     (TellaRa.Common.Units.AngleUnit)Properties.Settings.Default.AngleUnit,
-                    UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Point,
-                    UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Linear,
-                    UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Area,
+                    UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).PointLoadUnit,
+                    UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).LinearLoadUnit,
+                    UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).AreaLoadUnit,
                     (TellaRa.Common.Units.MomentUnit)Properties.Settings.Default.MomentUnit,
                     (TellaRa.Common.Units.StressUnit)Properties.Settings.Default.PressureUnit,
                     Config.RoofInsulationFixingDisableScrewModelFilter);
@@ -1372,7 +1372,7 @@ namespace SOLLAVO.Windows
 
                     if (boReload)
                     {
-                        DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_FILE_ALREADY_OPENED", "The file was already opened."), App.AppTitle, MessageBoxButton.OK, MessageBoxImage.Information);
+                        DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_FILE_ALREADY_OPENED", "The file was already opened."), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Information);
                     }
                     else
                     {
@@ -1382,7 +1382,7 @@ namespace SOLLAVO.Windows
 
                         if ((Project != null) && Project.Modified)
                         {
-                            switch (DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_SAVE_CURRENT_PROJECT", "Save the current project?"), App.AppTitle, MessageBoxButton.YesNoCancel))
+                            switch (DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_SAVE_CURRENT_PROJECT", "Save the current project?"), App.ApplicationName_ShortName, MessageBoxButton.YesNoCancel))
                             {
                                 case MessageBoxResult.Yes: // Save
                                     boProceed = SaveExistingFile();
@@ -1435,9 +1435,9 @@ namespace SOLLAVO.Windows
                                             (TellaRa.Common.Units.WidthDepthUnit)Properties.Settings.Default.WidthDepthUnit,
                                             (TellaRa.Common.Units.SpacingUnit)Properties.Settings.Default.SpacingUnit,
                                             (TellaRa.Common.Units.AngleUnit)Properties.Settings.Default.AngleUnit,
-                                            UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Point,
-                                            UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Linear,
-                                            UserSettingsWindow.LoadUnit.FromStored((UserSettingsWindow.LoadUnit.StoredUnit)Properties.Settings.Default.LoadUnit).Area,
+                                            UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).PointLoadUnit,
+                                            UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).LinearLoadUnit,
+                                            UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).AreaLoadUnit,
                                             (TellaRa.Common.Units.MomentUnit)Properties.Settings.Default.MomentUnit,
                                             (TellaRa.Common.Units.StressUnit)Properties.Settings.Default.PressureUnit,
                                             Config.RoofInsulationFixingDisableScrewModelFilter);
@@ -1453,23 +1453,23 @@ namespace SOLLAVO.Windows
                                             }
                                             else
                                             {
-                                                DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_ERROR_LOADING_FILE", "Error loading file."), App.AppTitle, MessageBoxButton.OK, MessageBoxImage.Error);
+                                                DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_ERROR_LOADING_FILE", "Error loading file."), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Error);
                                             }
                                         }
                                         else
                                         {
-                                            DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_DESIGN_CODE_NOT_ACTIVATED", "The project file was created from a design code that is not currently activated"), App.AppTitle, MessageBoxButton.OK, MessageBoxImage.Error);
+                                            DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_DESIGN_CODE_NOT_ACTIVATED", "The project file was created from a design code that is not currently activated"), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Error);
                                         }
                                     }
                                     break;
                                 case Project.LoadResult.RequiresCurrentIProxPressVersion:
-                                    DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_REQUIRES_NEWER_VERSION", "The project file was created from a newer version of iProXpress and is not compatible with this version. Please update your iProXpress software."), App.AppTitle, MessageBoxButton.OK, MessageBoxImage.Error);
+                                    DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_REQUIRES_NEWER_VERSION", "The project file was created from a newer version of iProXpress and is not compatible with this version. Please update your iProXpress software."), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Error);
                                     break;
                                 case Project.LoadResult.VersionError:
-                                    DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_VERSION_ERROR", "The project file was created from a newer version of iProXpress and is not compatible with this version. Please update your iProXpress software."), App.AppTitle, MessageBoxButton.OK, MessageBoxImage.Error);
+                                    DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_VERSION_ERROR", "The project file was created from a newer version of iProXpress and is not compatible with this version. Please update your iProXpress software."), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Error);
                                     break;
                                 default:
-                                    DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_ERROR_LOADING_FILE", "Error loading file."), App.AppTitle, MessageBoxButton.OK, MessageBoxImage.Error);
+                                    DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_ERROR_LOADING_FILE", "Error loading file."), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Error);
                                     break;
                             }
                         }
@@ -1480,7 +1480,7 @@ namespace SOLLAVO.Windows
             {
                 // Any exception anywhere in the open flow ends up here. The message is shown and
                 // the current project stays as it was.
-                DXMessageBox.Show(this, "Error trying to open file:\r\n" + ex.Message, App.AppTitle);
+                DXMessageBox.Show(this, "Error trying to open file:\r\n" + ex.Message, App.ApplicationName_ShortName);
             }
         }
 
@@ -1511,7 +1511,7 @@ namespace SOLLAVO.Windows
             }
             catch (Exception ex)
             {
-                DXMessageBox.Show(this, "Error saving file:\r\n" + ex.Message, App.AppTitle);
+                DXMessageBox.Show(this, "Error saving file:\r\n" + ex.Message, App.ApplicationName_ShortName);
             }
             return result;
         }
@@ -1570,7 +1570,7 @@ namespace SOLLAVO.Windows
             }
             catch (Exception ex)
             {
-                DXMessageBox.Show(this, "Error saving file:\r\n" + ex.Message, App.AppTitle);
+                DXMessageBox.Show(this, "Error saving file:\r\n" + ex.Message, App.ApplicationName_ShortName);
             }
             return result;
         }
@@ -1686,8 +1686,8 @@ namespace SOLLAVO.Windows
 
                 // Finishing the new setup.
                 this.project = project;
-                this.controlProjectDetails.LoadFromProject(project);
-                this.controlCustomer.LoadFromProject(project);
+                this.controlProjectDetails.Project = project;
+                this.controlCustomer.Project = project;
 
                 // The project row is created first. Each assembly then finds it through
                 // TreeItemGet(assembly.Project) as its parent. With the order reversed, assemblies
@@ -1737,7 +1737,7 @@ namespace SOLLAVO.Windows
         /// <param name="e">The <see cref="DevExpress.Xpf.Bars.ItemClickEventArgs"/> instance containing the event data.</param>
         private void barAbout_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Window about = new AboutWindow();
+            System.Windows.Window about = new AboutWindow();
             about.Owner = this;
             about.ShowDialog();
         }
@@ -1768,7 +1768,7 @@ namespace SOLLAVO.Windows
             // window open.
             if ((Project != null) && Project.Modified)
             {
-                MessageBoxResult result = DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_SAVE_BEFORE_CLOSING", "Save the current project before closing?"), App.AppTitle, MessageBoxButton.YesNoCancel);
+                MessageBoxResult result = DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_SAVE_BEFORE_CLOSING", "Save the current project before closing?"), App.ApplicationName_ShortName, MessageBoxButton.YesNoCancel);
                 if (result == MessageBoxResult.Yes)
                 {
                     // Continue close only if save is successful.
@@ -1786,7 +1786,7 @@ namespace SOLLAVO.Windows
             // Live update settings are shut down only once the close is certain to go ahead.
             if (!e.Cancel)
             {
-                App.LiveUpdateSettings.Shutdown();
+                App.ProxySettings.Save();
             }
         }
         #endregion
@@ -1806,6 +1806,20 @@ namespace SOLLAVO.Windows
                 {
                     a.Name = _model.Name;
                 }
+            }
+        }
+        /// <summary>
+        /// Keeps the tab whose menu opens for Rename and Delete, which act on an assembly: on any
+        /// other panel they are hidden.
+        /// </summary>
+        private void dockLayoutManager_ShowingMenu(object sender, ShowingMenuEventArgs e)
+        {
+            menuDocumentPanel = e.TargetElement as DocumentPanel;
+            bool isAssembly = GetDocumentPanelKey(menuDocumentPanel) is Assembly;
+            foreach (BarItem item in e.Items)
+            {
+                if (item.Name == barRename.Name || item.Name == barDelete.Name)
+                    item.IsVisible = isAssembly;
             }
         }
         private void barDelete_ItemClick(object sender, ItemClickEventArgs e)

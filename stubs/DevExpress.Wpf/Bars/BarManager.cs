@@ -7,7 +7,7 @@ using System.Windows.Controls.Primitives;
 
 namespace DevExpress.Xpf.Bars
 {
-	public class BarManager : DockPanel
+	public partial class BarManager : DockPanel
 	{
 		private readonly List<Bar> bars = new List<Bar>();
 
@@ -45,7 +45,7 @@ namespace DevExpress.Xpf.Bars
 		Bottom
 	}
 
-	public class BarButtonItem : Button
+	public partial class BarButtonItem : Button
 	{
 	}
 
@@ -57,7 +57,7 @@ namespace DevExpress.Xpf.Bars
 	{
 	}
 
-	public class BarEditItem : ContentControl
+	public partial class BarEditItem : ContentControl
 	{
 	}
 

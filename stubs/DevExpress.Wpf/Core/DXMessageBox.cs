@@ -15,6 +15,11 @@ namespace DevExpress.Xpf.Core
 			return MessageBox.Show(messageBoxText, caption, button, icon);
 		}
 
+		public static MessageBoxResult Show(Window owner, string messageBoxText, string caption)
+		{
+			return Show(owner, messageBoxText, caption, MessageBoxButton.OK);
+		}
+
 		public static MessageBoxResult Show(Window owner, string messageBoxText, string caption, MessageBoxButton button)
 		{
 			return Show(owner, messageBoxText, caption, button, MessageBoxImage.None);

@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.Xpf.Docking: the dock layout manager holds its layout root as content;
-// a layout group stacks its items; a layout panel is a group box with the caption as header.
-// Activating a panel brings it into view. The panels' context menu holds one item,
-// "miChangeVisibility", that hides the panel; ShowingMenu is raised before it opens.
+// a layout group docks its items one after another, the last filling the rest; a layout panel is
+// a group box with the caption as header. Activating a panel brings it into view. The panels'
+// context menu holds the item "miChangeVisibility", that hides the panel, and the manager's
+// context menu customizations; ShowingMenu is raised before it opens, with the panel as target.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -11,7 +12,7 @@ using DevExpress.Xpf.Docking.Base;
 
 namespace DevExpress.Xpf.Docking
 {
-	public class DockLayoutManager : ContentControl
+	public partial class DockLayoutManager : ContentControl
 	{
 		public DockLayoutManager()
 		{
@@ -25,17 +26,24 @@ namespace DevExpress.Xpf.Docking
 
 		private void OnPanelMenuOpening(object sender, ContextMenuEventArgs e)
 		{
-			LayoutPanel panel = e.Source as LayoutPanel;
+			LayoutPanel panel = e.Source as LayoutPanel ?? PanelOfTab(e.Source);
 			if (panel == null)
 				return;
-			List<BarItem> items = new List<BarItem>() { new BarItem() { Name = "miChangeVisibility" } };
+			List<BarItem> items = new List<BarItem>() { new BarItem() { Name = "miChangeVisibility", IsVisible = panel.AllowClose } };
+			items.AddRange(contextMenuCustomizations.Select(c => new BarItem() { Name = c.Name }));
 			if (ShowingMenu != null)
-				ShowingMenu(this, new ShowingMenuEventArgs(items));
+				ShowingMenu(this, new ShowingMenuEventArgs(items) { TargetElement = panel });
 			ContextMenu menu = new ContextMenu();
 			foreach (BarItem item in items.Where(i => i.IsVisible))
 			{
+				BarButtonItem customization = contextMenuCustomizations.FirstOrDefault(c => c.Name == item.Name);
+				if (customization != null)
+				{
+					menu.Items.Add(customization.CreateMenuItem());
+					continue;
+				}
 				MenuItem menuItem = new MenuItem() { Header = item.Name };
-				menuItem.Click += (s, a) => panel.Visibility = Visibility.Collapsed;
+				menuItem.Click += (s, a) => Hide(panel);
 				menu.Items.Add(menuItem);
 			}
 			if (menu.Items.Count > 0)
@@ -47,7 +55,7 @@ namespace DevExpress.Xpf.Docking
 		}
 	}
 
-	public class DockController
+	public partial class DockController
 	{
 		public void Activate(BaseLayoutItem item, bool focus)
 		{
@@ -70,7 +78,7 @@ namespace DevExpress.Xpf.Docking
 		}
 	}
 
-	public class LayoutPanel : BaseLayoutItem
+	public partial class LayoutPanel : BaseLayoutItem
 	{
 		public LayoutPanel()
 		{
@@ -78,7 +86,7 @@ namespace DevExpress.Xpf.Docking
 		}
 	}
 
-	public class LayoutGroup : StackPanel
+	public partial class LayoutGroup : DockPanel
 	{
 	}
 }
@@ -87,7 +95,7 @@ namespace DevExpress.Xpf.Docking.Base
 {
 	public delegate void ShowingMenuEventHandler(object sender, ShowingMenuEventArgs e);
 
-	public class ShowingMenuEventArgs : RoutedEventArgs
+	public partial class ShowingMenuEventArgs : RoutedEventArgs
 	{
 		public ShowingMenuEventArgs(List<BarItem> items)
 		{
