@@ -10,6 +10,7 @@ using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using System.Windows.Media;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking.Base;
 using DevExpress.Xpf.Layout.Core;
@@ -84,10 +85,18 @@ namespace DevExpress.Xpf.Docking
 			return (DockLayoutManager)element;
 		}
 
-		private static LayoutPanel PanelOfTab(object source)
+		/// <summary>
+		/// The panel of the document tab the element stands in; none inside a panel.
+		/// </summary>
+		private static LayoutPanel PanelOfTab(DependencyObject element)
 		{
-			TabItem tab = source as TabItem;
-			return tab != null ? tab.Content as LayoutPanel : null;
+			for (; element is Visual && !(element is LayoutPanel); element = VisualTreeHelper.GetParent(element))
+			{
+				TabItem tab = element as TabItem;
+				if (tab != null)
+					return tab.Content as LayoutPanel;
+			}
+			return null;
 		}
 
 		private void Hide(LayoutPanel panel)

@@ -26,7 +26,7 @@ namespace DevExpress.Xpf.Docking
 
 		private void OnPanelMenuOpening(object sender, ContextMenuEventArgs e)
 		{
-			LayoutPanel panel = e.Source as LayoutPanel ?? PanelOfTab(e.Source);
+			LayoutPanel panel = e.Source as LayoutPanel ?? PanelOfTab(e.OriginalSource as DependencyObject);
 			if (panel == null)
 				return;
 			List<BarItem> items = new List<BarItem>() { new BarItem() { Name = "miChangeVisibility", IsVisible = panel.AllowClose } };
