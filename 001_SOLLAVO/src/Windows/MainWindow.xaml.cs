@@ -497,6 +497,8 @@ namespace SOLLAVO.Windows
                 else if (!Properties.Settings.Default.TwinUDOnly)
                 {
                     assemblies.Add(assembly);
+                    // These kinds have results only once designed: a new or undesigned one has
+                    // none to follow yet, and a design brings new results.
                     if (assembly is JoistBeamConnection)
                     {
                         JoistBeamConnectionControl JoistBeamConnectionControl = new JoistBeamConnectionControl();
@@ -504,7 +506,7 @@ namespace SOLLAVO.Windows
                         JoistBeamConnectionControl.DataContext = JoistBeamConnectionControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        ((JoistBeamConnection)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        if (assembly.Results != null) ((JoistBeamConnection)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = JoistBeamConnectionControl;
                         model = JoistBeamConnectionControlModel;
@@ -516,7 +518,7 @@ namespace SOLLAVO.Windows
                         DoubledUpBeamControlWindow.DataContext = DoubledUpBeamControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        ((DoubledUpBeam)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        if (assembly.Results != null) ((DoubledUpBeam)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = DoubledUpBeamControlWindow;
                         model = DoubledUpBeamControlModel;
@@ -528,7 +530,7 @@ namespace SOLLAVO.Windows
                         TensionPerpReinforcementControl.DataContext = TensionPerpReinforcementControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        ((TensionPerpReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        if (assembly.Results != null) ((TensionPerpReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = TensionPerpReinforcementControl;
                         model = TensionPerpReinforcementControlModel;
@@ -540,7 +542,7 @@ namespace SOLLAVO.Windows
                         NotchReinforcementControl.DataContext = NotchReinforcementControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        ((NotchReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        if (assembly.Results != null) ((NotchReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = NotchReinforcementControl;
                         model = NotchReinforcementControlModel;
@@ -552,7 +554,7 @@ namespace SOLLAVO.Windows
                         CompressionPerpReinforcementControl.DataContext = CompressionPerpReinforcementControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        ((CompressionPerpReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        if (assembly.Results != null) ((CompressionPerpReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = CompressionPerpReinforcementControl;
                         model = CompressionPerpReinforcementControlModel;
@@ -564,7 +566,7 @@ namespace SOLLAVO.Windows
                         HoleReinforcementControl.DataContext = HoleReinforcementControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        ((HoleReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        if (assembly.Results != null) ((HoleReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = HoleReinforcementControl;
                         model = HoleReinforcementControlModel;
