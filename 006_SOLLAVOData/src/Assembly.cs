@@ -110,6 +110,10 @@ namespace SOLLAVO.Data
 		[XmlIgnore]
 		public bool IsDetailed { get; protected set; }
 
+		/// <summary>
+		/// A designed assembly: the main window's Print menu follows it, and the print details the
+		/// design first.
+		/// </summary>
 		[XmlIgnore]
 		public bool IsPrintable { get; protected set; }
 
@@ -161,7 +165,7 @@ namespace SOLLAVO.Data
 				isDesigned = DesignStatus.Not_Designed;
 			}
 			IsDetailed = false;
-			IsPrintable = false;
+			IsPrintable = isDesigned == DesignStatus.Designed;
 			IsDesignedChanged?.Invoke(this, EventArgs.Empty);
 		}
 

@@ -25,6 +25,9 @@ namespace SOLLAVO.Data.Tests
 			Assert.Equal(DesignResult.Pass, kind.DesignResult);
 			// resistance = 1 x 14500 x 0.9 / 1.3 for the first available screw.
 			Assert.Equal(1000 / (14500 * 0.9 / 1.3), kind.Ratio, 9);
+			// The main window's Print menu follows IsPrintable; the print details the design.
+			Assert.True(kind.IsPrintable);
+			Assert.False(kind.IsDetailed);
 		}
 
 		[Fact]
