@@ -31,12 +31,12 @@ namespace SOLLAVO.Properties
 			set { this["QuickConfigDone"] = value; }
 		}
 
-		[global::System.Configuration.UserScopedSettingAttribute()]
+		// Application-scoped: set by the build, not by a user's settings.
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
 		[global::System.Configuration.DefaultSettingValueAttribute("False")]
 		public bool TwinUDOnly
 		{
 			get { return ((bool)(this["TwinUDOnly"])); }
-			set { this["TwinUDOnly"] = value; }
 		}
 
 		[global::System.Configuration.UserScopedSettingAttribute()]
@@ -334,12 +334,12 @@ namespace SOLLAVO.Properties
 			set { this["SplashPath"] = value; }
 		}
 
-		[global::System.Configuration.UserScopedSettingAttribute()]
+		// Application-scoped: set by the build, not by a user's settings.
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
 		[global::System.Configuration.DefaultSettingValueAttribute("")]
 		public string RegistrationPassword
 		{
 			get { return ((string)(this["RegistrationPassword"])); }
-			set { this["RegistrationPassword"] = value; }
 		}
 
 		[global::System.Configuration.UserScopedSettingAttribute()]
