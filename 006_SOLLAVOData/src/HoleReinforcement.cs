@@ -230,7 +230,10 @@ namespace SOLLAVO.Data
 				loadCase.Add("action." + Check(i + 1, 'A'), ft90).Add("action." + Check(i + 1, 'B'), ft90);
 			}
 
-			double kmod = Loads.DesignDOL != null ? Loads.DesignDOL.Kmod : 0;
+			// The load-duration class of the loads as entered: the shortest load present.
+			DesignDOL dol;
+			DesignAction(out dol);
+			double kmod = dol != null ? dol.Kmod : DesignDOL.FindByID(1).Kmod;
 			double gammaM = ScrewGammaM(Project.CustomSFSGammaMTax, SFSGammaM.Tax);
 			int id = 0;
 			foreach (Screw screw in Screws())
