@@ -201,7 +201,7 @@ namespace SOLLAVO.Data
 		/// suitable or warning layout, with the fewest screws (of equals, the fewest up the
 		/// member); with none, the first product's layout of the smallest ratio.
 		/// </summary>
-		public void SelectDefaultActiveSolution()
+		public virtual void SelectDefaultActiveSolution()
 		{
 			AssemblyScrewDesignResult product = Results.Results.FirstOrDefault(p => p.DesignResults.Any(d => d.IsSuitable || d.IsWarning));
 			AssemblyDesignResult design;

@@ -289,7 +289,7 @@ namespace SOLLAVO.Data
 		/// The active solution: the optimum (the suitable layout with the fewest screws), else the
 		/// layout with the lowest ratio.
 		/// </summary>
-		public void SelectDefaultActiveSolution()
+		public override void SelectDefaultActiveSolution()
 		{
 			if (Results == null)
 				return;
