@@ -233,7 +233,7 @@ namespace SOLLAVO.Reports
             // xrPictureBox5
             // 
             this.xrPictureBox5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "BotSideDrawing")});
+            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "BotSideDrawing")});
             this.xrPictureBox5.Dpi = 254F;
             this.xrPictureBox5.LocationFloat = new DevExpress.Utils.PointFloat(474.8001F, 75.80908F);
             this.xrPictureBox5.Name = "xrPictureBox5";
@@ -244,7 +244,7 @@ namespace SOLLAVO.Reports
             // 
             this.xrPictureBox6.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.xrPictureBox6.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "BotFrontDrawing")});
+            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "BotFrontDrawing")});
             this.xrPictureBox6.Dpi = 254F;
             this.xrPictureBox6.LocationFloat = new DevExpress.Utils.PointFloat(0.0002422333F, 75.80917F);
             this.xrPictureBox6.Name = "xrPictureBox6";
@@ -489,7 +489,7 @@ namespace SOLLAVO.Reports
             // xrPictureBox4
             // 
             this.xrPictureBox4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "BotSideDrawing")});
+            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "BotSideDrawing")});
             this.xrPictureBox4.Dpi = 254F;
             this.xrPictureBox4.LocationFloat = new DevExpress.Utils.PointFloat(1445F, 75.8092F);
             this.xrPictureBox4.Name = "xrPictureBox4";
@@ -500,7 +500,7 @@ namespace SOLLAVO.Reports
             // 
             this.xrPictureBox3.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.xrPictureBox3.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "BotFrontDrawing")});
+            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "BotFrontDrawing")});
             this.xrPictureBox3.Dpi = 254F;
             this.xrPictureBox3.LocationFloat = new DevExpress.Utils.PointFloat(970.2001F, 75.80933F);
             this.xrPictureBox3.Name = "xrPictureBox3";
@@ -851,7 +851,7 @@ namespace SOLLAVO.Reports
             // xrPictureBox2
             // 
             this.xrPictureBox2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "TopSideDrawing")});
+            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "TopSideDrawing")});
             this.xrPictureBox2.Dpi = 254F;
             this.xrPictureBox2.LocationFloat = new DevExpress.Utils.PointFloat(474.7997F, 1223.485F);
             this.xrPictureBox2.Name = "xrPictureBox2";
@@ -861,7 +861,7 @@ namespace SOLLAVO.Reports
             // xrPictureBox1
             // 
             this.xrPictureBox1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "TopFrontDrawing")});
+            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "TopFrontDrawing")});
             this.xrPictureBox1.Dpi = 254F;
             this.xrPictureBox1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 1223.175F);
             this.xrPictureBox1.Name = "xrPictureBox1";
@@ -1805,7 +1805,7 @@ namespace SOLLAVO.Reports
             this.imgMainView.BackColor = System.Drawing.Color.Transparent;
             this.imgMainView.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.imgMainView.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Image", null, "MainDrawing")});
+            new DevExpress.XtraReports.UI.XRBinding("ImageBytes", null, "MainDrawing")});
             this.imgMainView.Dpi = 254F;
             this.imgMainView.LocationFloat = new DevExpress.Utils.PointFloat(633F, 527.2227F);
             this.imgMainView.Name = "imgMainView";

@@ -34,7 +34,7 @@ namespace DevExpress.XtraReports.UI
 
     /// <summary>
     /// Sets the control's property to the value at DataMember: Text as formatted text (empty when the path
-    /// leads nowhere), Image as a picture.
+    /// leads nowhere), Image and ImageBytes as a picture.
     /// </summary>
     internal void Apply(XRControl control, XtraReport report)
     {
@@ -43,7 +43,7 @@ namespace DevExpress.XtraReports.UI
       object value = DataSource != null ? Criteria.Resolve(DataSource, DataMember) : report.GetCurrentColumnValue(DataMember);
       if (PropertyName == "Text")
         control.Text = Format(value);
-      else if (PropertyName == "Image")
+      else if (PropertyName == "Image" || PropertyName == "ImageBytes")
       {
         XRPictureBox pictureBox = control as XRPictureBox;
         if (pictureBox != null)
