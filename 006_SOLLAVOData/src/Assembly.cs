@@ -31,6 +31,7 @@ namespace SOLLAVO.Data
 		{
 			IsValid = true;
 			Loads = new AssemblyLoads();
+			Results = new AssemblyScrewDesignResults();
 		}
 
 		/// <summary>
@@ -121,7 +122,8 @@ namespace SOLLAVO.Data
 		public DesignResult DesignResult { get; protected set; }
 
 		/// <summary>
-		/// The results of the last design, saved with the project; null before the first.
+		/// The results of the last design, saved with the project; empty before the first. Those
+		/// who listen to the active solution of the results go on listening to the new ones.
 		/// </summary>
 		[XmlIgnore]
 		public AssemblyScrewDesignResults Results
@@ -129,6 +131,8 @@ namespace SOLLAVO.Data
 			get { return results; }
 			set
 			{
+				if (results != null && value != null && results != value)
+					results.MoveActiveSolutionChangedTo(value);
 				results = value;
 				if (results != null)
 					results.Link(this);

@@ -143,6 +143,15 @@ namespace SOLLAVO.Data
 			}
 		}
 
+		/// <summary>
+		/// Hands the listeners to the active solution over to the results that replace these.
+		/// </summary>
+		internal void MoveActiveSolutionChangedTo(AssemblyScrewDesignResults other)
+		{
+			other.ActiveSolutionChanged += ActiveSolutionChanged;
+			ActiveSolutionChanged = null;
+		}
+
 		protected void RaiseActiveSolutionChanged()
 		{
 			ActiveSolutionChanged?.Invoke(this, EventArgs.Empty);

@@ -48,7 +48,7 @@ namespace SOLLAVO.Tests
 			Assert.Equal(45, model.ScrewAngle.Value);
 			Assert.True(model.IsValid);
 			Assert.False(model.IsDesigned);
-			Assert.Null(model.Results);
+			Assert.Empty(model.Results);
 		}
 
 		[Fact]

@@ -47,7 +47,7 @@ namespace SOLLAVO.Tests
 			Assert.Equal(100, model.NotchDistBearingFace.Value);
 			Assert.True(model.IsValid);
 			Assert.False(model.IsDesigned);
-			Assert.Null(model.Results);
+			Assert.Empty(model.Results);
 		}
 
 		[Fact]

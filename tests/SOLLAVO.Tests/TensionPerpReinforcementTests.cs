@@ -44,7 +44,7 @@ namespace SOLLAVO.Tests
 			Assert.True(model.IsConfigA);
 			Assert.True(model.IsValid);
 			Assert.False(model.IsDesigned);
-			Assert.Null(model.Results);
+			Assert.Empty(model.Results);
 			// Before a design the drawn screw is the longest one: none is longer than the 400 mm
 			// beam that a flush screw spans.
 			Assert.Equal("WRT-13-400", model.Screw.ID);
@@ -122,15 +122,21 @@ namespace SOLLAVO.Tests
 		public void TheChosenSolutionSurvivesSaveAndLoad()
 		{
 			TensionPerpReinforcementControlModel model = NewModel();
+			// The main window listens to the results of a new assembly; it hears the choice made
+			// in the results of the design.
+			int changes = 0;
+			tpr.Results.ActiveSolutionChanged += (s, e) => changes++;
 			tpr.Loads.CustomDOLs = true;
 			tpr.Loads.SnowDOL = DesignDOL.FindByID(3);
 			model.Design();
 			model.ShowAllPassingResults = true;
 			TensionPerpReinforcementControlModel.TPRResultModel chosen = model.Results.First(r => r.ScrewID == "WRT-8-330" && r.NbScrews == 3);
+			changes = 0;
 
 			model.SelectedResult = chosen;
 
 			Assert.Same(chosen.NRDesignResult, tpr.Results.ActiveSolutionNbScrews);
+			Assert.True(changes > 0);
 			Project project = tpr.Project;
 			project.FileName = Path.Combine(Path.GetTempPath(), "tpr." + Project.FileExtension);
 			Assert.True(project.Save());

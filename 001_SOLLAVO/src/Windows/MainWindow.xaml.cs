@@ -506,7 +506,7 @@ namespace SOLLAVO.Windows
                         JoistBeamConnectionControl.DataContext = JoistBeamConnectionControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        if (assembly.Results != null) ((JoistBeamConnection)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        ((JoistBeamConnection)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = JoistBeamConnectionControl;
                         model = JoistBeamConnectionControlModel;
@@ -518,7 +518,7 @@ namespace SOLLAVO.Windows
                         DoubledUpBeamControlWindow.DataContext = DoubledUpBeamControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        if (assembly.Results != null) ((DoubledUpBeam)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        ((DoubledUpBeam)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = DoubledUpBeamControlWindow;
                         model = DoubledUpBeamControlModel;
@@ -530,7 +530,7 @@ namespace SOLLAVO.Windows
                         TensionPerpReinforcementControl.DataContext = TensionPerpReinforcementControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        if (assembly.Results != null) ((TensionPerpReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        ((TensionPerpReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = TensionPerpReinforcementControl;
                         model = TensionPerpReinforcementControlModel;
@@ -542,7 +542,7 @@ namespace SOLLAVO.Windows
                         NotchReinforcementControl.DataContext = NotchReinforcementControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        if (assembly.Results != null) ((NotchReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        ((NotchReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = NotchReinforcementControl;
                         model = NotchReinforcementControlModel;
@@ -554,7 +554,7 @@ namespace SOLLAVO.Windows
                         CompressionPerpReinforcementControl.DataContext = CompressionPerpReinforcementControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        if (assembly.Results != null) ((CompressionPerpReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        ((CompressionPerpReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = CompressionPerpReinforcementControl;
                         model = CompressionPerpReinforcementControlModel;
@@ -566,7 +566,7 @@ namespace SOLLAVO.Windows
                         HoleReinforcementControl.DataContext = HoleReinforcementControlModel;
 
                         assembly.IsDesignedChanged += new EventHandler(assembly_IsDesignedChanged);
-                        if (assembly.Results != null) ((HoleReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
+                        ((HoleReinforcement)assembly).Results.ActiveSolutionChanged += new EventHandler(assembly_ActiveSolutionChanged);
 
                         uc = HoleReinforcementControl;
                         model = HoleReinforcementControlModel;
