@@ -22,9 +22,7 @@ namespace SOLLAVO.Tests
 
 		public HoleReinforcementControlModelTests()
 		{
-			Config.ConfigDBPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SFS.xml");
-			Assert.Equal(Config.InitResult.Successful, Config.InitAll("SOLLAVO", "en", 6, UnitSystem.Metric, LengthUnit.Millimeters, 0, WidthDepthUnit.Millimeters,
-				SpacingUnit.Millimeters, AngleUnit.Degree, PointLoadUnit.kN, LinearLoadUnit.kNperM, AreaLoadUnit.kNperM2, MomentUnit.kN_M, StressUnit.NperMM2, false));
+			Catalogue.Init();
 			Project project = new Project(false, null, 2, false, 1, -1, -1, -1, -1, -1, -1) { CountryCode = CountryCode.FindByID(6) };
 			project.FileName = Path.Combine(Path.GetTempPath(), "SOLLAVO.HoleReinforcement." + Project.FileExtension);
 			hr = new HoleReinforcement(project);

@@ -18,9 +18,7 @@ namespace SOLLAVO.Tests
 
 		public TensionPerpReinforcementTests()
 		{
-			Config.ConfigDBPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SFS.xml");
-			Assert.Equal(Config.InitResult.Successful, Config.InitAll("SOLLAVO", "en", 6, UnitSystem.Metric, LengthUnit.Millimeters, 0, WidthDepthUnit.Millimeters,
-				SpacingUnit.Millimeters, AngleUnit.Degree, PointLoadUnit.kN, LinearLoadUnit.kNperM, AreaLoadUnit.kNperM2, MomentUnit.kN_M, StressUnit.NperMM2, false));
+			Catalogue.Init();
 		}
 
 		/// <summary>
