@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Serialization;
 using iProXpress.Data;
 using TellaRa.Common.Units;
@@ -19,13 +20,19 @@ namespace SOLLAVO.Data
 		private List<AssemblyMemberHole> holes = new List<AssemblyMemberHole>();
 
 		/// <summary>
-		/// For the XML serializer; the owning assembly sets Assembly.
+		/// Of the catalogue's first offered material (as the member panel offers them), its first
+		/// grade and the first species, which a kind or the project file may replace. Also for the
+		/// XML serializer; the owning assembly sets Assembly.
 		/// </summary>
 		public AssemblyMember()
 		{
+			material = MemberMaterialProperties.FindAvailableMaterialsExceptType(MemberFactorType.FactorC).FirstOrDefault(m => MemberMaterialProperties.FindAvailableGradesByMaterial(m).Count > 0);
+			grade = MemberMaterialProperties.FindAvailableGradesByMaterial(material).FirstOrDefault();
+			specie = MemberWoodSpecie.All.FirstOrDefault();
 		}
 
 		public AssemblyMember(Assembly assembly)
+			: this()
 		{
 			Assembly = assembly;
 		}

@@ -178,7 +178,7 @@ namespace SOLLAVO.Tests
 
 			Assert.Contains("Screw Model | WRT-8-240 WR-T 8x240", report.Document);
 			Assert.Contains("Number of Screws | 6", report.Document);
-			Assert.Contains("Member 1 | " + jbc.Beam.Width + " | " + jbc.Beam.Height, report.Document);
+			Assert.Contains("Member 1 | " + jbc.Beam.Width + " | " + jbc.Beam.Height + " | Solid timber | C24", report.Document);
 			Assert.Contains("Screw Orientation | Crossed", report.Document);
 			// Flush screws have no drill point distance.
 			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Drill Point Distance"));

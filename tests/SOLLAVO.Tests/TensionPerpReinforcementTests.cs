@@ -177,7 +177,7 @@ namespace SOLLAVO.Tests
 			Assert.Contains("Screw model | WR-T 8x240", report.Document);
 			Assert.Contains("Number of screws | 2", report.Document);
 			Assert.Contains("[mm] | [mm]", report.Document);
-			Assert.Contains("Beam | 100mm | 400mm", report.Document);
+			Assert.Contains("Beam | 100mm | 400mm | Solid timber | C24", report.Document);
 			Assert.Contains("Side member on both sides | True", report.Document);
 			Assert.Contains("Top Hole Distance To Bottom | 60mm", report.Document);
 			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Cross Spacing") || l.StartsWith("Overlap"));

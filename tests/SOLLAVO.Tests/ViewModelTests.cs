@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using iProXpress.Data;
 using SOLLAVO.Controls;
@@ -78,6 +79,59 @@ namespace SOLLAVO.Tests
 			model.CustomPassFailLimit = 1.1;
 
 			Assert.Equal(new[] { "CustomPassFailLimit", "CustomPassFailLimitModel", "ValidationResults", "ValidationErrors", "IsValid" }, changes);
+		}
+
+		private static IEnumerable<AssemblyMember> Members(Project project)
+		{
+			return project.Assemblies.SelectMany(a => a.GetType().GetProperties().Where(p => p.PropertyType == typeof(AssemblyMember)).Select(p => (AssemblyMember)p.GetValue(a)));
+		}
+
+		/// <summary>
+		/// The language menu, the design-code switch and the settings OK raise ConfigChanged, which
+		/// each kind's screen answers by rebuilding its members' lists. A new member is of the first
+		/// offered material (solid timber), its first grade and the first species; a reopened one
+		/// keeps what it was saved with.
+		/// </summary>
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void AConfigChangeKeepsTheMaterialGradeAndSpeciesOfEachKindsMembers(bool reopened)
+		{
+			Project project = new Project(false, null, 2, false, 1, -1, -1, -1, -1, -1, -1) { CountryCode = CountryCode.FindByID(6) };
+			new HoleReinforcement(project);
+			new NotchReinforcement(project);
+			new TensionPerpReinforcement(project);
+			new CompressionPerpReinforcement(project);
+			new DoubledUpBeam(project);
+			new JoistBeamConnection(project);
+			MemberMaterial material = MemberMaterial.FindByID(reopened ? 2 : 1);
+			MemberGrade grade = MemberMaterialProperties.FindAvailableGradesByMaterial(material)[reopened ? 1 : 0];
+			MemberWoodSpecie specie = MemberWoodSpecie.All[reopened ? 2 : 0];
+			if (reopened)
+			{
+				foreach (AssemblyMember member in Members(project))
+				{
+					member.Material = material;
+					member.Grade = grade;
+					member.Specie = specie;
+				}
+				project.FileName = Path.Combine(Path.GetTempPath(), "SOLLAVO.Tests." + Guid.NewGuid().ToString("N") + "." + Project.FileExtension);
+				Assert.True(project.Save());
+				project = new Project() { FileName = project.FileName };
+				Assert.Equal(Project.LoadResult.OK, project.Load());
+				File.Delete(project.FileName);
+			}
+			new HoleReinforcementControlModel(project.Assemblies.OfType<HoleReinforcement>().Single());
+			new NotchReinforcementControlModel(project.Assemblies.OfType<NotchReinforcement>().Single());
+			new TensionPerpReinforcementControlModel(project.Assemblies.OfType<TensionPerpReinforcement>().Single());
+			new CompressionPerpReinforcementControlModel(project.Assemblies.OfType<CompressionPerpReinforcement>().Single());
+			new DoubledUpBeamControlModel(project.Assemblies.OfType<DoubledUpBeam>().Single());
+			new JoistBeamConnectionControlModel(project.Assemblies.OfType<JoistBeamConnection>().Single());
+
+			project.RaiseConfigChanged();
+
+			Assert.Equal(11, Members(project).Count());
+			Assert.All(Members(project), m => Assert.Equal(new object[] { material, grade, specie }, new object[] { m.Material, m.Grade, m.Specie }));
 		}
 
 		private class Parent : ViewModelBase
