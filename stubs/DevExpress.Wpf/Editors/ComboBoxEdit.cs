@@ -54,14 +54,15 @@ namespace DevExpress.Xpf.Editors
 		}
 
 		/// <summary>
-		/// A choice that the new items no longer hold is not taken from EditValue: it is chosen
-		/// again once the items hold it.
+		/// A choice that the new items no longer hold is not taken from EditValue, nor is its loss
+		/// a new choice: it is chosen again once the items hold it.
 		/// </summary>
 		protected override void OnSelectionChanged(SelectionChangedEventArgs e)
 		{
 			base.OnSelectionChanged(e);
-			if (SelectedItem != null)
-				EditValue = SelectedItem;
+			if (SelectedItem == null && EditValue != null)
+				return;
+			EditValue = SelectedItem;
 			RaiseEvent(new RoutedEventArgs(SelectedIndexChangedEvent, this));
 		}
 
