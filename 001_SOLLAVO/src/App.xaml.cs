@@ -225,6 +225,18 @@ namespace SOLLAVO
         }
 
         /// <summary>
+        /// Called once a start-up dialog is on screen. The splash is hidden, not closed, so that it
+        /// does not cover the dialog and stays a window of the application: closing the dialog
+        /// then does not end the program (ShutdownMode OnLastWindowClose), and the start goes on
+        /// to the main window, which closes the splash.
+        /// </summary>
+        public void AppStarted()
+        {
+            if (_splashScreen != null)
+                _splashScreen.Hide();
+        }
+
+        /// <summary>
         /// Called once the main window is on screen: the splash, which covered the start up to
         /// here, closes. The program carries no release notes, so there is nothing new to show.
         /// </summary>

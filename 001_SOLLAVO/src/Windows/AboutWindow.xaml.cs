@@ -16,6 +16,9 @@ namespace SOLLAVO.Windows
         {
             InitializeComponent();
             TellaRa.Common.Localization.WindowLocalizer.Localize(this);
+            ProductNameLabel.Content = App.ApplicationName_ShortName;
+            VersionLabel.Content = App.ApplicationVersion;
+            CopyrightLabel.Content = ((System.Reflection.AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(System.Reflection.Assembly.GetExecutingAssembly(), typeof(System.Reflection.AssemblyCopyrightAttribute))).Copyright;
         }
 
         private void CloseButton_Click(object sender, RoutedEventArgs e)

@@ -70,9 +70,9 @@ namespace SOLLAVO.Windows
 
 		private void QuickConfigWindow_Loaded(object sender, RoutedEventArgs e)
 		{
-			// The call is queued on the dispatcher, so the splash closes only after the Loaded
+			// The call is queued on the dispatcher, so AppStarted runs only after the Loaded
 			// handler has returned and the window is on screen.
-			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).CloseSplashScreen()));
+			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).AppStarted()));
 		}
 	}
 	
@@ -248,9 +248,9 @@ namespace SOLLAVO.Windows
 
 		private void RegistrationWindow_Loaded(object sender, RoutedEventArgs e)
 		{
-			// The call is queued on the dispatcher, so the splash closes only after the Loaded
+			// The call is queued on the dispatcher, so AppStarted runs only after the Loaded
 			// handler has returned and the window is on screen.
-			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).CloseSplashScreen()));
+			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).AppStarted()));
 		}
 
 		private void RegisteredHyperlink_RequestedNavigate(object sender, RequestNavigateEventArgs e)

@@ -65,6 +65,7 @@ namespace SOLLAVO.Windows
                 return;
 
             Title = App.ApplicationName_ShortName;
+            barStaticVersion.Content = App.ApplicationVersion;
 
             // Customize for TwinUD only.
             if (Properties.Settings.Default.TwinUDOnly)
