@@ -103,6 +103,14 @@ namespace SOLLAVO
             get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
+        /// <summary>
+        /// The documents the program shows (the licence agreement), in the public documents.
+        /// </summary>
+        public static string CommonDocumentFolder
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments), @"DRAROZO", ApplicationCompanyName_LongName); }
+        }
+
         
         public static System.Drawing.Icon ApplicationIcon
         {

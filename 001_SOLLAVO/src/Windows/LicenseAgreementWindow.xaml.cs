@@ -17,7 +17,7 @@ namespace SOLLAVO.Windows
             this.Icon = Application.Current.MainWindow.Icon;
 
             // The path is fixed, so the English RTF file is loaded whatever the current language.
-            string licenseAgreementFilePath = Path.Combine(App.ApplicationPath, @"License_RTF/License_EN.rtf");
+            string licenseAgreementFilePath = Path.Combine(App.CommonDocumentFolder, @"License_RTF/License_EN.rtf");
             licenseTextBox.LoadDocument(licenseAgreementFilePath);
         }
 
