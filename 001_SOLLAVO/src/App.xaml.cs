@@ -103,6 +103,14 @@ namespace SOLLAVO
             get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
+        /// <summary>
+        /// The documents the program shows (the licence agreement), in the public documents.
+        /// </summary>
+        public static string CommonDocumentFolder
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments), @"DRAROZO", ApplicationCompanyName_LongName); }
+        }
+
         
         public static System.Drawing.Icon ApplicationIcon
         {
@@ -222,6 +230,18 @@ namespace SOLLAVO
                     _splashScreen.Close();
                 _splashScreen = null;
             }
+        }
+
+        /// <summary>
+        /// Called once a start-up dialog is on screen. The splash is hidden, not closed, so that it
+        /// does not cover the dialog and stays a window of the application: closing the dialog
+        /// then does not end the program (ShutdownMode OnLastWindowClose), and the start goes on
+        /// to the main window, which closes the splash.
+        /// </summary>
+        public void AppStarted()
+        {
+            if (_splashScreen != null)
+                _splashScreen.Hide();
         }
 
         /// <summary>
