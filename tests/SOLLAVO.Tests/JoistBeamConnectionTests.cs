@@ -146,6 +146,24 @@ namespace SOLLAVO.Tests
 			Assert.Equal("4 x 3", reopened.DetailedResultsNbScrews);
 		}
 
+		[Fact]
+		public void ACaseBConnectionReopensAsBWithItsPitch()
+		{
+			JoistBeamConnectionControlModel model = NewModel();
+			model.IsConfigB = true;
+			Project project = jbc.Project;
+			project.FileName = Path.Combine(Path.GetTempPath(), "jbc." + Project.FileExtension);
+			Assert.True(project.Save());
+			Project loaded = new Project() { FileName = project.FileName };
+			Assert.Equal(Project.LoadResult.OK, loaded.Load());
+
+			JoistBeamConnectionControlModel reopened = new JoistBeamConnectionControlModel((JoistBeamConnection)loaded.Assemblies.Single());
+
+			Assert.True(reopened.IsConfigB);
+			Assert.True(reopened.IsPitchAngleVisible);
+			Assert.Equal(20, reopened.PitchAngle.Value);
+		}
+
 		/// <summary>
 		/// The report data with what needs WPF, which Mono lacks, left out: the drawings and the
 		/// program's version.

@@ -90,12 +90,12 @@ namespace SOLLAVO.Controls
                 if (jbc.PitchAngle == 0)
                     config = ConnectionConfig.A;
                 else
-                    config = ConnectionConfig.C;
+                    config = ConnectionConfig.B;
             }
             else
             {
                 if (jbc.PitchAngle == 0)
-                    config = ConnectionConfig.B;
+                    config = ConnectionConfig.C;
                 else
                     config = ConnectionConfig.D;
             }
