@@ -28,7 +28,7 @@ namespace SOLLAVO
 		/// <summary>
 		/// The print of a roof insulation fixing's solution: the roof, its build-up and loads, the
 		/// screw, a line per row of screws as the screen's detailed results give them, and the
-		/// picture.
+		/// picture; its document made, as the preview shows it.
 		/// </summary>
 		public static XtraReport CreateRoofInsulationFixingReport(RIFResult solution, Image picture)
 		{
@@ -62,6 +62,7 @@ namespace SOLLAVO
 			if (picture != null)
 				header.Controls.Add(new XRPictureBox { Image = picture });
 			report.Bands.Add(header);
+			report.CreateDocument(true);
 			return report;
 		}
 

@@ -162,7 +162,6 @@ namespace SOLLAVO.Tests
 			Assert.True(model.IsDesigned);
 			Assert.True(model.RoofInsulationFixing.IsPrintable);
 			DevExpress.XtraReports.UI.XtraReport report = UtilityMethods.CreateRoofInsulationFixingReport(model.SelectedResult, null);
-			report.CreateDocument();
 			List<string> lines = report.Document.OfType<string>().ToList();
 			Assert.Contains(lines, l => l.StartsWith("Screw: " + model.SelectedResult.Screw.Description + ", fixing configuration A"));
 			// The screen's detailed results, a line each.
