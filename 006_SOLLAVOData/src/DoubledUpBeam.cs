@@ -89,7 +89,8 @@ namespace SOLLAVO.Data
 
 		/// <summary>
 		/// A new doubled-up beam in layout A1, added to the project: two members 90 x 240 of the
-		/// first timber material and grade, a bearing of 100, span 4000 and spacing 625.
+		/// first timber material and grade, a bearing of 100, span 4000 and spacing 625, and
+		/// permanent and variable loads, a loads input its screen offers.
 		/// </summary>
 		public DoubledUpBeam(Project project)
 			: this()
@@ -103,6 +104,7 @@ namespace SOLLAVO.Data
 			Bearing = new AssemblyMember() { Length = new Length(100) };
 			BeamSpan = new Length(4000);
 			BeamSpacing = new Spacing(625);
+			Loads.LoadsInputMode = LoadsInputMode.PermVar;
 			project.Assemblies.Add(this);
 		}
 

@@ -19,6 +19,7 @@ namespace SOLLAVO.Data.Tests
 			Project project = new Project(false, null, 2, false, 1, -1, -1, -1, -1, -1, -1) { FileName = file };
 			project.CountryCode = CountryCode.FindByID(6);
 			DoubledUpBeam dub = new DoubledUpBeam(project);
+			dub.Loads.LoadsInputMode = LoadsInputMode.Design;
 			dub.Loads.Design = new PointLoad(100);
 			return dub;
 		}

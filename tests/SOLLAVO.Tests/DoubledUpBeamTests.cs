@@ -30,6 +30,7 @@ namespace SOLLAVO.Tests
 		private DoubledUpBeamControlModel NewModel(out DoubledUpBeam dub)
 		{
 			dub = new DoubledUpBeam(project);
+			dub.Loads.LoadsInputMode = LoadsInputMode.Design;
 			dub.Loads.Design = new PointLoad(100);
 			return new DoubledUpBeamControlModel(dub);
 		}
@@ -51,6 +52,15 @@ namespace SOLLAVO.Tests
 			Assert.True(model.IsValid);
 			Assert.False(model.IsDesigned);
 			Assert.Null(model.SelectedResult);
+		}
+
+		[Fact]
+		public void ANewBeamStartsInALoadsInputModeItsScreenOffers()
+		{
+			DoubledUpBeamControlModel model = new DoubledUpBeamControlModel(new DoubledUpBeam(project));
+
+			Assert.False(model.Loads.ShowDesignLoadsInputMode);
+			Assert.True(model.Loads.IsPermVarLoadsInputMode);
 		}
 
 		[Fact]
