@@ -225,6 +225,24 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
+		/// Carries the active solution of the set's previous results over a redesign when its
+		/// product and layout are still among the set's: the same screw, as many screws in the
+		/// same rows (each kind sets its own rows, the others stay 0).
+		/// </summary>
+		protected static void KeepActiveSolution(AssemblyScrewDesignResultSet set, AssemblyScrewDesignResultSet previous)
+		{
+			AssemblyDesignResult last = previous != null && previous.ActiveSolutionProduct != null ? previous.ActiveSolutionNbScrews : null;
+			AssemblyScrewDesignResult product = last != null ? set.Results.FirstOrDefault(p => p.ProductID == previous.ActiveSolutionProduct.ProductID) : null;
+			AssemblyDesignResult layout = product != null ? product.DesignResults.FirstOrDefault(d => d.NbScrews == last.NbScrews && d.N_0 == last.N_0 && d.N_90 == last.N_90
+				&& d.NbScrewsH == last.NbScrewsH && d.NbScrewsV == last.NbScrewsV && d.NbScrewsPerpendicular == last.NbScrewsPerpendicular) : null;
+			if (layout == null)
+				return;
+			set.ActiveSolutionIsUnreinforced = false;
+			set.ActiveSolutionProduct = product;
+			set.ActiveSolutionNbScrews = layout;
+		}
+
+		/// <summary>
 		/// The design reaction at the member's end (the load on the joist's end, the connection or
 		/// the bearing) in N and its load-duration class. Permanent and variable loads, and
 		/// characteristic ones as point loads, are combined with the loads' partial factors; the

@@ -303,9 +303,13 @@ namespace SOLLAVO.Data
 				}
 				results.Sets.Add(set);
 			}
+			AssemblyScrewDesignResults previous = Results;
 			Results = results;
 			foreach (AssemblyScrewDesignResultSet set in results.Sets)
+			{
 				SelectDefaultActiveSolution(set);
+				KeepActiveSolution(set, previous.Sets.FirstOrDefault(s => s.IsTop == set.IsTop));
+			}
 
 			IEnumerable<DesignResult> chosen = results.Sets.Select(s => s.ActiveSolutionIsUnreinforced ? s.Results[0].DesignResults[0].MemberDesignResult
 				: s.ActiveSolutionNbScrews != null ? s.ActiveSolutionNbScrews.MemberDesignResult : DesignResult.Fail);

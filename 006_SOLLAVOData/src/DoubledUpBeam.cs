@@ -503,10 +503,12 @@ namespace SOLLAVO.Data
 						product.DesignResults.Remove(failed);
 			if (Results != null)
 				Results.ActiveSolutionChanged -= Results_ActiveSolutionChanged;
+			AssemblyScrewDesignResults previous = Results;
 			Results = results;
 			results.OptimumSolutionNbScrews = results.Results.SelectMany(r => r.DesignResults).Where(d => d.IsSuitable).OrderBy(d => d.NbScrews).FirstOrDefault();
 			results.OptimumSolutionProduct = results.OptimumSolutionNbScrews != null ? results.OptimumSolutionNbScrews.ParentResult : null;
 			SelectDefaultActiveSolution();
+			KeepActiveSolution(results, previous);
 			results.ActiveSolutionChanged += Results_ActiveSolutionChanged;
 			return ActiveSolutionResult();
 		}

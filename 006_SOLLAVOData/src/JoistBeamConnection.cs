@@ -227,8 +227,8 @@ namespace SOLLAVO.Data
 
 		/// <summary>
 		/// Each candidate's ratio: Pass up to 1, Warning up to the project's custom pass/fail
-		/// limit when it has one, else Fail. These are the new results; their optimum becomes the
-		/// active solution, and gives the summary.
+		/// limit when it has one, else Fail. These are the new results; the former choice, while
+		/// among them, else their optimum becomes the active solution, and gives the summary.
 		/// </summary>
 		protected internal override DesignResult ReadDesignOutput(DesignFile output)
 		{
@@ -243,8 +243,10 @@ namespace SOLLAVO.Data
 				layout.IsWarning = ratio > 1 && ratio <= limit;
 				layout.DesignResult = ratio <= 1 ? DesignResult.Pass : ratio <= limit ? DesignResult.Warning : DesignResult.Fail;
 			}
+			AssemblyScrewDesignResults previous = Results;
 			Results = designed;
 			SelectDefaultActiveSolution();
+			KeepActiveSolution(Results, previous);
 			return Results.ActiveSolutionNbScrews != null ? Results.ActiveSolutionNbScrews.DesignResult : DesignResult.Fail;
 		}
 	}

@@ -534,11 +534,14 @@ namespace SOLLAVO.Data
 		}
 
 		/// <summary>
-		/// Designs when the input is valid, after clearing the former results.
+		/// Designs when the input is valid, after clearing the former results; their chosen screw
+		/// is kept for the new ones.
 		/// </summary>
 		public override void Design()
 		{
+			string chosen = results.ActiveSolutionScrewID;
 			results.Clear();
+			results.ActiveSolutionScrewID = chosen;
 			IsValid = IsInputValid;
 			base.Design();
 		}
@@ -575,8 +578,8 @@ namespace SOLLAVO.Data
 
 		/// <summary>
 		/// Per screw, the fewest normal and uplift screws that pass; a screw for which either
-		/// fails even with MaxScrews is not fixable, and its failing rows stay empty. The best
-		/// result becomes the active solution.
+		/// fails even with MaxScrews is not fixable, and its failing rows stay empty. The result of
+		/// the screw chosen before, while there is one, else the best becomes the active solution.
 		/// </summary>
 		protected internal override DesignResult ReadDesignOutput(DesignFile output)
 		{
@@ -599,7 +602,7 @@ namespace SOLLAVO.Data
 				}
 				results.AllResults.Add(result);
 			}
-			results.ActiveSolution = results.BestResult;
+			results.ActiveSolution = results.ActiveSolution ?? results.BestResult;
 			return results.AllResults.Any(r => r.DesignResult == DesignResult.Pass) ? DesignResult.Pass : DesignResult.Fail;
 		}
 

@@ -302,7 +302,8 @@ namespace SOLLAVO.Data
 		/// <summary>
 		/// Each candidate becomes a design option of its screw: Pass up to ratio 1, Warning up to
 		/// the project's custom pass/fail limit when it has one, else Fail. These are the new
-		/// results; their optimum becomes the active solution, and gives the summary.
+		/// results; the former choice, while among them, else their optimum becomes the active
+		/// solution, and gives the summary.
 		/// </summary>
 		protected internal override DesignResult ReadDesignOutput(DesignFile output)
 		{
@@ -322,8 +323,10 @@ namespace SOLLAVO.Data
 					DesignResult = ratio <= 1 ? DesignResult.Pass : ratio <= limit ? DesignResult.Warning : DesignResult.Fail,
 				});
 			}
+			AssemblyScrewDesignResults previous = Results;
 			Results = designed;
 			SelectDefaultActiveSolution();
+			KeepActiveSolution(Results, previous);
 			return Results.ActiveSolutionNbScrews != null ? Results.ActiveSolutionNbScrews.DesignResult : DesignResult.Fail;
 		}
 

@@ -157,6 +157,8 @@ namespace SOLLAVO.Tests
 				Assert.Equal(200, cpr.BearingLength.Value);
 				Assert.Equal(8, cpr.BottomResults.ActiveSolutionNbScrews.NbScrews);
 				CompressionPerpReinforcementControlModel reopened = new CompressionPerpReinforcementControlModel(cpr);
+				// Print designs the reopened assembly again: the choice holds.
+				reopened.DesignDetail();
 				Assert.Equal(8, reopened.SelectedResultBot.NbScrews);
 			}
 			finally

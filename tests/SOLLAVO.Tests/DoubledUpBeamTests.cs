@@ -175,6 +175,8 @@ namespace SOLLAVO.Tests
 				Project loaded = new Project() { FileName = project.FileName };
 				Assert.Equal(Project.LoadResult.OK, loaded.Load());
 				DoubledUpBeamControlModel again = new DoubledUpBeamControlModel((DoubledUpBeam)loaded.Assemblies.Single());
+				// Print designs the reopened assembly again: the choice holds.
+				again.DesignDetail();
 				Assert.Equal(2, again.SelectedResult.NbScrewsPerpendicular);
 				Assert.Equal(3, again.SelectedResult.NbScrewsParallel);
 			}

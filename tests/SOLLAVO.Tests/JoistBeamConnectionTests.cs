@@ -138,6 +138,8 @@ namespace SOLLAVO.Tests
 			Assert.Equal(Project.LoadResult.OK, loaded.Load());
 
 			JoistBeamConnectionControlModel reopened = new JoistBeamConnectionControlModel((JoistBeamConnection)loaded.Assemblies.Single());
+			// Print designs the reopened assembly again: the choice holds.
+			reopened.DesignDetail();
 
 			// Three rows up are more than the product's fewest (one, with five pairs across), so
 			// all passing rows are shown, and the chosen one among them.

@@ -135,6 +135,8 @@ namespace SOLLAVO.Tests
 			Assert.Equal(Project.LoadResult.OK, loaded.Load());
 
 			NotchReinforcementControlModel reopened = new NotchReinforcementControlModel((NotchReinforcement)loaded.Assemblies.Single());
+			// Print designs the reopened assembly again: the choice holds.
+			reopened.DesignDetail();
 
 			Assert.True(reopened.ShowAllPassingResults);
 			Assert.Equal("WRT-8-330", reopened.SelectedResult.ScrewID);

@@ -122,6 +122,8 @@ namespace SOLLAVO.Tests
 			loaded.FileName = project.FileName;
 			Assert.Equal(Project.LoadResult.OK, loaded.Load());
 			RoofInsulationFixingControlModel loadedModel = new RoofInsulationFixingControlModel((RoofInsulationFixing)loaded.Assemblies.Single());
+			// Print designs the reopened assembly again: the choice holds.
+			loadedModel.RoofInsulationFixing.Design();
 			Assert.Equal(model.Results.Last().Screw.ID, loadedModel.SelectedResult.Screw.ID);
 			// The file keeps the one of width and rafter length that was entered.
 			Assert.Equal(RoofInsulationFixing.BuildingWidthInputModeEnum.RafterLengthInput, loadedModel.RoofInsulationFixing.BuildingWidthInputMode);

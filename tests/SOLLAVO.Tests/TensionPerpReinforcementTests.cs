@@ -142,6 +142,8 @@ namespace SOLLAVO.Tests
 			Assert.Equal(Project.LoadResult.OK, loaded.Load());
 
 			TensionPerpReinforcementControlModel reopened = new TensionPerpReinforcementControlModel((TensionPerpReinforcement)loaded.Assemblies.Single());
+			// Print designs the reopened assembly again: the choice holds.
+			reopened.DesignDetail();
 
 			Assert.True(reopened.ShowAllPassingResults);
 			Assert.Equal("WRT-8-330", reopened.SelectedResult.ScrewID);
