@@ -138,12 +138,32 @@ namespace SOLLAVO.Tests
 			Assert.Equal(Project.LoadResult.OK, loaded.Load());
 
 			JoistBeamConnectionControlModel reopened = new JoistBeamConnectionControlModel((JoistBeamConnection)loaded.Assemblies.Single());
+			// Print designs the reopened assembly again: the choice holds.
+			reopened.DesignDetail();
 
 			// Three rows up are more than the product's fewest (one, with five pairs across), so
 			// all passing rows are shown, and the chosen one among them.
 			Assert.True(reopened.ShowAllPassingResults);
 			Assert.Equal("WB-8-200", reopened.SelectedResult.ScrewID);
 			Assert.Equal("4 x 3", reopened.DetailedResultsNbScrews);
+		}
+
+		[Fact]
+		public void ACaseBConnectionReopensAsBWithItsPitch()
+		{
+			JoistBeamConnectionControlModel model = NewModel();
+			model.IsConfigB = true;
+			Project project = jbc.Project;
+			project.FileName = Path.Combine(Path.GetTempPath(), "jbc." + Project.FileExtension);
+			Assert.True(project.Save());
+			Project loaded = new Project() { FileName = project.FileName };
+			Assert.Equal(Project.LoadResult.OK, loaded.Load());
+
+			JoistBeamConnectionControlModel reopened = new JoistBeamConnectionControlModel((JoistBeamConnection)loaded.Assemblies.Single());
+
+			Assert.True(reopened.IsConfigB);
+			Assert.True(reopened.IsPitchAngleVisible);
+			Assert.Equal(20, reopened.PitchAngle.Value);
 		}
 
 		/// <summary>
