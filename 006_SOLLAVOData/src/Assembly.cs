@@ -161,6 +161,7 @@ namespace SOLLAVO.Data
 			if (IsValid && SFSDesign.Design(this, out output) == 0)
 			{
 				DesignResult = ReadDesignOutput(output);
+				Results.LoadsInfos = Loads.GetLoadsInfos();
 				isDesigned = DesignStatus.Designed;
 			}
 			else

@@ -1,3 +1,4 @@
+using System;
 using System.Xml.Serialization;
 using iProXpress.Data;
 using TellaRa.Common.Units;
@@ -361,6 +362,17 @@ namespace SOLLAVO.Data
 		}
 
 		#endregion additional point loads
+
+		/// <summary>
+		/// The service class and, in the characteristic input mode, the characteristic loads
+		/// entered, as the reports print what the design used; a load not entered is null.
+		/// </summary>
+		public LoadsInfos GetLoadsInfos()
+		{
+			bool characteristic = loadsInputMode == LoadsInputMode.Characteristic;
+			Func<double, LoadInfo> info = load => characteristic && load != 0 ? new LoadInfo() { Load = load } : null;
+			return new LoadsInfos() { ServiceClass = serviceClass, Gk = info(dead), Qk = info(floor), Rk = info(roof), Sk = info(snow), Sad = info(accidentalSnow), Wk = info(wind), Wup_k = info(windUplift) };
+		}
 
 		/// <summary>
 		/// The standard load-duration classes of the characteristic loads (EN 1995-1-1, 2.3.1.2):

@@ -54,6 +54,16 @@ namespace SOLLAVO.Data
 		}
 
 		public DesignCharacteristics DesignCharacteristics { get; set; }
+
+		/// <summary>
+		/// The screw's tension values as the notch notes test them: those of the WB model have
+		/// the correction of its own approval, which the notes then name.
+		/// </summary>
+		[XmlIgnore]
+		public ScrewTension Tension
+		{
+			get { return new ScrewTension() { HasWinkelbecherkorrektur = Screw != null && Screw.Model == ScrewModel.WB }; }
+		}
 	}
 
 	public partial class ResultDetails
@@ -166,6 +176,11 @@ namespace SOLLAVO.Data
 		public LoadInfo Wk { get; set; }
 
 		public LoadInfo Wup_k { get; set; }
+	}
+
+	public class ScrewTension
+	{
+		public bool HasWinkelbecherkorrektur { get; set; }
 	}
 
 	public class LoadInfo

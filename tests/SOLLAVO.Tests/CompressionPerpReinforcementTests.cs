@@ -210,12 +210,12 @@ namespace SOLLAVO.Tests
 			Assert.Contains("- User-specified conservative value for kc,90, kc,90 = 1.1", notes.Document);
 			Assert.DoesNotContain(notes.Document.OfType<string>(), l => l.Contains("Pitch Angle"));
 
-			CompressionPerpReinforcementReport report = new CompressionPerpReinforcementReport() { DataSource = new System.Collections.Generic.List<CompressionPerpReinforcementReportData> { data } };
-			TensionPerpReinforcementTests.LeaveOutWpf(report);
-			report.CreateDocument();
+			DevExpress.XtraReports.UI.XtraReport report = TensionPerpReinforcementTests.Print(new CompressionPerpReinforcementReport(), data);
 
-			// The bearing's side alone: the beam and the bearing (Set 4), no beam overhang and no top
-			// plate.
+			// The bearing's side alone: its screw, the beam and the bearing (Set 4), no beam overhang
+			// and no top plate; the design load alone of the loads.
+			Assert.Contains("Screw | " + cpr.BottomResults.ActiveSolutionProduct.Screw.Description, report.Document);
+			TensionPerpReinforcementTests.AssertLoadsSectionAlone(report, "Design Load");
 			Assert.Contains("Set 1 | 120 | 240 | N/A | Solid timber | C24", report.Document);
 			Assert.Contains("Set 4 | 120 | N/A | 200 | N/A | N/A", report.Document);
 			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Beam Overhang") || l.StartsWith("Point Load"));

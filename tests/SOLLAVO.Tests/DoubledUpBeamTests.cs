@@ -198,6 +198,10 @@ namespace SOLLAVO.Tests
 			Assert.Equal("A1", bound("Assembly.Config").ToString());
 			Assert.Same(dub.BeamSpan, bound("Assembly.Span"));
 			Assert.Equal(WidthDepthUnit.Millimeters, bound("Assembly.Member2.Unit"));
+			DevExpress.XtraReports.UI.XtraReport report = TensionPerpReinforcementTests.Print(new DoubledUpBeamReport(), data);
+			Assert.Contains("Member 1 | 90mm | 50mm | C24 | C24", report.Document);
+			Assert.Contains("a1 min. | 0", report.Document);
+			TensionPerpReinforcementTests.AssertLoadsSectionAlone(report, "Design Load");
 			// The detailed calculation: the screw's characteristic capacities, then the engine's check
 			// of the layout (n, F_Rk, kmod, γM, F_Rd, F_Ed, η).
 			DetailedCalculationsSubReport detailed = new DetailedCalculationsSubReport() { DataSource = new List<AssemblyReportData> { data } };

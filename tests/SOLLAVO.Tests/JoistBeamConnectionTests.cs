@@ -172,16 +172,16 @@ namespace SOLLAVO.Tests
 			// Three crossed pairs side by side.
 			Assert.Equal(6, data.NbScrews);
 			Assert.False(data.IsTappingDepthVisible);
-			JoistBeamConnectionReport report = new JoistBeamConnectionReport() { DataSource = new List<JoistBeamConnectionReportData> { new PrintData(jbc, model) } };
-
-			report.CreateDocument();
+			DevExpress.XtraReports.UI.XtraReport report = TensionPerpReinforcementTests.Print(new JoistBeamConnectionReport(), new PrintData(jbc, model));
 
 			Assert.Contains("Screw Model | WRT-8-240 WR-T 8x240", report.Document);
 			Assert.Contains("Number of Screws | 6", report.Document);
+			Assert.Contains("mm | mm", report.Document);
 			Assert.Contains("Member 1 | " + jbc.Beam.Width + " | " + jbc.Beam.Height, report.Document);
 			Assert.Contains("Screw Orientation | Crossed", report.Document);
 			// Flush screws have no drill point distance.
 			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Drill Point Distance"));
+			TensionPerpReinforcementTests.AssertLoadsSectionAlone(report, "Design Load");
 		}
 	}
 }

@@ -152,9 +152,11 @@ namespace SOLLAVO.Tests
 			Assert.True(model.IsDesigned);
 			Assert.True(nr.IsPrintable);
 			NotchReinforcementReportData data = new NotchReinforcementReportData(nr, model);
-			NotchReinforcementNotesSubReport notes = new NotchReinforcementNotesSubReport() { DataSource = new List<AssemblyReportData> { data } };
-			notes.CreateDocument();
-			Assert.Contains(string.Format("Design according to Z-NH 10.1-550 (Approval for {0})", nr.Project.CountryCode.CodeOutput), notes.Document);
+			DevExpress.XtraReports.UI.XtraReport report = TensionPerpReinforcementTests.Print(new NotchReinforcementReport(), data);
+			Assert.Contains(string.Format("Design according to Z-NH 10.1-550 (Approval for {0})", nr.Project.CountryCode.CodeOutput), report.Document);
+			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Design according to Z-NH 10.1-825"));
+			Assert.Contains("Service Class | Service class 1", report.Document);
+			TensionPerpReinforcementTests.AssertLoadsSectionAlone(report, "Design Load");
 		}
 	}
 }

@@ -124,7 +124,7 @@ namespace SOLLAVO.Tests
 				Results = new Dictionary<int, IList<double>> { { 1, new[] { 0.5, 12.25 } }, { 2, new[] { 1.125, 3 } } }
 			};
 			EquationSubReport report = new EquationSubReport() { DataSource = new List<RDEquation> { equation } };
-			report.Parameters[EquationCheckParameter].Value = job;
+			report.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter() { Name = EquationCheckParameter, Value = job });
 
 			report.CreateDocument();
 
@@ -141,7 +141,7 @@ namespace SOLLAVO.Tests
 			{
 				EquationJob job = new EquationJob("5", new[] { "3" }) { NoBondLine = screwsAlone };
 				EquationSubReport report = new EquationSubReport() { DataSource = new List<RDEquation> { equation } };
-				report.Parameters[EquationCheckParameter].Value = job;
+				report.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter() { Name = EquationCheckParameter, Value = job });
 
 				report.CreateDocument();
 

@@ -158,6 +158,9 @@ namespace SOLLAVO.Tests
 			model.IsConfigB = true;
 			model.HangerTopHoleDistanceToBottom = new WidthDepth(60);
 			model.BothSides = true;
+			tpr.Loads.LoadsInputMode = LoadsInputMode.PermVar;
+			tpr.Loads.Permanent = 5;
+			tpr.Loads.Variable = 5;
 
 			model.DesignDetail();
 
@@ -169,9 +172,7 @@ namespace SOLLAVO.Tests
 			Assert.True(data.IsConfigB);
 			Assert.Equal("The side member is too high and/or not overlapping the beam enough.", data.SMRAlphaNote);
 
-			TensionPerpReinforcementReport report = new TensionPerpReinforcementReport() { DataSource = new List<TensionPerpReinforcementReportData> { data } };
-			LeaveOutWpf(report);
-			report.CreateDocument();
+			XtraReport report = Print(new TensionPerpReinforcementReport(), data);
 
 			// The solution, the member sizes under their units and configuration B's geometry alone.
 			Assert.Contains("Screw model | WR-T 8x240", report.Document);
@@ -181,6 +182,35 @@ namespace SOLLAVO.Tests
 			Assert.Contains("Side member on both sides | True", report.Document);
 			Assert.Contains("Top Hole Distance To Bottom | 60mm", report.Document);
 			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Cross Spacing") || l.StartsWith("Overlap"));
+			// The service class of the loads and the one the design used; the loads as entered, alone
+			// of the loads sections.
+			Assert.Contains("Service Class | Service class 1", report.Document);
+			Assert.EndsWith("Service class 1", data.ServiceClass);
+			Assert.Contains("Service class | " + data.ServiceClass, report.Document);
+			Assert.Contains("Permanent Load | 5 | 1.35", report.Document);
+			AssertLoadsSectionAlone(report, "Permanent and Variable Loads");
+		}
+
+		/// <summary>
+		/// Prints a kind's report as the main window does, with its print mode, what needs WPF
+		/// left out.
+		/// </summary>
+		internal static XtraReport Print(XtraReport report, AssemblyReportData data)
+		{
+			report.DataSource = new List<AssemblyReportData> { data };
+			report.Parameters["pPrintMode"].Value = false;
+			LeaveOutWpf(report);
+			report.CreateDocument();
+			return report;
+		}
+
+		/// <summary>
+		/// Of the loads summary's sections, the report prints that of the loads input mode alone.
+		/// </summary>
+		internal static void AssertLoadsSectionAlone(XtraReport report, string section)
+		{
+			foreach (string title in new[] { "Design Load", "Permanent and Variable Loads", "Characteristic Loads", "Design Loads at Holes" })
+				Assert.Equal(title == section, report.Document.Contains(title));
 		}
 
 		/// <summary>
@@ -189,7 +219,8 @@ namespace SOLLAVO.Tests
 		/// </summary>
 		internal static void LeaveOutWpf(XtraReport report)
 		{
-			report.Bands.Remove(report.Bands.OfType<PageFooterBand>().Single());
+			foreach (XRSubreport footer in report.Bands.SelectMany(AllControls).OfType<XRSubreport>().Where(s => s.ReportSource is Reports.SubReports.FooterSubReport))
+				footer.Visible = false;
 			foreach (XRPictureBox picture in report.Bands.SelectMany(AllControls).OfType<XRPictureBox>())
 				picture.DataBindings.Clear();
 		}

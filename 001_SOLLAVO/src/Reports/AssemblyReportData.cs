@@ -117,6 +117,23 @@ namespace SOLLAVO.Reports
             }
         }
 
+        /// <summary>
+        /// The loads summary's header, under the names it binds and tests: the service class and
+        /// category of use of the loads, and the loads input mode used. Its rules of the design
+        /// load and of the loads at holes both test IsDesign and HolesDesign, so both are the
+        /// design input mode; the loads at holes print for a hole reinforcement alone.
+        /// </summary>
+        public object tabAssemblyHdr
+        {
+            get
+            {
+                AssemblyLoads loads = assembly.Loads;
+                bool design = loads.LoadsInputMode == LoadsInputMode.Design;
+                return new { ServiceClassValue = loads.ServiceClass, UseCatIIIValue = loads.CategoryOfUse, IsCharac = loads.LoadsInputMode == LoadsInputMode.Characteristic,
+                    IsPermVar = loads.LoadsInputMode == LoadsInputMode.PermVar, IsDesign = design, HolesDesign = design };
+            }
+        }
+
         public string FaxKNote
         {
             get
@@ -165,6 +182,15 @@ namespace SOLLAVO.Reports
             // CustomPassFailLimit is a fraction shown as a whole percentage in the current
             // culture, so 0.95 becomes "95 %".
             get { return LocalizedString.GetByIDS("@1512", "@839 {0}", string.Format("{0:f0}", Project.CustomPassFailLimit * 100) + " %"); }
+        }
+
+        /// <summary>
+        /// The passing limit note where the project sets its own limit, else empty, as the notes
+        /// print and test it.
+        /// </summary>
+        public string CustomPassLimit
+        {
+            get { return Project.UseCustomPassFailLimit ? PassingLimitNote : string.Empty; }
         }
 
         MyCharacteristicLoads cvb;

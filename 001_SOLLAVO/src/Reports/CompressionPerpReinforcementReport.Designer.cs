@@ -166,6 +166,7 @@ namespace SOLLAVO.Reports
             this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
             this.srHeader = new DevExpress.XtraReports.UI.XRSubreport();
             this.DetailedReport = new DevExpress.XtraReports.Parameters.Parameter();
+            this.pPrintMode = new DevExpress.XtraReports.Parameters.Parameter();
             this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
             this.srFooter = new DevExpress.XtraReports.UI.XRSubreport();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -1971,6 +1972,13 @@ namespace SOLLAVO.Reports
             this.DetailedReport.ValueInfo = "False";
             this.DetailedReport.Visible = false;
             // 
+            // pPrintMode
+            // 
+            this.pPrintMode.Name = "pPrintMode";
+            this.pPrintMode.Type = typeof(bool);
+            this.pPrintMode.ValueInfo = "False";
+            this.pPrintMode.Visible = false;
+            // 
             // PageFooter
             // 
             this.PageFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
@@ -2029,7 +2037,8 @@ namespace SOLLAVO.Reports
             this.PageWidth = 2100;
             this.PaperKind = System.Drawing.Printing.PaperKind.A4;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
-            this.DetailedReport});
+            this.DetailedReport,
+            this.pPrintMode});
             this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
             this.SnapGridSize = 31.75F;
             this.Version = "14.2";

@@ -171,6 +171,7 @@ namespace SOLLAVO.Reports
         private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
         private DevExpress.XtraReports.UI.XRSubreport srHeader;
         private DevExpress.XtraReports.Parameters.Parameter DetailedReport;
+        private DevExpress.XtraReports.Parameters.Parameter pPrintMode;
         private DevExpress.XtraReports.UI.PageFooterBand PageFooter;
         private DevExpress.XtraReports.UI.XRSubreport srFooter;
         private System.Windows.Forms.BindingSource bindingSource;

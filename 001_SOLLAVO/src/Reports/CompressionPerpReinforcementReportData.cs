@@ -116,6 +116,19 @@ namespace SOLLAVO.Reports
             }
         }
 
+        /// <summary>
+        /// The active layout as the screw rows read it: the bearing's, else the top plate's.
+        /// </summary>
+        public new AssemblyDesignResult Result
+        {
+            get { return BotResult ?? TopResult; }
+        }
+
+        /// <summary>
+        /// The notes read the passing limit under Summary.
+        /// </summary>
+        public CompressionPerpReinforcementReportData Summary { get { return this; } }
+
         public override bool IsFailedDesign
         {
             get

@@ -340,6 +340,7 @@ namespace SOLLAVO.Reports {
             this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
             this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
             this.DetailedReport = new DevExpress.XtraReports.Parameters.Parameter();
+            this.pPrintMode = new DevExpress.XtraReports.Parameters.Parameter();
             this.srDetailedCalculations = new DevExpress.XtraReports.UI.XRSubreport();
             this.srNotes = new DevExpress.XtraReports.UI.XRSubreport();
             this.srSummary = new DevExpress.XtraReports.UI.XRSubreport();
@@ -1748,6 +1749,13 @@ namespace SOLLAVO.Reports {
             this.DetailedReport.ValueInfo = "True";
             this.DetailedReport.Visible = false;
             // 
+            // pPrintMode
+            // 
+            this.pPrintMode.Name = "pPrintMode";
+            this.pPrintMode.Type = typeof(bool);
+            this.pPrintMode.ValueInfo = "False";
+            this.pPrintMode.Visible = false;
+            // 
             // srDetailedCalculations
             // 
             this.srDetailedCalculations.Dpi = 254F;
@@ -1927,7 +1935,8 @@ namespace SOLLAVO.Reports {
             this.PageWidth = 2100;
             this.PaperKind = System.Drawing.Printing.PaperKind.A4;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
-            this.DetailedReport});
+            this.DetailedReport,
+            this.pPrintMode});
             this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
             this.SnapGridSize = 31.75F;
             this.Version = "13.2";
@@ -2074,6 +2083,7 @@ namespace SOLLAVO.Reports {
         /// calculations.
         /// </summary>
         private DevExpress.XtraReports.Parameters.Parameter DetailedReport;
+        private DevExpress.XtraReports.Parameters.Parameter pPrintMode;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRow1;
         private DevExpress.XtraReports.UI.XRTableCell xrtcGeometryBeamSpanHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell2;

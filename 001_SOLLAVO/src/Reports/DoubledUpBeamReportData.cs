@@ -54,6 +54,7 @@ namespace SOLLAVO.Reports
 			public Length Span { get { return dub.BeamSpan; } }
 			public Spacing ScrewPositionBeam { get { return dub.BeamSpacing; } }
 			public DUBConfiguration Config { get { return new DUBConfiguration(data); } }
+			public bool ConfigIsOneRow { get { return data.Result.NbScrewsPerpendicular == 1; } }
 			public DUBMember Member1 { get { return new DUBMember(dub.Member1, dub); } }
 			public DUBMember Member2 { get { return new DUBMember(dub.Member2, dub); } }
 			public DUBMember Member3 { get { return new DUBMember(dub.Member3, dub); } }
@@ -84,6 +85,7 @@ namespace SOLLAVO.Reports
 			public double Distance_a22 { get { return data.Result.Dist_a2_Mbr2; } }
 			public double Distance_a23 { get { return data.Result.Dist_a2_Mbr3; } }
 			public double Distance_a2s { get { return data.Result.SOLLAVODist_a2_s; } }
+			public double MinDistanceBetweenScrewsV { get { return data.Result.MinDist_a1_END; } }
 
 			public override string ToString()
 			{
@@ -108,6 +110,7 @@ namespace SOLLAVO.Reports
 			public WidthDepth Width { get { return member.Width; } }
 			public WidthDepthUnit Unit { get { return member.Width.Unit; } }
 			public MemberGrade Grade { get { return member.Grade; } }
+			public MemberGrade DefaultGrade { get { return member.Grade; } }
 			public WidthDepth TappingDepthWithoutHead { get { return dub.TappingDepth; } }
 		}
 

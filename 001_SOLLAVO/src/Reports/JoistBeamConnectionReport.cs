@@ -150,6 +150,7 @@ namespace SOLLAVO.Reports {
         /// a value of True shows the detailed calculations subreport.
         /// </summary>
         private DevExpress.XtraReports.Parameters.Parameter DetailedReport;
+        private DevExpress.XtraReports.Parameters.Parameter pPrintMode;
         /// <summary>
         /// Hides the parallel-screw rows for every orientation other than 'Parallel', not only for
         /// crossed screws.
@@ -440,6 +441,7 @@ namespace SOLLAVO.Reports {
             this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
             this.srFooter = new DevExpress.XtraReports.UI.XRSubreport();
             this.DetailedReport = new DevExpress.XtraReports.Parameters.Parameter();
+            this.pPrintMode = new DevExpress.XtraReports.Parameters.Parameter();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.projectCustomerSubReport1 = new SOLLAVO.Reports.SubReports.ProjectCustomerSubReport();
             this.xrTableRow1 = new DevExpress.XtraReports.UI.XRTableRow();
@@ -1617,6 +1619,13 @@ namespace SOLLAVO.Reports {
             this.DetailedReport.ValueInfo = "False";
             this.DetailedReport.Visible = false;
             // 
+            // pPrintMode
+            // 
+            this.pPrintMode.Name = "pPrintMode";
+            this.pPrintMode.Type = typeof(bool);
+            this.pPrintMode.ValueInfo = "False";
+            this.pPrintMode.Visible = false;
+            // 
             // bindingSource
             // 
             this.bindingSource.DataSource = typeof(JoistBeamConnectionReportData);
@@ -1690,7 +1699,8 @@ namespace SOLLAVO.Reports {
             this.PageWidth = 2100;
             this.PaperKind = System.Drawing.Printing.PaperKind.A4;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
-            this.DetailedReport});
+            this.DetailedReport,
+            this.pPrintMode});
             this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
             this.SnapGridSize = 31.75F;
             this.Version = "12.1";

@@ -46,7 +46,8 @@ namespace SOLLAVO.Reports
 
 		/// <summary>
 		/// The values the report's cells bind, under the names the cells give them: member 1 (the
-		/// beam) is the middle member, member 2 (the joist) the secondary one; the minimum distances
+		/// beam) is the middle member, member 2 (the joist) the secondary one, and the row of units
+		/// gives those of the width and depth under Member and PrimaryWidth; the minimum distances
 		/// are the active layout's, as the engine gives them.
 		/// </summary>
 		public int TotalNumberOfScrews { get { return NbScrews; } }
@@ -61,6 +62,8 @@ namespace SOLLAVO.Reports
 		public ScrewSkewOrientation ScrewSkewOrientationCaption { get { return Assembly.ScrewSkewOrientation; } }
 		public ScrewPosition ScrewPositionCaption { get { return Assembly.ScrewPosition; } }
 		public WidthDepth DrillPointDistance { get { return Assembly.DrillPointDistance; } }
+		public string Member { get { return Assembly.Beam.Width.DisplayedUnit.DisplayString; } }
+		public string PrimaryWidth { get { return Assembly.Beam.Height.DisplayedUnit.DisplayString; } }
 		public WidthDepth MiddleWidth { get { return Assembly.Beam.Width; } }
 		public WidthDepth MiddleDepth { get { return Assembly.Beam.Height; } }
 		public MemberMaterial MiddleMaterial { get { return Assembly.Beam.Material; } }

@@ -195,6 +195,7 @@ namespace SOLLAVO.Reports {
         /// the detailed calculations subreport.
         /// </summary>
         private DevExpress.XtraReports.Parameters.Parameter DetailedReport;
+        private DevExpress.XtraReports.Parameters.Parameter pPrintMode;
         private XRPageBreak xrPageBreak1;
         private FormattingRule HiddenIfNotDetailedReport;
         private FormattingRule HiddenIfNotBothSide;
@@ -514,6 +515,7 @@ namespace SOLLAVO.Reports {
             this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
             this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
             this.DetailedReport = new DevExpress.XtraReports.Parameters.Parameter();
+            this.pPrintMode = new DevExpress.XtraReports.Parameters.Parameter();
             this.srDetailedCalculations = new DevExpress.XtraReports.UI.XRSubreport();
             this.srNotes = new DevExpress.XtraReports.UI.XRSubreport();
             this.srAssemblyDesignProperties = new DevExpress.XtraReports.UI.XRSubreport();
@@ -2136,6 +2138,13 @@ namespace SOLLAVO.Reports {
             this.DetailedReport.ValueInfo = "True";
             this.DetailedReport.Visible = false;
             // 
+            // pPrintMode
+            // 
+            this.pPrintMode.Name = "pPrintMode";
+            this.pPrintMode.Type = typeof(bool);
+            this.pPrintMode.ValueInfo = "False";
+            this.pPrintMode.Visible = false;
+            // 
             // srDetailedCalculations
             // 
             this.srDetailedCalculations.Dpi = 254F;
@@ -2280,7 +2289,8 @@ namespace SOLLAVO.Reports {
             this.PageWidth = 2100;
             this.PaperKind = System.Drawing.Printing.PaperKind.A4;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
-            this.DetailedReport});
+            this.DetailedReport,
+            this.pPrintMode});
             this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
             this.ScriptsSource = resources.GetString("$this.ScriptsSource");
             this.SnapGridSize = 31.75F;

@@ -49,6 +49,11 @@ namespace SOLLAVO.Reports
         /// </summary>
         public TensionPerpReinforcementReportData TensionPerpReinforcementReport { get { return this; } }
 
+        /// <summary>
+        /// The notes bind theirs under "dstTensionPerpReinforcement.".
+        /// </summary>
+        public TensionPerpReinforcementReportData dstTensionPerpReinforcement { get { return this; } }
+
         public bool IsTappingVisible { get { return IsTappingDepthVisible; } }
         public string SolutionSummaryNumberOfScrews { get { return NbScrews; } }
         public Screw SolutionSummaryScrewModel { get { return Assembly.Results.ActiveSolutionProduct.Screw; } }

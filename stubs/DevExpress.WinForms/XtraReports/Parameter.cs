@@ -58,18 +58,11 @@ namespace DevExpress.XtraReports.Parameters
     }
 
     /// <summary>
-    /// The parameter of that name; one that no report declares is added on first use, so that the caller can
-    /// set its value.
+    /// The parameter of that name; null when the report declares none.
     /// </summary>
     public Parameter this[string name]
     {
-      get
-      {
-        Parameter parameter = Find(name);
-        if (parameter == null)
-          Add(parameter = new Parameter { Name = name, Type = typeof(object), Visible = false });
-        return parameter;
-      }
+      get { return Find(name); }
     }
 
     internal Parameter Find(string name)

@@ -65,7 +65,7 @@ namespace SOLLAVO.Reports.SubReports.Equations {
             if (faxRk.Count == 0)
                 return null;
             XRSubreport subreport = new XRSubreport() { ReportSource = new DUBFaxRkEquationSubReport() { DataSource = new List<List<RDEquation>>() { faxRk } } };
-            subreport.ReportSource.Parameters["dubFaxRkEquation"].Value = this;
+            subreport.ReportSource.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter() { Name = "dubFaxRkEquation", Value = this, Visible = false });
             return new XRSubreport[] { subreport };
         }
     }
@@ -117,7 +117,7 @@ namespace SOLLAVO.Reports.SubReports.Equations {
             List<XRSubreport> subreports = new List<XRSubreport>();
             foreach (RDEquation equation in equations.Where(eq => eq.ID.ToString() == CheckNumber)) {
                 XRSubreport subreport = new XRSubreport() { ReportSource = new DUBGammaEquationSubReport() { DataSource = new List<RDEquation>() { equation } } };
-                subreport.ReportSource.Parameters["DUBGammaEquation"].Value = this;
+                subreport.ReportSource.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter() { Name = "DUBGammaEquation", Value = this, Visible = false });
                 subreports.Add(subreport);
             }
             return subreports.Count > 0 ? subreports : null;

@@ -70,7 +70,7 @@ namespace SOLLAVO.Reports.SubReports.Equations {
       List<XRSubreport> subreports = new List<XRSubreport>();
       foreach (RDEquation equation in equations.Where(eq => eq.ID.ToString() == CheckNumber)) {
         XRSubreport subreport = new XRSubreport() { ReportSource = new EquationSubReport() { DataSource = new List<RDEquation>() { equation } } };
-        subreport.ReportSource.Parameters[y.WjTP1NXM67("jVWLAZDYckM")].Value = this;
+        subreport.ReportSource.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter() { Name = y.WjTP1NXM67("jVWLAZDYckM"), Value = this, Visible = false });
         subreports.Add(subreport);
       }
       return subreports.Count > 0 ? subreports : null;
