@@ -190,8 +190,8 @@ namespace SOLLAVO.Tests
 			// One row of five screws, as perpendicular + parallel.
 			Assert.Equal("1+5", dataType.GetProperty("NbScrews").GetValue(data, null));
 			Assert.Equal(string.Empty, data.ScrewMember3Name);
-			// The values the report's cells bind, by their paths (WPF, which the drawings need, is
-			// not on Mono, so the report itself is not made here).
+			// The values the report's cells bind, by their paths, then as the report prints them: the
+			// members' grade, a1 min and the design load alone of the loads.
 			Func<string, object> bound = path => path.Split('.').Aggregate((object)data, (o, name) => o.GetType().GetProperties().First(p => p.Name == name).GetValue(o, null));
 			Assert.Equal(dub.Results.ActiveSolutionProduct.Screw.Name, bound("Produkt.Screw.Name"));
 			Assert.Equal("1+5", bound("Assembly.Config.NumberOfScrews"));
