@@ -301,6 +301,7 @@ namespace SOLLAVO.Data
 						AssemblyDesignResult layout = new AssemblyDesignResult()
 						{
 							NbScrews = candidate % MaxNbScrews + 1,
+							Dist_a1_cG_Mbr1 = new WidthDepth(), Dist_a2_Mbr1 = new WidthDepth(), Dist_a2_cG_Mbr1 = new WidthDepth(),
 							IsSuitable = ratio <= 1,
 							IsWarning = ratio > 1 && ratio <= limit,
 							DesignResult = ratio <= 1 ? DesignResult.Pass : ratio <= limit ? DesignResult.Warning : DesignResult.Fail,

@@ -118,6 +118,15 @@ namespace SOLLAVO.Tests
 		}
 
 		[Fact]
+		public void TheDrawingReadsNoSpacingAsZero()
+		{
+			// The engine gives no spacing: the drawing's zone screws are placed at 0.
+			Designed();
+			Assert.Equal(new[] { 0d, 0d, 0d, 0d, 0d, 0d }, new[] { model.DWHole1ZoneAScrews_A1CG, model.DWHole1ZoneAScrews_A2CG, model.DWHole1ZoneAScrews_A2,
+				model.DWHole1ZoneBScrews_A1CG, model.DWHole1ZoneBScrews_A2CG, model.DWHole1ZoneBScrews_A2 });
+		}
+
+		[Fact]
 		public void DesignDetailMakesItPrintable()
 		{
 			Designed();
