@@ -5,11 +5,13 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
 
 namespace TellaRa.Common.Draw
 {
+	[ContentProperty("Elements")]
 	public class DElement : FrameworkContentElement
 	{
 		public static readonly DependencyProperty OffsetXProperty = Register("OffsetX", typeof(double), 0.0);
@@ -21,6 +23,7 @@ namespace TellaRa.Common.Draw
 		public static readonly DependencyProperty StrokeProperty = Register("Stroke", typeof(Brush), Brushes.Black);
 		public static readonly DependencyProperty ViewNamesProperty = Register("ViewNames", typeof(string), string.Empty);
 		public static readonly DependencyProperty UseParentViewNamesProperty = Register("UseParentViewNames", typeof(bool), true);
+		public static readonly DependencyProperty VisibleProperty = Register("Visible", typeof(bool), true);
 
 		private Point3D[] points;
 		private DLine2[] lines;
@@ -68,6 +71,11 @@ namespace TellaRa.Common.Draw
 		public string ViewNames { get { return (string)GetValue(ViewNamesProperty); } set { SetValue(ViewNamesProperty, value); } }
 
 		public bool UseParentViewNames { get { return (bool)GetValue(UseParentViewNamesProperty); } set { SetValue(UseParentViewNamesProperty, value); } }
+
+		/// <summary>
+		/// The element and its children are drawn only while Visible.
+		/// </summary>
+		public bool Visible { get { return (bool)GetValue(VisibleProperty); } set { SetValue(VisibleProperty, value); } }
 
 		protected virtual Point3D[] GetPoints()
 		{
@@ -188,6 +196,8 @@ namespace TellaRa.Common.Draw
 		/// </summary>
 		internal void Render(DCanvas canvas, Matrix3D parent, Action<DElement> rendered)
 		{
+			if (!Visible)
+				return;
 			string views = EffectiveViewNames;
 			if (!string.IsNullOrEmpty(views) && !views.Split(',').Select(v => v.Trim()).Contains(canvas.ViewName))
 				return;

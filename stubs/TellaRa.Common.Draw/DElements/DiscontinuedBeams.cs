@@ -8,19 +8,17 @@ namespace TellaRa.Common.Draw.DElements
 {
 	/// <summary>
 	/// A block of Width along X, Height along Y and Length along Z from the origin: a bearing or a
-	/// plate, and the base of the beams drawn with break lines. It is drawn only while Visible.
+	/// plate, and the base of the beams drawn with break lines.
 	/// </summary>
 	public class Block : DElement
 	{
 		public static readonly DependencyProperty WidthProperty = Register("Width", typeof(Block));
 		public static readonly DependencyProperty HeightProperty = Register("Height", typeof(Block));
 		public static readonly DependencyProperty LengthProperty = Register("Length", typeof(Block));
-		public static readonly DependencyProperty VisibleProperty = DependencyProperty.Register("Visible", typeof(bool), typeof(Block), new UIPropertyMetadata(true, (d, e) => ((Block)d).Update()));
 
 		public double Width { get { return (double)GetValue(WidthProperty); } set { SetValue(WidthProperty, value); } }
 		public double Height { get { return (double)GetValue(HeightProperty); } set { SetValue(HeightProperty, value); } }
 		public double Length { get { return (double)GetValue(LengthProperty); } set { SetValue(LengthProperty, value); } }
-		public bool Visible { get { return (bool)GetValue(VisibleProperty); } set { SetValue(VisibleProperty, value); } }
 
 		/// <summary>
 		/// The top of the block's end at Z runs Rise higher than at Z = 0.
@@ -32,8 +30,6 @@ namespace TellaRa.Common.Draw.DElements
 
 		protected override Point3D[] GetPoints()
 		{
-			if (!Visible)
-				return new Point3D[0];
 			double w = Width, h = Height, l = Length, r = Rise;
 			return new[]
 			{
@@ -44,8 +40,6 @@ namespace TellaRa.Common.Draw.DElements
 
 		protected override DLine2[] GetLines()
 		{
-			if (!Visible)
-				return new DLine2[0];
 			return new[]
 			{
 				new DLine2(0, 1), new DLine2(1, 2), new DLine2(2, 3), new DLine2(3, 0),
