@@ -6,9 +6,10 @@ using TellaRa.Common.Draw;
 namespace SOLLAVO.DrawElements
 {
 	/// <summary>
-	/// The drawing of a tension perpendicular to grain reinforcement: the reinforcing screws with
-	/// their spacing quotes, the side-member screws, the load arrow and the load texts, bound to
-	/// the TensionPerpReinforcementControlModel. A click on the load arrow raises LoadsClicked.
+	/// The drawing of a tension perpendicular to grain reinforcement: the beam and joists, the
+	/// reinforcing screws with their spacing quotes, the joist's screws, hanger or side-member
+	/// screws with their quotes, the load arrows and the load texts, bound to the
+	/// TensionPerpReinforcementControlModel. A click on the load arrow raises LoadsClicked.
 	/// </summary>
 	public partial class TPRDrawingControl : DCanvas
 	{
