@@ -325,15 +325,8 @@ namespace SOLLAVO.Data
 			{
 				set.OptimumSolutionNbScrews = set.Results.SelectMany(p => p.DesignResults).Where(r => r.IsPass).OrderBy(r => r.NbScrews).FirstOrDefault();
 				set.OptimumSolutionProduct = set.OptimumSolutionNbScrews != null ? set.OptimumSolutionNbScrews.ParentResult : null;
-				AssemblyScrewDesignResultSet last = previous != null ? previous.Sets.FirstOrDefault(s => s.DataSubsetID == set.DataSubsetID) : null;
-				AssemblyScrewDesignResult product = last != null && last.ActiveSolutionProduct != null ? set.Results.FirstOrDefault(p => p.ProductID == last.ActiveSolutionProduct.ProductID) : null;
-				if (product != null)
-				{
-					set.ActiveSolutionProduct = product;
-					set.ActiveSolutionNbScrews = last.ActiveSolutionNbScrews != null ? product.DesignResults.FirstOrDefault(r => r.NbScrews == last.ActiveSolutionNbScrews.NbScrews) : null;
-				}
-				else
-					SelectDefaultActiveSolution(set);
+				SelectDefaultActiveSolution(set);
+				KeepActiveSolution(set, previous != null ? previous.Sets.FirstOrDefault(s => s.DataSubsetID == set.DataSubsetID) : null);
 				DesignResult active = set.ActiveSolutionNbScrews != null ? set.ActiveSolutionNbScrews.DesignResult : DesignResult.Fail;
 				if (active > summary)
 					summary = active;
