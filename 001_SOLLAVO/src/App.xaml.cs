@@ -234,9 +234,7 @@ namespace SOLLAVO
 
         /// <summary>
         /// Called once a start-up dialog is on screen. The splash is hidden, not closed, so that it
-        /// does not cover the dialog and stays a window of the application: closing the dialog
-        /// then does not end the program (ShutdownMode OnLastWindowClose), and the start goes on
-        /// to the main window, which closes the splash.
+        /// does not cover the dialog; the main window closes it.
         /// </summary>
         public void AppStarted()
         {
@@ -329,6 +327,9 @@ namespace SOLLAVO
 
             // The splash is shown before the slow steps: library setup, the update check and
             // InitAll.
+            // Until the main window is opened, the splash and the start's dialogs come and go, and
+            // closing one of them must not end the program: only Shutdown does.
+            ShutdownMode = ShutdownMode.OnExplicitShutdown;
             _splashScreen = new SplashScreenWindow(Path.Combine(ApplicationPath, Settings.Default.SplashPath), ApplicationVersion, Settings.Default.SplashVersionPosition, Settings.Default.SplashVersionFontFamily, Settings.Default.SplashVersionFontSize, Settings.Default.SplashVersionFontWeight, Settings.Default.SplashVersionColor);
             _splashScreen.Show();
          
@@ -645,6 +646,8 @@ namespace SOLLAVO
                     // StartupUri is set inside the Startup handler, and WPF opens the window it
                     // names only after this handler returns. So the main window appears only on
                     // this path, and every other path ends in Shutdown.
+                    // From the main window on, closing the last window ends the program.
+                    ShutdownMode = ShutdownMode.OnLastWindowClose;
                     StartupUri = new Uri("Windows/MainWindow.xaml", UriKind.Relative);
                 }
                 else
