@@ -154,6 +154,7 @@ namespace SOLLAVO
 
                         var iconStream = new System.IO.MemoryStream();
                         _icon.Save(iconStream);
+                        iconStream.Position = 0;
                         _iconSource = BitmapFrame.Create(iconStream);
                     }
                     catch (System.Exception)
