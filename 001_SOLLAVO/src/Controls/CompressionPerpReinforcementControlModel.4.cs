@@ -53,7 +53,7 @@ namespace SOLLAVO.Controls
         }
 
         [DependsOn("DWBeamOverhang", "DWBearingLength", "DWBeamHeight", "DWPLLength")]
-        public WidthDepth DWMaxPLEndDist { get { return DWBeamOverhang + DWBearingLength + DWBeamHeight - DWPLLength; } }
+        public double DWMaxPLEndDist { get { return DWBeamOverhang + DWBearingLength + DWBeamHeight - DWPLLength; } }
 
         [DependsOn("PLEndDist", "MaxPLEndDist", "DWMaxPLEndDist")]
         public double DWPLEndDist
