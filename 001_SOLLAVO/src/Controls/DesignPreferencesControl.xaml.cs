@@ -356,7 +356,7 @@ namespace SOLLAVO.Controls
             // The stored value is a fraction, so the accepted range 1 to 1.2 is 100% to 120% as
             // entered.
             if (this.customPassFailLimit < 1 || this.customPassFailLimit > 1.2)
-                return ValidationError(LocalizedString.GetByIDS("DesignParametersView_RangeMessage", "DesignParametersView_PassFailLimit", "97", "122"), true);
+                return ValidationError(LocalizedString.GetByIDS("DesignParametersView_RangeMessage", "DesignParametersView_PassFailLimit", "100", "120"), true);
 
             return null;
         }
