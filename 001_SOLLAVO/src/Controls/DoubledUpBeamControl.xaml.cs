@@ -132,9 +132,9 @@ namespace SOLLAVO.Controls
           Resize(0);
         }
 
-        // ActualHeight is read when this call is queued, right after the zero pass and before
-        // layout runs. The Render-priority pass then applies that value.
-        Dispatcher.BeginInvoke((Action<double>)Resize, DispatcherPriority.Render, ActualHeight);
+        // ActualHeight is read when the Render-priority pass runs, after layout has processed
+        // the zero pass. That pass then applies the current value.
+        Dispatcher.BeginInvoke((Action)delegate() { Resize(ActualHeight); }, DispatcherPriority.Render);
       }, DispatcherPriority.Background);
     }
 
