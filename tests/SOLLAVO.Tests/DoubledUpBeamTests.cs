@@ -145,15 +145,17 @@ namespace SOLLAVO.Tests
 
 			Assert.Equal(1, shown);
 			// WR-T 13x400: one row fails even with 12 screws along the beam, two rows pass with
-			// 10, three with 7.
-			Assert.Equal(new[] { 12, 20, 21 }, model.Results.Select(r => r.NbScrews));
-			Assert.Equal(new[] { false, true, true }, model.Results.Select(r => r.IsSuitable));
-			Assert.Equal(400000 / (12 * 36000 * 0.8 / 1.3), model.Results[0].StressRatio.Value, 9);
+			// 10, three with 7. The failing row is listed only with the failed results.
+			Assert.Equal(new[] { 20, 21 }, model.Results.Select(r => r.NbScrews));
+			Assert.Equal(new[] { true, true }, model.Results.Select(r => r.IsSuitable));
+			Assert.Equal(400000 / (20 * 36000 * 0.8 / 1.3), model.Results[0].StressRatio.Value, 9);
 			Assert.Equal(20, model.SelectedResult.NbScrews);
 			Assert.Equal(DesignResult.Pass, model.DesignResult);
 
 			model.ShowAllPassingResults = true;
-			Assert.Equal(1 + 3 + 6, model.Results.Count);
+			Assert.Equal(3 + 6, model.Results.Count);
+			model.ShowFailedResults = true;
+			Assert.Equal(12, model.Results.Single(r => !r.IsSuitable).NbScrews);
 		}
 
 		[Fact]
@@ -184,6 +186,12 @@ namespace SOLLAVO.Tests
 			{
 				File.Delete(project.FileName);
 			}
+
+			// A stored solution that only warns, with no suitable result beside it, opens too.
+			foreach (var result in dub.Results.ActiveSolutionProduct.DesignResults)
+				result.IsSuitable = false;
+			dub.Results.ActiveSolutionNbScrews.IsWarning = true;
+			Assert.Same(twoRows.NRDesignResult, new DoubledUpBeamControlModel(dub).SelectedResult.NRDesignResult);
 		}
 
 		[Fact]

@@ -151,7 +151,7 @@ namespace SOLLAVO.Controls
                         if (dub.Results.ActiveSolutionNbScrews.IsSuitable || dub.Results.ActiveSolutionNbScrews.IsWarning)
                         {
                             showFailedResults = false;
-                            int minNbScrewsParallelTotal = dub.Results.ActiveSolutionProduct.DesignResults.Where(adr => adr.IsSuitable).Min(adr => adr.NbScrewsParallelTotal);
+                            int minNbScrewsParallelTotal = dub.Results.ActiveSolutionProduct.DesignResults.Where(adr => adr.IsSuitable || adr.IsWarning).Min(adr => adr.NbScrewsParallelTotal);
                             showAllPassingResults = dub.Results.ActiveSolutionNbScrews.NbScrewsParallelTotal != minNbScrewsParallelTotal;
                         }
                         else
@@ -2409,12 +2409,12 @@ namespace SOLLAVO.Controls
 
                     n = 0;
 
-                    // Rows are grouped by perpendicular screw count, so each count gets at least
-                    // one row.
+                    // Rows are grouped by perpendicular screw count, so each count with a passing
+                    // result gets at least one row.
                     IEnumerable<int> nbScrews = screwResult.DesignResults.Select(adr => adr.NbScrewsPerpendicular).Distinct();
                     foreach (var perpScrews in nbScrews)
                     {
-                        var designResultsToUse = screwResult.DesignResults.Where(x => x.NbScrewsPerpendicular == perpScrews);
+                        var designResultsToUse = screwResult.DesignResults.Where(x => x.NbScrewsPerpendicular == perpScrews && (x.IsSuitable || x.IsWarning));
 
                         if (designResultsToUse != null && designResultsToUse.Count() > 0)
                         {
@@ -2993,7 +2993,7 @@ namespace SOLLAVO.Controls
                         else if (ScrewPosition == ScrewPosition.Centred)
                         {
                             bestDiff = (2 * shorterMbr2Height + Member3.Height) / sinFactor;
-                            bestLength = Member3.Height;
+                            bestLength = Member3.Height / sinFactor;
                             bestTappingDepth = (6 * shorterMbr2Height / 4 + Member3.Height) / sinFactor;
                         }
                         else // ScrewPosition == ScrewPosition.Distance
@@ -3146,11 +3146,13 @@ namespace SOLLAVO.Controls
         }
 
         /// <summary>
-        /// Only the country handler is detached here.
+        /// The project and design handlers attached in the constructor are detached here.
         /// </summary>
         public void Dispose()
         {
             dub.Project.CountryCodeChanged -= Project_CountryCodeChanged;
+            dub.Project.ConfigChanged -= Project_ConfigChanged;
+            dub.IsDesignedChanged -= dub_IsDesignedChanged;
         }
     }
 }
