@@ -70,7 +70,7 @@ namespace SOLLAVO.Controls
                 return Hole1.Height;
             }
         }
-        [TellaRa.Common.Windows.DependsOn("Hole1.VerticalOffset")]
+        [TellaRa.Common.Windows.DependsOn("MinHole1VerticalOffset", "MaxHole1VerticalOffset", "Hole1.VerticalOffset")]
         public double DWHole1VerticalOffset
         {
             get
