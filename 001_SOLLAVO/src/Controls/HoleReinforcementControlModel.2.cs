@@ -260,7 +260,7 @@ namespace SOLLAVO.Controls {
 				return null;
 			if (Hole2.IsHoleCircular)
 				return null;
-			if ((double) MaxHole2Length < 0)
+			if ((double) MaxHole2Length <= 0)
 				return null;
 			if (Hole2.Length <= minHole2Length || Hole2.Length > MaxHole2Length)
 				return ValidationError(LocalizedString.GetByIDS("SOLLAVO.Hole", "valueMustBeInTheInterval{0};{1}", minHole2Length, MaxHole2Length), true);
