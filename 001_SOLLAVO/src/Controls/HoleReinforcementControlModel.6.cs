@@ -942,7 +942,7 @@ namespace SOLLAVO.Controls
                                 true));
 
                             hole3_StaticCheckResults.Add(CreateHoleStaticCheckResultModel(
-                                resHoleDist_L_z,
+                                resHoleDist_L_z_L,
                                 holeResult.Dist_L_z_L.ToString(),
                                 resNotApplicable,
                                 resNotApplicable,
