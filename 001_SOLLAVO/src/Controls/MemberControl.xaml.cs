@@ -255,7 +255,7 @@ namespace SOLLAVO.Controls
                 if (lengthAsWidthDepth != value)
                 {
                     lengthAsWidthDepth = value;
-                    RaisePropertyChanged("WidthDepthModel");
+                    RaisePropertyChanged("LengthModel");
                 }
             }
         }
