@@ -1222,6 +1222,9 @@ namespace SOLLAVO.Controls
 
     public void Dispose()
     {
+      nr.Project.ConfigChanged -= Project_ConfigChanged;
+      nr.IsDesignedChanged -= nr_DesignChanged;
+      beam.PropertyChanged -= Beam_PropertyChanged;
     }
 
     #endregion
