@@ -55,13 +55,24 @@ namespace SOLLAVO.Controls
                 this.project = value;
                 // Assigning null leaves the previous model as DataContext.
                 if (this.project != null)
+                {
+                     this.DetachModel();
                      this.DataContext = new ProjectControlModel(this.project);
+                }
             }
         }
 
         public void Dispose()
         {
+            this.DetachModel();
             this.project = null;
+        }
+
+        private void DetachModel()
+        {
+            var model = this.DataContext as ProjectControlModel;
+            if (model != null)
+                model.Detach();
         }
 
         #region Project based view model
@@ -121,6 +132,11 @@ namespace SOLLAVO.Controls
                 // Keeps the combo box items in step when the shared library changes from
                 // elsewhere.
                 CustomersLibraries.Current.Libraries[0].CustomersChanged += CustomerModel_CustomersChanged;
+            }
+
+            internal void Detach()
+            {
+                CustomersLibraries.Current.Libraries[0].CustomersChanged -= CustomerModel_CustomersChanged;
             }
 
             public InteractionRequest<AskForNameWindowModel> CustomerNameRequest { get; set; }
