@@ -65,47 +65,57 @@ namespace SOLLAVO.Controls
         /// </summary>
         private void TitleEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
-            project.Title = TitleEditor.Text;
+            if (project != null)
+                project.Title = TitleEditor.Text;
         }
 
         private void DescriptionEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
-            project.Description = DescriptionEditor.Text;
+            if (project != null)
+                project.Description = DescriptionEditor.Text;
         }
 
         private void SiteAddressEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
-            project.SiteAddress = SiteAddressEditor.Text;
+            if (project != null)
+                project.SiteAddress = SiteAddressEditor.Text;
         }
 
         private void SiteCityEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
-            project.SiteCity = SiteCityEditor.Text;
+            if (project != null)
+                project.SiteCity = SiteCityEditor.Text;
         }
 
         private void SiteCountryEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
-            project.SiteCountry = SiteCountryEditor.Text;
+            if (project != null)
+                project.SiteCountry = SiteCountryEditor.Text;
         }
 
         private void SitePhoneEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
-            project.SitePhone = SitePhoneEditor.Text;
+            if (project != null)
+                project.SitePhone = SitePhoneEditor.Text;
         }
 
         private void SiteFaxEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
-            project.SiteFax = SiteFaxEditor.Text;
+            if (project != null)
+                project.SiteFax = SiteFaxEditor.Text;
         }
 
         private void SiteEmailEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
-            project.SiteEmail = SiteEmailEditor.Text;
+            if (project != null)
+                project.SiteEmail = SiteEmailEditor.Text;
         }
 
         private void SiteAltitudeEditor_LostFocus(Object sender, RoutedEventArgs e)
         {
             // The typed text is parsed into an Altitude, then shown again in its formatted form.
+            if (project == null)
+                return;
             project.Altitude = new Altitude(SiteAltitudeEditor.Text);
             SiteAltitudeEditor.Text = project.Altitude.ToString();
         }
