@@ -233,8 +233,11 @@ namespace SOLLAVO.Controls
         {
             try
             {
-                BitmapSource bitmapsource = ((System.Drawing.Bitmap)DrawRoofInsulationFixing(nCurrentRoofInsulationFixing, "Ful3d")).ToBitmapSource();
-                this.Image.Source = bitmapsource;
+                using (System.Drawing.Image nImage = DrawRoofInsulationFixing(nCurrentRoofInsulationFixing, "Ful3d"))
+                {
+                    BitmapSource bitmapsource = ((System.Drawing.Bitmap)nImage).ToBitmapSource();
+                    this.Image.Source = bitmapsource;
+                }
             }
             catch (Exception)
             {
