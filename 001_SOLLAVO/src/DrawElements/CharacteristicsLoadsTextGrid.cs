@@ -660,8 +660,8 @@ namespace SOLLAVO.DrawElements
             ProcessLabel(ref generalTransform, snow);
             ProcessLabel(ref generalTransform, accsnow);
             // This is the widest right-hand label. The total width used for alignment is
-            // left2Width plus this value. For example, 55 + 70 = 125, so Right shifts by -125 and
-            // Center by -62.5.
+            // left2Width plus the 8-unit gap plus this value. For example, 55 + 8 + 70 = 133, so
+            // Right shifts by -133 and Center by -66.5.
             double width = wind.TextSize.Width;
             width = Math.Max(width, windUp.TextSize.Width);
             width = Math.Max(width, snow.TextSize.Width);
@@ -672,9 +672,9 @@ namespace SOLLAVO.DrawElements
             if (HorizontalAlignment == System.Windows.HorizontalAlignment.Left)
                 generalTransform.X = 0;
             else if (HorizontalAlignment == System.Windows.HorizontalAlignment.Right)
-                generalTransform.X = -(left2Width + width);
+                generalTransform.X = -(left2Width + 8 + width);
             else
-                generalTransform.X = -(left2Width + width) / 2;
+                generalTransform.X = -(left2Width + 8 + width) / 2;
 
             // Vertical offsets use only dead's height for every row, so they match the layout
             // exactly only when all rows share that height. With height 12: Bottom gives -48 - 6 +
