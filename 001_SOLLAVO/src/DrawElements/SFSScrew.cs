@@ -126,7 +126,7 @@ namespace SOLLAVO.DrawElements {
             if (Screw.Model == ScrewModel.WR_T)
                 points = new List<Point3D>() {
                                 new Point3D(0,0,0),
-                                new Point3D(0,0,(Screw.D_K - Screw.D_2) / 2), 
+                                new Point3D(0,0,(Screw.D_K - Screw.Diameter) / 2), 
                                 new Point3D(0,0,Screw.S_Spann),
                                 new Point3D(0,0,Screw.Length - Screw.S_G),
                                 new Point3D(0,0,Screw.Length - Screw.Diameter),
