@@ -860,7 +860,7 @@ namespace SOLLAVO.Reports {
             // 
             this.xrTableCell456.Borders = DevExpress.XtraPrinting.BorderSide.Right;
             this.xrTableCell456.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Assembly.Member2.Grade")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Assembly.Member3.DefaultGrade")});
             this.xrTableCell456.Dpi = 254F;
             this.xrTableCell456.Name = "xrTableCell456";
             this.xrTableCell456.StylePriority.UseBorders = false;
