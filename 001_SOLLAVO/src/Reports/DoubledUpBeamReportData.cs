@@ -184,7 +184,7 @@ namespace SOLLAVO.Reports
 				else if (Assembly.NonStructMbr3)
 					return LocalizedString.GetByIDS("dub_substructure_screws_member_right", "mbr4");
 				else
-					return LocalizedString.GetByIDS("dub_substructure_screws_member_right", "mbr1");
+					return LocalizedString.GetByIDS("dub_substructure_screws_member_right", "mbr3");
 
 			}
 		}
