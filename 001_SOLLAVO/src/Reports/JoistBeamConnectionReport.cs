@@ -215,10 +215,9 @@ namespace SOLLAVO.Reports {
                 // when this subreport prints, or the index or the cast throws.
                 JoistBeamConnectionReportData assemblyReportData = (JoistBeamConnectionReportData)((IList)DataSource)[0];
                 srAssemblyScrewInformation.ReportSource.DataSource = DataSource;
-                // Member 1 information is always shown. Only the Member 2 flag depends on the
-                // screw pair orientation and the drill member.
+                // Both member flags depend on the screw pair orientation and the drill member.
                 srAssemblyScrewInformation.ReportSource.Parameters["ShowMember1Information"].Value = (object)true;
-                srAssemblyScrewInformation.ReportSource.Parameters["ShowMember2Information"].Value = (object)(assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Crossed || (assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Parallel && assemblyReportData.Assembly.ParallelScrewDrillMember == ParallelScrewDrillMember.Member1));
+                srAssemblyScrewInformation.ReportSource.Parameters["ShowMember1Information"].Value = (object)(assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Crossed || (assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Parallel && assemblyReportData.Assembly.ParallelScrewDrillMember == ParallelScrewDrillMember.Member1));
                 srAssemblyScrewInformation.ReportSource.Parameters["ShowMember2Information"].Value = (object)(assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Crossed || (assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Parallel && assemblyReportData.Assembly.ParallelScrewDrillMember == ParallelScrewDrillMember.Member2));
             }
         }
@@ -293,12 +292,17 @@ namespace SOLLAVO.Reports {
             }
         }
 
+        private bool formulaImagesCreated;
+
         /// <summary>
         /// Runs before the report prints, so the formula images exist before any cell in the
-        /// minimum-distance table is laid out.
+        /// minimum-distance table is laid out. A second run, for a document made again, adds none.
         /// </summary>
         private void JoistBeamConnectionReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
+            if (formulaImagesCreated)
+                return;
+            formulaImagesCreated = true;
             CreateImage(this.xrtcSpacingAndDistancesMinDist_a1v, "JB_Opt_amin_v");
             CreateImage(this.xrtcSpacingAndDistancesMinDist_a2, "JB_SpaceInp_amin_h1");
             CreateImage(this.xrtcSpacingAndDistancesMinDist_a2s, "JB_SpaceInp_amin_h2");
