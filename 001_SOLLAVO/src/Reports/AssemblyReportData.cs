@@ -119,9 +119,8 @@ namespace SOLLAVO.Reports
 
         /// <summary>
         /// The loads summary's header, under the names it binds and tests: the service class and
-        /// category of use of the loads, and the loads input mode used. Its rules of the design
-        /// load and of the loads at holes both test IsDesign and HolesDesign, so both are the
-        /// design input mode; the loads at holes print for a hole reinforcement alone.
+        /// category of use of the loads, and the loads input mode used. HolesDesign is the design
+        /// input mode of a hole reinforcement, whose design loads are those at its holes.
         /// </summary>
         public object tabAssemblyHdr
         {
@@ -130,7 +129,7 @@ namespace SOLLAVO.Reports
                 AssemblyLoads loads = assembly.Loads;
                 bool design = loads.LoadsInputMode == LoadsInputMode.Design;
                 return new { ServiceClassValue = loads.ServiceClass, UseCatIIIValue = loads.CategoryOfUse, IsCharac = loads.LoadsInputMode == LoadsInputMode.Characteristic,
-                    IsPermVar = loads.LoadsInputMode == LoadsInputMode.PermVar, IsDesign = design, HolesDesign = design };
+                    IsPermVar = loads.LoadsInputMode == LoadsInputMode.PermVar, IsDesign = design, HolesDesign = design && this is HoleReinforcementReportData };
             }
         }
 

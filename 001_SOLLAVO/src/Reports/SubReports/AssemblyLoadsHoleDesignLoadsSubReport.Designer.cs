@@ -197,7 +197,6 @@ namespace SOLLAVO.Reports.SubReports {
 			this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
 			this.SnapGridSize = 25F;
 			this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.AssemblyLoadsSubReport_BeforePrint);
-			this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.AssemblyLoadsHoleDesignLoadsSubReport_BeforePrint);
 			((System.ComponentModel.ISupportInitialize)(this.xrTable14)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.xrTable1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.xrTable2)).EndInit();
@@ -206,13 +205,5 @@ namespace SOLLAVO.Reports.SubReports {
 		}
 
 		#endregion
-
-		/// <summary>
-		/// The loads summary shows this section with the design load, by the same rule: it prints
-		/// for a hole reinforcement alone, whose design loads are those at its holes.
-		/// </summary>
-		private void AssemblyLoadsHoleDesignLoadsSubReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
-			e.Cancel = !(GetCurrentRow() is HoleReinforcementReportData);
-		}
 	}
 }

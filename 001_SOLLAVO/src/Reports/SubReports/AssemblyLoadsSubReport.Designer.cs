@@ -263,7 +263,7 @@ namespace SOLLAVO.Reports.SubReports
             // 
             // HiddenIfNotDesignLoad
             // 
-            this.HiddenIfNotDesignLoad.Condition = "[tabAssemblyHdr.IsDesign] = 0 OR[tabAssemblyHdr.HolesDesign] = 0";
+            this.HiddenIfNotDesignLoad.Condition = "[tabAssemblyHdr.IsDesign] = 0 OR [tabAssemblyHdr.HolesDesign] <> 0";
             this.HiddenIfNotDesignLoad.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.HiddenIfNotDesignLoad.Name = "HiddenIfNotDesignLoad";
             // 
