@@ -59,6 +59,11 @@ namespace SOLLAVO.Reports.SubReports {
         private void AssemblySummaryScrewDesignSubReport_BeforePrint(object sender, PrintEventArgs e) {
             var assemblyReport = (AssemblyReportData)this.MasterReport.GetCurrentRow();
 
+            RestoreCells(xrtrHeader, xrTableCell21, xrtcCompressionHeader, xrtcAxialCompressionHeader, xrtcWithdrawalHeader, xrtcShearHeader, xrTableCell1);
+            RestoreCells(xrtrMax, xrtcMaxHeader, xrtcCompressionMaxValue, xrtcAxialCompressionMaxValue, xrtcWithdrawalMaxValue, xrtcShearMaxValue, xrTableCell2);
+            RestoreCells(xrtrData, xrTableCell4, xrtcCompressionValue, xrtcAxialCompressionValue, xrtcWithdrawalValue, xrtcShearValue, xrTableCell3);
+            RestoreCells(xrtrFooter, xrTableCell7, xrtcCompressionFooter, xrtcAxialCompressionFooter, xrtcWithdrawalFooter, xrtcShearFooter, xrTableCell5);
+
             if (!(bool)Parameters["ShowCompression"].Value || assemblyReport.Result.ResultDetails.Compression == null) {
                 xrtrHeader.Cells.Remove(xrtcCompressionHeader);
                 xrtrMax.Cells.Remove(xrtcCompressionMaxValue);
@@ -84,6 +89,11 @@ namespace SOLLAVO.Reports.SubReports {
                 xrtrFooter.Cells.Remove(xrtcShearFooter);
             }
 
+        }
+
+        private static void RestoreCells(XRTableRow row, params XRTableCell[] cells) {
+            row.Cells.Clear();
+            row.Cells.AddRange(cells);
         }
 
         protected override void Dispose(bool disposing) {
