@@ -169,9 +169,10 @@ namespace SOLLAVO.Reports.SubReports.Equations
                             row.Cells.Add(new XRTableCell() { Text = DUBFvEquation.FormatResult(rdequation.Results[lc.ID][rdequation.Variables.IndexOf(equation.Variables[i])]), WidthF = xrtVariables.Rows[0].Cells[i + 1].WidthF, TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight });
                             row.Cells[0].Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
                             row.Cells[row.Cells.Count - 1].Borders = DevExpress.XtraPrinting.BorderSide.Right;
-                            xrtVariables.Rows.Add(row);
                         }
                     }
+                    if (row.Cells.Count > 1)
+                        xrtVariables.Rows.Add(row);
                 }
             }
 
