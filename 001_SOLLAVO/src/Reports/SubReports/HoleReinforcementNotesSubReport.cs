@@ -73,6 +73,8 @@ namespace SOLLAVO.Reports.SubReports {
     private DevExpress.XtraReports.UI.XRTableCell xrtcNoteDesignAccordingToWB;
     private DevExpress.XtraReports.UI.FormattingRule HiddenIfWB;
     private DevExpress.XtraReports.UI.FormattingRule HiddenIfNotWB;
+    private string noteDesignAccordingToTemplate;
+    private string noteDesignAccordingToWBTemplate;
 
     public HoleReinforcementNotesSubReport() {
       InitializeComponent();
@@ -99,7 +101,10 @@ namespace SOLLAVO.Reports.SubReports {
         strMainProduct += strResult;
       }
 
-      ((XRTableCell)this.xrtcNoteDesignAccordingTo).Text = string.Format(((XRTableCell)this.xrtcNoteDesignAccordingTo).Text
+      if (noteDesignAccordingToTemplate == null) {
+        noteDesignAccordingToTemplate = ((XRTableCell)this.xrtcNoteDesignAccordingTo).Text;
+      }
+      ((XRTableCell)this.xrtcNoteDesignAccordingTo).Text = string.Format(noteDesignAccordingToTemplate
         , data.Project.CountryCode.CodeOutput, strMainProduct);
     }
 
@@ -133,7 +138,10 @@ namespace SOLLAVO.Reports.SubReports {
         strMainProduct += strResult;
       }
 
-      ((XRTableCell)this.xrtcNoteDesignAccordingToWB).Text = string.Format(((XRTableCell)this.xrtcNoteDesignAccordingToWB).Text
+      if (noteDesignAccordingToWBTemplate == null) {
+        noteDesignAccordingToWBTemplate = ((XRTableCell)this.xrtcNoteDesignAccordingToWB).Text;
+      }
+      ((XRTableCell)this.xrtcNoteDesignAccordingToWB).Text = string.Format(noteDesignAccordingToWBTemplate
         , data.Project.CountryCode.CodeOutput, strMainProduct);
     }
 
