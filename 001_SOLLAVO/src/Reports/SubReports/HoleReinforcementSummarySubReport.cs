@@ -48,6 +48,10 @@ namespace SOLLAVO.Reports.SubReports
       var data = GetCurrentRow() as HoleReinforcementReportData;
 
       // Only this row's sub-reports are laid out by sr_BeforePrint.
+      foreach (var oldSubReport in subReports)
+      {
+        Detail.Controls.Remove(oldSubReport);
+      }
       subReports.Clear();
 
       // Add a Subreport for every HoleResult that we have.
