@@ -10,9 +10,12 @@ namespace SOLLAVO.Reports.SubReports
 {
     public partial class JoistBeamConnectionNotesSubReport : XtraReport
     {
+        private readonly string noteDesignAccordingToTemplate;
+
         public JoistBeamConnectionNotesSubReport()
         {
             InitializeComponent();
+            noteDesignAccordingToTemplate = xrtcNoteDesignAccordingTo.Text;
         }
 
         /// <summary>
@@ -24,7 +27,7 @@ namespace SOLLAVO.Reports.SubReports
             var data = GetCurrentRow() as AssemblyReportData;
             // The designer text is the format template: {0} takes the project's country code
             // output, {1} the screw model's certificate name.
-            xrtcNoteDesignAccordingTo.Text = String.Format(xrtcNoteDesignAccordingTo.Text, 
+            xrtcNoteDesignAccordingTo.Text = String.Format(noteDesignAccordingToTemplate, 
                 data.Project.CountryCode.CodeOutput, 
                 data.Result.ParentResult.Screw.Model.CertificateName);
 
