@@ -392,17 +392,24 @@ namespace SOLLAVO.Reports.SubReports
         private DevExpress.XtraReports.UI.FormattingRule HiddenIfWB;
         private DevExpress.XtraReports.UI.FormattingRule HiddenIfNotWB;
 
+        private string noteDesignAccordingToFormat;
+        private string noteDesignAccordingToWBFormat;
+
         void xrtcNoteDesignAccordingTo_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             AssemblyReportData data = GetCurrentRow() as AssemblyReportData;
-            xrtcNoteDesignAccordingTo.Text = string.Format(xrtcNoteDesignAccordingTo.Text,
+            if (noteDesignAccordingToFormat == null)
+                noteDesignAccordingToFormat = xrtcNoteDesignAccordingTo.Text;
+            xrtcNoteDesignAccordingTo.Text = string.Format(noteDesignAccordingToFormat,
                 data.Project.CountryCode.CodeOutput, data.Result.ParentResult.Screw.Model.CertificateName);
         }
 
         void xrtcNoteDesignAccordingToWB_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             AssemblyReportData data = GetCurrentRow() as AssemblyReportData;
-            xrtcNoteDesignAccordingToWB.Text = string.Format(xrtcNoteDesignAccordingToWB.Text,
+            if (noteDesignAccordingToWBFormat == null)
+                noteDesignAccordingToWBFormat = xrtcNoteDesignAccordingToWB.Text;
+            xrtcNoteDesignAccordingToWB.Text = string.Format(noteDesignAccordingToWBFormat,
                 data.Project.CountryCode.CodeOutput, data.Result.ParentResult.Screw.Model.CertificateName);
         }
     }
