@@ -364,13 +364,13 @@ namespace SOLLAVO.Reports.SubReports
             // 
             // HiddenIfWB
             // 
-            this.HiddenIfWB.Condition = "[Project.CountryCode][code] != \'WB\'";
+            this.HiddenIfWB.Condition = "[Project.CountryCode][code] == \'WB\'";
             this.HiddenIfWB.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.HiddenIfWB.Name = "HiddenIfWB";
             // 
             // HiddenIfNotWB
             // 
-            this.HiddenIfNotWB.Condition = "[Project.CountryCode][code] == \'WB\'";
+            this.HiddenIfNotWB.Condition = "[Project.CountryCode][code] != \'WB\'";
             this.HiddenIfNotWB.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.HiddenIfNotWB.Name = "HiddenIfNotWB";
             // 
