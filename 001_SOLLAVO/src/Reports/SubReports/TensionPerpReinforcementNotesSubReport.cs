@@ -5,6 +5,9 @@ namespace SOLLAVO.Reports.SubReports
 {
     public partial class TensionPerpReinforcementNotesSubReport : DevExpress.XtraReports.UI.XtraReport
     {
+        private string noteDesignAccordingToPattern;
+        private string noteDesignAccordingToWBPattern;
+
         public TensionPerpReinforcementNotesSubReport()
         {
             InitializeComponent();
@@ -15,9 +18,11 @@ namespace SOLLAVO.Reports.SubReports
             // The current row must be an AssemblyReportData with Project and
             // Result.ParentResult.Screw filled.
             var data = this.GetCurrentRow() as AssemblyReportData;
-            // The cell's own Text is the format pattern: {0} takes the country code output, {1}
+            // The cell's initial Text is the format pattern: {0} takes the country code output, {1}
             // the screw model's certificate name.
-            xrtcNoteDesignAccordingTo.Text = string.Format(xrtcNoteDesignAccordingTo.Text,
+            if (noteDesignAccordingToPattern == null)
+                noteDesignAccordingToPattern = xrtcNoteDesignAccordingTo.Text;
+            xrtcNoteDesignAccordingTo.Text = string.Format(noteDesignAccordingToPattern,
                 data.Project.CountryCode.CodeOutput,
                 data.Result.ParentResult.Screw.Model.CertificateName);
         }
@@ -25,7 +30,9 @@ namespace SOLLAVO.Reports.SubReports
         private void xrtcNoteDesignAccordingToWB_BeforePrint(object sender, PrintEventArgs e)
         {
             var data = this.GetCurrentRow() as AssemblyReportData;
-            xrtcNoteDesignAccordingToWB.Text = string.Format(xrtcNoteDesignAccordingToWB.Text,
+            if (noteDesignAccordingToWBPattern == null)
+                noteDesignAccordingToWBPattern = xrtcNoteDesignAccordingToWB.Text;
+            xrtcNoteDesignAccordingToWB.Text = string.Format(noteDesignAccordingToWBPattern,
                 data.Project.CountryCode.CodeOutput,
                 data.Result.ParentResult.Screw.Model.CertificateName);
         }
