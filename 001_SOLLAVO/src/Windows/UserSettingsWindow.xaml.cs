@@ -510,7 +510,7 @@ namespace SOLLAVO.Windows
 			}
 			bool somethingChanged = false;
 
-			string selectedLanguageStr = ((Language)m_LanguageCB.SelectedItem).Code;
+			string selectedLanguageStr = (m_LanguageCB.SelectedItem != null) ? ((Language)m_LanguageCB.SelectedItem).Code : Properties.Settings.Default.Language;
 			if (Properties.Settings.Default.Language != selectedLanguageStr)
 			{
 				Properties.Settings.Default.Language = selectedLanguageStr;
@@ -909,6 +909,16 @@ namespace SOLLAVO.Windows
 			m_PressureUnitCB.EndInit();
 
 			WindowLocalizer.Localize(this);
+
+			// During construction the constructor appends these after this handler has run.
+			if (IsLoaded)
+			{
+				m_UserNameLbl.Content += "<label suffix>";
+				m_UserCompanyLbl.Content += "<label suffix>";
+				m_PhoneLbl.Content += "<label suffix>";
+				m_EmailLbl.Content += "<label suffix>";
+				m_CompanyInformationCaptionTB.Text = "<caption prefix>" + m_CompanyInformationCaptionTB.Text;
+			}
 		}
 		
 		#endregion
