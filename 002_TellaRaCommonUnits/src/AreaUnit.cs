@@ -19,7 +19,7 @@ namespace TellaRa.Common.Units
                new AreaUnit(0, "m\u00B2", 1, 0.01, 2, RemoveEndZeroMode.KeepZero, 
                     new[] { "m\u00B2", "" }),
                
-               new AreaUnit(1, "ft\u00B2", 0.09290304m, 0.01, 2, RemoveEndZeroMode.RemoveZeroIfNoDecimalOnly, 
+               new AreaUnit(1, "ft\u00B2", 1m / 0.09290304m, 0.01, 2, RemoveEndZeroMode.RemoveZeroIfNoDecimalOnly, 
                     new[] { "ft\u00B2", "sqft" }),
                
                new AreaUnit(2, "mm\u00B2", 1000000, 1, 0, RemoveEndZeroMode.KeepZero, 

@@ -34,6 +34,7 @@ namespace TellaRa.Common.Units.Tests
 				case "Altitude": return new Altitude(value) {Unit = unit};
 				case "PointLoad": return new PointLoad(value) {Unit = unit};
 				case "Angle": return new Angle(value) {Unit = unit};
+				case "Area": return new Area(value) {Unit = unit};
 				default: throw new ArgumentException(type);
 			}
 		}
@@ -56,6 +57,7 @@ namespace TellaRa.Common.Units.Tests
 		[InlineData("Length", 304.8, 7, 1.0)] // decimal feet, by converter
 		[InlineData("Length", 304.8, 2, 0.3048)] // metres, by factor
 		[InlineData("PointLoad", 1.0, 1, 224.808943)] // lbs
+		[InlineData("Area", 1.0, 1, 10.763910)] // square feet
 		[InlineData("Angle", 45.0, 1, 100.0)] // percent
 		[InlineData("Angle", 45.0, 2, 12.0)] // rise over 12
 		public void StoredValueConvertsToTheDisplayedUnit(string type, double stored, int unit, double expected)
