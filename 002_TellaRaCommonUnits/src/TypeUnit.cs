@@ -877,9 +877,8 @@ namespace TellaRa.Common.Units
 				}
 				if (destinationType == typeof(int))
 				{
-					// Returns the double base value even when an int is requested, with no
-					// rounding.
-					return ((T)value).Value;
+					// Returns the base value truncated to an int, with no rounding.
+					return (int)((T)value).Value;
 				}
 			}
 			catch
