@@ -57,8 +57,8 @@ namespace SOLLAVO.Controls
         [DependsOn(nameof(DWHole2IsLeftOfSpan), nameof(NbHoles), nameof(DWHole2EndDist), nameof(DWHole2Length))]
         public double DWHole2RightLine_Z => (!DWHole2IsLeftOfSpan && NbHoles == 2 ? DWHole2EndDist - DWHole2Length / 2 : DWHole2EndDist + DWHole2Length / 2);
         /// <summary>
-        /// The right line has moved to the left edge in the swapped case, so it is hidden there to
-        /// avoid drawing it twice.
+        /// The right line has moved to the left edge in the swapped case, where hole 1's gap quote
+        /// ends, so it is shown there. The last hole left of the span needs no right line.
         /// </summary>
         [DependsOn(nameof(DWHole2_Visible), nameof(DWHole2IsLeftOfSpan), nameof(NbHoles))]
         public bool DWHole2RightLine_Visible => DWHole2_Visible && (!DWHole2IsLeftOfSpan || NbHoles != 2);
