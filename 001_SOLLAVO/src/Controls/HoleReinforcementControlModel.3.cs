@@ -190,7 +190,7 @@ namespace SOLLAVO.Controls
 			if (Hole3.IsHoleCircular)
 				return null;
 
-			if ((double)MaxHole3Length < 0)
+			if ((double)MaxHole3Length <= 0)
 				return null;
 
 			if (Hole3.Length <= minHole3Length || Hole3.Length > MaxHole3Length)
