@@ -16,9 +16,11 @@ namespace SOLLAVO.Reports {
 
         #region private methods
 
+        private bool formulaImagesCreated;
+
         /// <summary>
         /// Runs once before the report prints. It adjusts the member table's columns for the
-        /// current assembly and adds the symbol images to the spacing rows.
+        /// current assembly and adds the symbol images to the spacing rows, once per report.
         /// </summary>
         private void DoubledUpBeamReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
 
@@ -40,6 +42,9 @@ namespace SOLLAVO.Reports {
                 this.xrtrMemberInfosMember2.Cells.Remove(this.xrtcMemberInfosMember2Thickness);
                 this.xrtrMemberInfosMember3.Cells.Remove(this.xrtcMemberInfosMember3Thickness);
             }
+            if (formulaImagesCreated)
+                return;
+            formulaImagesCreated = true;
             // The a1cg and a2cg rows reuse the aTemp1 and a2Temp3 keys with a "cg" suffix. Each of
             // those needs its own "variable_…cg" image resource.
             CreateImage(xrtcSpacingAndDistancesMinDist_a1, Equation.EquationKeys.aTemp1.ToString());

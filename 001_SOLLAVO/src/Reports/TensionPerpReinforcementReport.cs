@@ -208,6 +208,8 @@ namespace SOLLAVO.Reports {
         private XRSubreport srNotes;
         private XRSubreport srDetailedCalculations;
 
+        private bool formulaImagesCreated;
+
         public TensionPerpReinforcementReport() {
             InitializeComponent();
         }
@@ -230,6 +232,9 @@ namespace SOLLAVO.Reports {
                 xrtrMemberInfosJoist.Cells.Remove(xrtcMemberInfosThicknessJoist);
             }
 
+            if (formulaImagesCreated)
+                return;
+            formulaImagesCreated = true;
             // Each id is prefixed with "Variable" to form the lookup key. For example, "T_a2"
             // becomes "VariableT_a2" and "Description of a1" becomes "VariableDescription of a1".
             CreateImage(this.xrtcSpacingAndDistancesMinDist_a1, "Description of a1");

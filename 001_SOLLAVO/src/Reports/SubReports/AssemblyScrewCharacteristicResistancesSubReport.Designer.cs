@@ -136,6 +136,8 @@ namespace SOLLAVO.Reports.SubReports
             this.CanShrink = true;
         }
         
+        private bool formulaImagesCreated;
+
         private void AssemblyScrewCharacteristicResistancesSubReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             base.BeginInit();
@@ -311,6 +313,9 @@ namespace SOLLAVO.Reports.SubReports
             
             base.EndInit();
 
+            if (formulaImagesCreated)
+                return;
+            formulaImagesCreated = true;
             CreateImage(this.xrtcMyRkHeader, Formulas.My_Rk.AliasP);
             CreateImage(this.xrtcFtenskHeader, Formulas.Ftensk.AliasP);
             CreateImage(this.xrtcAngleS1Header, Formulas.AngleS1.Alias);
