@@ -109,15 +109,15 @@ namespace SOLLAVO.Controls {
         /// <summary>
         /// This runs three passes: the current height now, a collapse to zero at Background
         /// priority when the control is at least minResultsHeight tall, then a Render-priority
-        /// pass. That last pass uses ActualHeight as read inside the Background callback, not the
-        /// height at the time of this call.
+        /// pass. That last pass uses ActualHeight as read when it runs, after layout has processed
+        /// the zero pass.
         /// </summary>
         private void Resize() {
             Resize(ActualHeight);
             Dispatcher.BeginInvoke(new Action(() => {
                 if (ActualHeight >= minResultsHeight)
                     Resize(0);
-                Dispatcher.BeginInvoke(new Action<Double>(Resize), System.Windows.Threading.DispatcherPriority.Render, ActualHeight);
+                Dispatcher.BeginInvoke(new Action(() => Resize(ActualHeight)), System.Windows.Threading.DispatcherPriority.Render);
             }), System.Windows.Threading.DispatcherPriority.Background);
         }
 

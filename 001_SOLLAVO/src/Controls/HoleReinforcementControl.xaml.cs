@@ -168,15 +168,15 @@ namespace SOLLAVO.Controls
 			// once layout settles.
 			Resize(ActualHeight);
 			
-			// ActualHeight for the final pass is read when that call is queued, after the shrink
-			// pass has run at Background priority.
+			// ActualHeight for the final pass is read when that call runs, after layout has
+			// processed the shrink pass.
 			Dispatcher.BeginInvoke(new Action(() =>
 				{
 					// After collapsing and expanding the design result section, the scroll panel stays at its min height for a few milliseconds, so the controls are first shrunk and then resized to the real height
 					if (ActualHeight >= minResultsHeight)
                         Resize(0);
 
-				Dispatcher.BeginInvoke(new Action<double>(Resize),DispatcherPriority.Render, ActualHeight);
+				Dispatcher.BeginInvoke(new Action(() => Resize(ActualHeight)),DispatcherPriority.Render);
 				}),DispatcherPriority.Background);
 		}
 

@@ -116,7 +116,7 @@ namespace SOLLAVO.Controls
         /// <summary>
         /// Sizes once now, then again after layout has run. The second pass resets the heights to 0
         /// first, but only when the control is tall enough. It then queues a final pass at Render
-        /// priority, using the ActualHeight read when that pass is queued.
+        /// priority, using the ActualHeight read when that pass runs.
         /// </summary>
         private void Resize()
         {
@@ -128,7 +128,7 @@ namespace SOLLAVO.Controls
                         // Reset the heights first so the layout can settle.
                         Resize(0);
                     }
-                    Dispatcher.BeginInvoke(new Action<double>(Resize), System.Windows.Threading.DispatcherPriority.Render, ActualHeight);
+                    Dispatcher.BeginInvoke(new Action(() => Resize(ActualHeight)), System.Windows.Threading.DispatcherPriority.Render);
                 }), System.Windows.Threading.DispatcherPriority.Background);
         }
 

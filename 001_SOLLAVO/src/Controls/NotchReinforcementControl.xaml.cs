@@ -109,12 +109,12 @@ namespace SOLLAVO.Controls
 
             // First sizes to the current height. Then, once layout work is done, collapses to 0 if
             // the control is tall enough and sizes again at Render priority. The height passed to
-            // that last call is read when it is queued, not when it runs.
+            // that last call is read when it runs, after layout has processed the zero pass.
             Dispatcher.BeginInvoke(new Action(() =>
             {
                 if (ActualHeight >= minResultsHeight)
                     Resize(0);
-                Dispatcher.BeginInvoke(new Action<double>(Resize), System.Windows.Threading.DispatcherPriority.Render, ActualHeight);
+                Dispatcher.BeginInvoke(new Action(() => Resize(ActualHeight)), System.Windows.Threading.DispatcherPriority.Render);
             }), System.Windows.Threading.DispatcherPriority.Background);
         }
 

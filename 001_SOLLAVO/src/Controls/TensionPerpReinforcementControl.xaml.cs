@@ -161,8 +161,8 @@ namespace SOLLAVO.Controls
         (Action)(() =>
         {
           if (ActualHeight >= minResultsHeight) Resize(0);
-          // ActualHeight is read when this call is queued, not when it runs.
-          Dispatcher.BeginInvoke((Action<double>)Resize, System.Windows.Threading.DispatcherPriority.Render, ActualHeight);
+          // ActualHeight is read when this call runs, after layout has processed the zero pass.
+          Dispatcher.BeginInvoke((Action)(() => Resize(ActualHeight)), System.Windows.Threading.DispatcherPriority.Render);
         }), System.Windows.Threading.DispatcherPriority.Background);
     }
 
