@@ -221,6 +221,11 @@ namespace SOLLAVO.Tests
 			Assert.Contains("Set 1 | 120 | 240 | N/A | Solid timber | C24", report.Document);
 			Assert.Contains("Set 4 | 120 | N/A | 200 | N/A | N/A", report.Document);
 			Assert.DoesNotContain(report.Document.OfType<string>(), l => l.StartsWith("Beam Overhang") || l.StartsWith("Point Load"));
+
+			// The notes made again read the assembly anew.
+			model.Kc90 = 1.2;
+			notes.CreateDocument();
+			Assert.Contains("- User-specified conservative value for kc,90, kc,90 = 1.2", notes.Document);
 		}
 	}
 }

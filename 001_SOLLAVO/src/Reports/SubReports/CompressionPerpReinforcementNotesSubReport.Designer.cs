@@ -415,12 +415,19 @@ namespace SOLLAVO.Reports.SubReports {
                 countryCodStandardOutput += val;
             }
 
-            (xrtcNoteDesignAccordingTo).Text = String.Format(xrtcNoteDesignAccordingTo.Text, currentRow.Project.CountryCode.CodeOutput, countryCodStandardOutput);
+            if (noteDesignAccordingToFormat == null)
+                noteDesignAccordingToFormat = xrtcNoteDesignAccordingTo.Text;
+            (xrtcNoteDesignAccordingTo).Text = String.Format(noteDesignAccordingToFormat, currentRow.Project.CountryCode.CodeOutput, countryCodStandardOutput);
         }
+
+        private string noteDesignAccordingToFormat;
+        private string noteUserSpecifiedKc90Format;
 
         private void xrtcNoteUserSpecifiedKc90_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
             CompressionPerpReinforcementReportData currentRow = this.GetCurrentRow() as CompressionPerpReinforcementReportData;
-            (sender as XRTableCell).Text = String.Format((sender as XRTableCell).Text, currentRow.Assembly.UserDefinedKc90.ToString());
+            if (noteUserSpecifiedKc90Format == null)
+                noteUserSpecifiedKc90Format = (sender as XRTableCell).Text;
+            (sender as XRTableCell).Text = String.Format(noteUserSpecifiedKc90Format, currentRow.Assembly.UserDefinedKc90.ToString());
         }
 
         private XRTableRow xrTableRow2;

@@ -6,6 +6,8 @@ namespace SOLLAVO.Reports.SubReports
 {
 	public partial class CompressionPerpReinforcementNotesSubReport
 	{
+		private string noteAtAngleFormat;
+
 		public CompressionPerpReinforcementNotesSubReport()
 		{
 			InitializeComponent();
@@ -18,7 +20,9 @@ namespace SOLLAVO.Reports.SubReports
 		private void xrtcNoteCompressionPerpendicularToGrainAtAngle_BeforePrint(object sender, PrintEventArgs e)
 		{
 			CompressionPerpReinforcementReportData currentRow = this.GetCurrentRow() as CompressionPerpReinforcementReportData;
-			(sender as XRTableCell).Text = String.Format((sender as XRTableCell).Text, currentRow.Assembly.PitchAngle.Value);
+			if (noteAtAngleFormat == null)
+				noteAtAngleFormat = (sender as XRTableCell).Text;
+			(sender as XRTableCell).Text = String.Format(noteAtAngleFormat, currentRow.Assembly.PitchAngle.Value);
 		}
 	}
 }
