@@ -21,7 +21,21 @@ namespace SOLLAVO.Controls
 	/// </summary>
 	public partial class HoleReinforcementControlModel : AssemblyControlModel
 	{
-		private bool bif, big, bih, bii, bij, bik, bil, bim, bin, bio, bip, biq, bir, bis, bit;
+		private bool hole1_UnreinforcedStaticCheckPassed;
+		private bool hole1_StaticCheckPassed;
+		private bool hole1_UnreinforcedDesignPassed;
+		private bool hole1_ZoneCPassed;
+		private bool hole1_UnreinforcedPassed;
+		private bool hole2_UnreinforcedStaticCheckPassed;
+		private bool hole2_StaticCheckPassed;
+		private bool hole2_UnreinforcedDesignPassed;
+		private bool hole2_ZoneCPassed;
+		private bool hole2_UnreinforcedPassed;
+		private bool hole3_UnreinforcedStaticCheckPassed;
+		private bool hole3_StaticCheckPassed;
+		private bool hole3_UnreinforcedDesignPassed;
+		private bool hole3_ZoneCPassed;
+		private bool hole3_UnreinforcedPassed;
 
 		private readonly string resHoleDist_d = LocalizedString.GetByIDS("HoleDist_d", "d");
 		private readonly string resHoleDist_L_v = LocalizedString.GetByIDS("HoleDist_L_v", "ℓv");

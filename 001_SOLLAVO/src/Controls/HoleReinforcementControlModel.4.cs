@@ -132,10 +132,10 @@ namespace SOLLAVO.Controls
         [DependsOn("IsDesigned")]
         public bool Hole1_UnreinforcedStaticCheckPassed
         {
-            get { return bif; }
+            get { return hole1_UnreinforcedStaticCheckPassed; }
             // Only this class sets the pass flag. The matching Failed property is always its
             // negation, so the two cannot disagree.
-            private set { bif = value; }
+            private set { hole1_UnreinforcedStaticCheckPassed = value; }
         }
 
         [DependsOn("IsDesigned")]
@@ -155,8 +155,8 @@ namespace SOLLAVO.Controls
         [DependsOn("IsDesigned")]
         public bool Hole1_StaticCheckPassed
         {
-            get { return big; }
-            private set { big = value; }
+            get { return hole1_StaticCheckPassed; }
+            private set { hole1_StaticCheckPassed = value; }
         }
 
         [DependsOn("IsDesigned")]
@@ -174,8 +174,8 @@ namespace SOLLAVO.Controls
         [DependsOn("IsDesigned")]
         public bool Hole1_UnreinforcedDesignPassed
         {
-            get { return bih; }
-            private set { bih = value; }
+            get { return hole1_UnreinforcedDesignPassed; }
+            private set { hole1_UnreinforcedDesignPassed = value; }
         }
 
         [DependsOn("IsDesigned")]
@@ -187,8 +187,8 @@ namespace SOLLAVO.Controls
         [DependsOn("IsDesigned")]
         public bool Hole1_ZoneCPassed
         {
-            get { return bii; }
-            private set { bii = value; }
+            get { return hole1_ZoneCPassed; }
+            private set { hole1_ZoneCPassed = value; }
         }
 
         [DependsOn("IsDesigned")]
@@ -207,8 +207,8 @@ namespace SOLLAVO.Controls
         [DependsOn("IsDesigned")]
         public bool Hole1_UnreinforcedPassed
         {
-            get { return bij; }
-            private set { bij = value; }
+            get { return hole1_UnreinforcedPassed; }
+            private set { hole1_UnreinforcedPassed = value; }
         }
 
         [DependsOn("IsDesigned")]
@@ -430,10 +430,10 @@ namespace SOLLAVO.Controls
         [DependsOn("IsDesigned")]
         public bool Hole2_UnreinforcedStaticCheckPassed
         {
-            get { return bik; }
+            get { return hole2_UnreinforcedStaticCheckPassed; }
             // Only this class sets the pass flag. Hole2_UnreinforcedStaticCheckFailed is always
             // its negation.
-            private set { bik = value; }
+            private set { hole2_UnreinforcedStaticCheckPassed = value; }
         }
 
         [DependsOn("IsDesigned")]
@@ -452,9 +452,9 @@ namespace SOLLAVO.Controls
         [DependsOn("IsDesigned")]
         public bool Hole2_StaticCheckPassed
         {
-            get { return bil; }
+            get { return hole2_StaticCheckPassed; }
             // Only this class sets the pass flag. Hole2_StaticCheckFailed is always its negation.
-            private set { bil = value; }
+            private set { hole2_StaticCheckPassed = value; }
         }
 
         [DependsOn("IsDesigned")]

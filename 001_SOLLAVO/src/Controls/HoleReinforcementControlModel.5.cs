@@ -21,8 +21,8 @@ namespace SOLLAVO.Controls
 		[DependsOn(nameof(IsDesigned))]
 		public bool Hole2_UnreinforcedDesignPassed
 		{
-			get => bim;
-			private set => bim = value;
+			get => hole2_UnreinforcedDesignPassed;
+			private set => hole2_UnreinforcedDesignPassed = value;
 		}
 
 		[DependsOn(nameof(IsDesigned))]
@@ -31,8 +31,8 @@ namespace SOLLAVO.Controls
 		[DependsOn(nameof(IsDesigned))]
 		public bool Hole2_ZoneCPassed
 		{
-			get => bin;
-			private set => bin = value;
+			get => hole2_ZoneCPassed;
+			private set => hole2_ZoneCPassed = value;
 		}
 
 		[DependsOn(nameof(IsDesigned))]
@@ -47,8 +47,8 @@ namespace SOLLAVO.Controls
 		[DependsOn(nameof(IsDesigned))]
 		public bool Hole2_UnreinforcedPassed
 		{
-			get => bio;
-			private set => bio = value;
+			get => hole2_UnreinforcedPassed;
+			private set => hole2_UnreinforcedPassed = value;
 		}
 
 		[DependsOn(nameof(IsDesigned))]
@@ -229,8 +229,8 @@ namespace SOLLAVO.Controls
 		[DependsOn(nameof(IsDesigned))]
 		public bool Hole3_UnreinforcedStaticCheckPassed
 		{
-			get => bip;
-			private set => bip = value;
+			get => hole3_UnreinforcedStaticCheckPassed;
+			private set => hole3_UnreinforcedStaticCheckPassed = value;
 		}
 
 		[DependsOn(nameof(IsDesigned))]
@@ -249,8 +249,8 @@ namespace SOLLAVO.Controls
 		[DependsOn(nameof(IsDesigned))]
 		public bool Hole3_StaticCheckPassed
 		{
-			get => biq;
-			private set => biq = value;
+			get => hole3_StaticCheckPassed;
+			private set => hole3_StaticCheckPassed = value;
 		}
 
 		[DependsOn(nameof(IsDesigned))]
@@ -265,8 +265,8 @@ namespace SOLLAVO.Controls
 		[DependsOn(nameof(IsDesigned))]
 		public bool Hole3_UnreinforcedDesignPassed
 		{
-			get => bir;
-			private set => bir = value;
+			get => hole3_UnreinforcedDesignPassed;
+			private set => hole3_UnreinforcedDesignPassed = value;
 		}
 
 		[DependsOn(nameof(IsDesigned))]
@@ -275,8 +275,8 @@ namespace SOLLAVO.Controls
 		[DependsOn(nameof(IsDesigned))]
 		public bool Hole3_ZoneCPassed
 		{
-			get => bis;
-			private set => bis = value;
+			get => hole3_ZoneCPassed;
+			private set => hole3_ZoneCPassed = value;
 		}
 
 		[DependsOn(nameof(IsDesigned))]
@@ -291,8 +291,8 @@ namespace SOLLAVO.Controls
 		[DependsOn(nameof(IsDesigned))]
 		public bool Hole3_UnreinforcedPassed
 		{
-			get => bit;
-			private set => bit = value;
+			get => hole3_UnreinforcedPassed;
+			private set => hole3_UnreinforcedPassed = value;
 		}
 
 		[DependsOn(nameof(IsDesigned))]
