@@ -15,7 +15,7 @@ namespace SOLLAVO.Controls
   /// <summary>
   /// Notch configuration: A square (angle 90° or no inclined length), B sloped.
   /// </summary>
-  public enum cr { A, B }
+  public enum NRConfig { A, B }
 
   public partial class NotchReinforcementControlModel : AssemblyControlModel, IDisposable
   {
@@ -55,7 +55,7 @@ namespace SOLLAVO.Controls
 
     Double notchAngleInputValueBackup;
 
-    cr config;
+    NRConfig config;
 
     MemberControlModel beam;
 
@@ -103,13 +103,13 @@ namespace SOLLAVO.Controls
         (nr.NotchAngleInputMode == NotchReinforcement.NotchAngleInputModeEnum.FromInclinedNotchLength && nr.InclinedNotchLength == 0)
         )
       {
-        config = cr.A;
+        config = NRConfig.A;
         notchAngleInputModeBackup = NotchReinforcement.NotchAngleInputModeEnum.FromAngle;
         notchAngleInputValueBackup = 45;
       }
       else
       {
-        config = cr.B;
+        config = NRConfig.B;
       }
 
       // A stored value that equals the current default formula is treated as "use default", so the
@@ -257,7 +257,7 @@ namespace SOLLAVO.Controls
       }
     }
 
-    public cr Config
+    public NRConfig Config
     {
       get { return config; }
       set
@@ -269,7 +269,7 @@ namespace SOLLAVO.Controls
           // length to 0. That setter changes the mode to FromInclinedNotchLength and, for a
           // positive notch depth, stores an angle of Atan(+infinity) = 90°. Switching back
           // restores through the setter of the saved mode, which re-establishes that mode.
-          if (config == cr.A)
+          if (config == NRConfig.A)
           {
             notchAngleInputModeBackup = nr.NotchAngleInputMode;
             notchAngleInputValueBackup = nr.NotchAngleInputMode == NotchReinforcement.NotchAngleInputModeEnum.FromInclinedNotchLength ? InclinedNotchLength.Value : NotchAngle.Value;
@@ -290,17 +290,17 @@ namespace SOLLAVO.Controls
     [DependsOn("Config")]
     public bool IsConfigA
     {
-      get { return Config == cr.A; }
+      get { return Config == NRConfig.A; }
       // Clearing one option is ignored, so only setting the other option changes the
       // configuration.
-      set { if (value) Config = cr.A; }
+      set { if (value) Config = NRConfig.A; }
     }
 
     [DependsOn("Config")]
     public bool IsConfigB
     {
-      get { return Config == cr.B; }
-      set { if (value) Config = cr.B; }
+      get { return Config == NRConfig.B; }
+      set { if (value) Config = NRConfig.B; }
     }
 
     public MemberControlModel Beam
