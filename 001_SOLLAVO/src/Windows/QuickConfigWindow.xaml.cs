@@ -12,32 +12,6 @@ using SOLLAVO.Properties;
 
 namespace SOLLAVO.Windows
 {
-	#region Project Design Preferences Window
-
-	/// <summary>
-	/// Interaction logic for ProjectDesignPreferencesWindow.xaml
-	/// </summary>
-	public sealed partial class ProjectDesignPreferencesWindow : TellaRa.Common.Windows.Window
-	{
-		public ProjectDesignPreferencesWindow()
-		{
-			InitializeComponent();
-			WindowLocalizer.Localize(this);
-		}
-
-		private void OkButton_Click(object sender, RoutedEventArgs e)
-		{
-			// The window stays open while the preferences are invalid, and the messages say why.
-			SOLLAVO.Controls.DesignPreferencesControlModel model = (SOLLAVO.Controls.DesignPreferencesControlModel)DataContext;
-			if (model.IsValid)
-				DialogResult = true;
-			else
-				DXMessageBox.Show(this, string.Join(Environment.NewLine, model.ValidationErrors), Title, MessageBoxButton.OK, MessageBoxImage.Error);
-		}
-	}
-
-	#endregion
-
 	/// <summary>
 	/// Interaction logic for QuickConfigWindow.xaml
 	/// </summary>
@@ -230,59 +204,4 @@ namespace SOLLAVO.Windows
 		[DependsOn("CountryCode")]
 		public bool IsOkEnabled { get { return this.CountryCode != null; } }
 	}
-	
-	#region Registration Window
-
-	/// <summary>
-	/// Interaction logic for RegistrationWindow.xaml
-	/// </summary>
-	public sealed partial class RegistrationWindow : TellaRa.Common.Windows.Window
-	{
-		public RegistrationWindow()
-		{
-			InitializeComponent();
-			WindowLocalizer.Localize(this);
-		}
-
-		#region Class Event Handling Methods
-
-		private void RegistrationWindow_Loaded(object sender, RoutedEventArgs e)
-		{
-			// The call is queued on the dispatcher, so AppStarted runs only after the Loaded
-			// handler has returned and the window is on screen.
-			Dispatcher.BeginInvoke(new Action(() => ((App)Application.Current).AppStarted()));
-		}
-
-		private void RegisteredHyperlink_RequestedNavigate(object sender, RequestNavigateEventArgs e)
-		{
-			// The address opens in the shell's default handler. Marking the event handled stops it
-			// from routing further.
-			Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
-			e.Handled = true;
-		}
-
-		private void OkButton_Click(object sender, RoutedEventArgs e)
-		{
-			App application = App.Current;
-			// When the key is refused, an error message is shown over this window. An accepted key
-			// closes it with a true DialogResult, and the caller stores the key.
-			if (!application.CheckRegistrationPassword(this.keyPasswordEdit.Text))
-			{
-				DXMessageBox.Show(this, LocalizedString.GetByIDS("Message_Cannot_Activated"), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Error);
-				e.Handled = true;
-			}
-			else
-				DialogResult = true;
-		}
-
-		private void keyPasswordEdit_EditValueChanged(object sender, EditValueChangedEventArgs e)
-		{
-			// OK is enabled only while the key box has text.
-			this.okButton.IsEnabled = !string.IsNullOrEmpty(this.keyPasswordEdit.Text);
-		}
-
-		#endregion
-	}
-
-	#endregion
 }
