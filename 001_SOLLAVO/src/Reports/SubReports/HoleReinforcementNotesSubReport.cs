@@ -102,16 +102,16 @@ namespace SOLLAVO.Reports.SubReports {
       }
 
       if (noteDesignAccordingToTemplate == null) {
-        noteDesignAccordingToTemplate = ((XRTableCell)this.xrtcNoteDesignAccordingTo).Text;
+        noteDesignAccordingToTemplate = this.xrtcNoteDesignAccordingTo.Text;
       }
-      ((XRTableCell)this.xrtcNoteDesignAccordingTo).Text = string.Format(noteDesignAccordingToTemplate
+      this.xrtcNoteDesignAccordingTo.Text = string.Format(noteDesignAccordingToTemplate
         , data.Project.CountryCode.CodeOutput, strMainProduct);
     }
 
     private void xrtcNoteUserSpecifiedKc90_BeforePrint(object sender, PrintEventArgs e) {
       CompressionPerpReinforcementReportData data = this.GetCurrentRow() as CompressionPerpReinforcementReportData;
 
-      ((XRTableCell)(sender as XRTableCell)).Text = string.Format(((XRTableCell)(sender as XRTableCell)).Text, data.Assembly.UserDefinedKc90.ToString());
+      (sender as XRTableCell).Text = string.Format((sender as XRTableCell).Text, data.Assembly.UserDefinedKc90.ToString());
     }
 
     /// <summary>
@@ -139,9 +139,9 @@ namespace SOLLAVO.Reports.SubReports {
       }
 
       if (noteDesignAccordingToWBTemplate == null) {
-        noteDesignAccordingToWBTemplate = ((XRTableCell)this.xrtcNoteDesignAccordingToWB).Text;
+        noteDesignAccordingToWBTemplate = this.xrtcNoteDesignAccordingToWB.Text;
       }
-      ((XRTableCell)this.xrtcNoteDesignAccordingToWB).Text = string.Format(noteDesignAccordingToWBTemplate
+      this.xrtcNoteDesignAccordingToWB.Text = string.Format(noteDesignAccordingToWBTemplate
         , data.Project.CountryCode.CodeOutput, strMainProduct);
     }
 
