@@ -216,7 +216,6 @@ namespace SOLLAVO.Reports {
                 JoistBeamConnectionReportData assemblyReportData = (JoistBeamConnectionReportData)((IList)DataSource)[0];
                 srAssemblyScrewInformation.ReportSource.DataSource = DataSource;
                 // Both member flags depend on the screw pair orientation and the drill member.
-                srAssemblyScrewInformation.ReportSource.Parameters["ShowMember1Information"].Value = (object)true;
                 srAssemblyScrewInformation.ReportSource.Parameters["ShowMember1Information"].Value = (object)(assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Crossed || (assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Parallel && assemblyReportData.Assembly.ParallelScrewDrillMember == ParallelScrewDrillMember.Member1));
                 srAssemblyScrewInformation.ReportSource.Parameters["ShowMember2Information"].Value = (object)(assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Crossed || (assemblyReportData.Assembly.ScrewPairOrientation == ScrewPairOrientation.Parallel && assemblyReportData.Assembly.ParallelScrewDrillMember == ParallelScrewDrillMember.Member2));
             }
