@@ -16,9 +16,11 @@ namespace SOLLAVO.Reports {
 
         #region private methods
 
+        private bool formulaImagesCreated;
+
         /// <summary>
         /// Runs once before the report prints. It adjusts the member table's columns for the
-        /// current assembly and adds the symbol images to the spacing rows.
+        /// current assembly and adds the symbol images to the spacing rows, once per report.
         /// </summary>
         private void DoubledUpBeamReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
 
@@ -40,6 +42,9 @@ namespace SOLLAVO.Reports {
                 this.xrtrMemberInfosMember2.Cells.Remove(this.xrtcMemberInfosMember2Thickness);
                 this.xrtrMemberInfosMember3.Cells.Remove(this.xrtcMemberInfosMember3Thickness);
             }
+            if (formulaImagesCreated)
+                return;
+            formulaImagesCreated = true;
             // The a1cg and a2cg rows reuse the aTemp1 and a2Temp3 keys with a "cg" suffix. Each of
             // those needs its own "variable_…cg" image resource.
             CreateImage(xrtcSpacingAndDistancesMinDist_a1, Equation.EquationKeys.aTemp1.ToString());
@@ -860,7 +865,7 @@ namespace SOLLAVO.Reports {
             // 
             this.xrTableCell456.Borders = DevExpress.XtraPrinting.BorderSide.Right;
             this.xrTableCell456.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Assembly.Member2.Grade")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Assembly.Member3.DefaultGrade")});
             this.xrTableCell456.Dpi = 254F;
             this.xrTableCell456.Name = "xrTableCell456";
             this.xrTableCell456.StylePriority.UseBorders = false;

@@ -73,6 +73,8 @@ namespace SOLLAVO.Reports.SubReports {
     private DevExpress.XtraReports.UI.XRTableCell xrtcNoteDesignAccordingToWB;
     private DevExpress.XtraReports.UI.FormattingRule HiddenIfWB;
     private DevExpress.XtraReports.UI.FormattingRule HiddenIfNotWB;
+    private string noteDesignAccordingToTemplate;
+    private string noteDesignAccordingToWBTemplate;
 
     public HoleReinforcementNotesSubReport() {
       InitializeComponent();
@@ -99,14 +101,17 @@ namespace SOLLAVO.Reports.SubReports {
         strMainProduct += strResult;
       }
 
-      ((XRTableCell)this.xrtcNoteDesignAccordingTo).Text = string.Format(((XRTableCell)this.xrtcNoteDesignAccordingTo).Text
+      if (noteDesignAccordingToTemplate == null) {
+        noteDesignAccordingToTemplate = this.xrtcNoteDesignAccordingTo.Text;
+      }
+      this.xrtcNoteDesignAccordingTo.Text = string.Format(noteDesignAccordingToTemplate
         , data.Project.CountryCode.CodeOutput, strMainProduct);
     }
 
     private void xrtcNoteUserSpecifiedKc90_BeforePrint(object sender, PrintEventArgs e) {
       CompressionPerpReinforcementReportData data = this.GetCurrentRow() as CompressionPerpReinforcementReportData;
 
-      ((XRTableCell)(sender as XRTableCell)).Text = string.Format(((XRTableCell)(sender as XRTableCell)).Text, data.Assembly.UserDefinedKc90.ToString());
+      (sender as XRTableCell).Text = string.Format((sender as XRTableCell).Text, data.Assembly.UserDefinedKc90.ToString());
     }
 
     /// <summary>
@@ -133,7 +138,10 @@ namespace SOLLAVO.Reports.SubReports {
         strMainProduct += strResult;
       }
 
-      ((XRTableCell)this.xrtcNoteDesignAccordingToWB).Text = string.Format(((XRTableCell)this.xrtcNoteDesignAccordingToWB).Text
+      if (noteDesignAccordingToWBTemplate == null) {
+        noteDesignAccordingToWBTemplate = this.xrtcNoteDesignAccordingToWB.Text;
+      }
+      this.xrtcNoteDesignAccordingToWB.Text = string.Format(noteDesignAccordingToWBTemplate
         , data.Project.CountryCode.CodeOutput, strMainProduct);
     }
 
