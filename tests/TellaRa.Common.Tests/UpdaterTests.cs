@@ -94,13 +94,17 @@ namespace TellaRa.Common.Tests
 		[InlineData("files/Catalogue.xml", "Catalogue.xml", null)]
 		public void InstallPutsTheDownloadInPlace(string file, string installed, string content)
 		{
+			Localization.Localization.Init();
+			Language.Current = Language.FindByID(1);
 			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Update update = new Update { UpdateName = "Update", Url = server.Url(file), InstallFolder = folder };
-			UpdateControl control = new UpdateControl(update);
+			UpdaterForm form = new UpdaterForm();
+			UpdateControl control = form.AddUpdateControl(update);
 			control.StartDownload(null, null);
 			WaitForDownload(control);
 
-			Assert.True(control.InstallUpdate());
+			Assert.True(form.RunUpdates());
+			Assert.Equal("The updates were installed.", form.GetStatusText());
 
 			string target = Path.Combine(folder, installed);
 			Assert.True(File.Exists(target));

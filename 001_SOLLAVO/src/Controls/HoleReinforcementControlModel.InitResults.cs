@@ -473,11 +473,11 @@ namespace SOLLAVO.Controls
                                         // and not the last one iterated.
                                         if ((zoneResult.ResultSubsetID == 2) && hole1MergeZoneBandC)
                                         {
-                                            hole1_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, () => SetHole1DefaultResultSetPerfProfiles(resultSet), holeResult.ZoneC.ResultSet));
+                                            hole1_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, zoneResult.IsUnreinforced_Pass, () => SetHole1DefaultResultSetPerfProfiles(resultSet), holeResult.ZoneC.ResultSet));
                                         }
                                         else
                                         {
-                                            hole1_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, () => SetHole1DefaultResultSetPerfProfiles(resultSet)));
+                                            hole1_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, zoneResult.IsUnreinforced_Pass, () => SetHole1DefaultResultSetPerfProfiles(resultSet)));
                                         }
                                     }
                                 }
@@ -830,11 +830,11 @@ namespace SOLLAVO.Controls
                                     // captures this iteration's resultSet.
                                     if ((zoneResult.ResultSubsetID == 2) && hole2MergeZoneBandC)
                                     {
-                                        hole2_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, () => SetHole2DefaultResultSetPerfProfiles(resultSet), holeResult.ZoneC.ResultSet));
+                                        hole2_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, zoneResult.IsUnreinforced_Pass, () => SetHole2DefaultResultSetPerfProfiles(resultSet), holeResult.ZoneC.ResultSet));
                                     }
                                     else
                                     {
-                                        hole2_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, () => SetHole2DefaultResultSetPerfProfiles(resultSet)));
+                                        hole2_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, zoneResult.IsUnreinforced_Pass, () => SetHole2DefaultResultSetPerfProfiles(resultSet)));
                                     }
                                 }
                             }
@@ -1160,11 +1160,11 @@ namespace SOLLAVO.Controls
                                     // captures this iteration's resultSet.
                                     if ((zoneResult.ResultSubsetID == 2) && hole3MergeZoneBandC)
                                     {
-                                        hole3_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, () => SetHole3DefaultResultSetPerfProfiles(resultSet), holeResult.ZoneC.ResultSet));
+                                        hole3_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, zoneResult.IsUnreinforced_Pass, () => SetHole3DefaultResultSetPerfProfiles(resultSet), holeResult.ZoneC.ResultSet));
                                     }
                                     else
                                     {
-                                        hole3_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, () => SetHole3DefaultResultSetPerfProfiles(resultSet)));
+                                        hole3_ReinforcedDesignResults.Add(new ResultSetModel(this, resultSet.DataSubsetID.ToString(), resultSet, results, zoneResult.IsUnreinforced_Pass, () => SetHole3DefaultResultSetPerfProfiles(resultSet)));
                                     }
                                 }
                             }

@@ -330,12 +330,12 @@ namespace SOLLAVO.Controls
             private bool isUnreinforcedPassed;
 
             public ResultSetModel(HoleReinforcementControlModel parent, string id, AssemblyScrewDesignResultSet resultSet, List<HoleReinforcementControlModel.ResultModel> results,
-                                  Action raiseSelectedResultChanged, AssemblyScrewDesignResultSet resultSetC = null)
+                                  bool isUnreinforcedPassed, Action raiseSelectedResultChanged, AssemblyScrewDesignResultSet resultSetC = null)
             {
                 this.parent = parent;
                 Id = id;
                 this.resultSet = resultSet;
-                IsUnreinforcedPassed = IsUnreinforcedPassed;
+                IsUnreinforcedPassed = isUnreinforcedPassed;
                 Results = results;
                 this.raiseSelectedResultChanged = raiseSelectedResultChanged;
                 this.resultSetC = resultSetC;

@@ -996,11 +996,11 @@ namespace SOLLAVO.Controls
 
         private Boolean AreScrewDimsValid { get { return SelectedResult != null; } }
         /// <summary>
-        /// Design dimensions are used when the design passed or failed overall. On a warning they
-        /// are used only if the selection is an arrangement rather than a product-level entry.
+        /// Design dimensions are used when the design passed, failed or warned overall, and only
+        /// if the selection is an arrangement rather than a product-level entry.
         /// &amp;&amp; binds tighter than ||, so each side stands alone.
         /// </summary>
-        private Boolean AreDimsValid { get { return IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Pass || DesignResult == iProXpress.Data.DesignResult.Fail) || (IsDesigned && DesignResult == iProXpress.Data.DesignResult.Warning && SelectedResult != null && !SelectedResult.IsNRResult); } }
+        private Boolean AreDimsValid { get { return IsDesigned && (DesignResult == iProXpress.Data.DesignResult.Pass || DesignResult == iProXpress.Data.DesignResult.Fail) && IsSelectedResultValid || (IsDesigned && DesignResult == iProXpress.Data.DesignResult.Warning && SelectedResult != null && !SelectedResult.IsNRResult); } }
 
         #endregion
 

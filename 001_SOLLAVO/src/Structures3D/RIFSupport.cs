@@ -610,6 +610,7 @@ namespace Structures3D
 
             //Empty variables
             string PControl1 = default(string);
+            string PControl1Spacing = default(string);
             string PControl2 = default(string);
             string PControl3 = default(string);
 
@@ -628,6 +629,7 @@ namespace Structures3D
                 if (config == RIFFixingConfig.A)
                 {
                     PControl1 = ActiveRIFResult.FixingConfigA.Zone1UpliftScrewsResults.EndSpacing_S.ToString(false);
+                    PControl1Spacing = ActiveRIFResult.FixingConfigA.Zone1UpliftScrewsResults.MaxSpacing_S.ToString(false);
                 }
                 else
                 {
@@ -727,7 +729,7 @@ namespace Structures3D
 
                         if (i == 1)
                         {
-                            QQ_S.MeasureValue = PControl1;
+                            QQ_S.MeasureValue = PControl1Spacing;
                         }
                         else
                         {

@@ -1456,6 +1456,24 @@ namespace SOLLAVO.Windows
                                             }
                                             else
                                             {
+                                                // The open project stays, so Config goes back to
+                                                // its design code.
+                                                Config.InitAll(
+                                                Properties.Settings.Default.BuildCode,
+                                                Properties.Settings.Default.Language,
+                                                Project.CountryCode.ID,
+                                                (TellaRa.Common.Units.UnitSystem)Properties.Settings.Default.UnitSystem,
+                                                (TellaRa.Common.Units.LengthUnit)Properties.Settings.Default.LengthUnit,
+                                                Properties.Settings.Default.LengthInputMode,
+                                                (TellaRa.Common.Units.WidthDepthUnit)Properties.Settings.Default.WidthDepthUnit,
+                                                (TellaRa.Common.Units.SpacingUnit)Properties.Settings.Default.SpacingUnit,
+                                                (TellaRa.Common.Units.AngleUnit)Properties.Settings.Default.AngleUnit,
+                                                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).PointLoadUnit,
+                                                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).LinearLoadUnit,
+                                                UserSettingsWindow.LoadUnit.Find((UserSettingsWindow.LoadUnit.LoadUnitType)Properties.Settings.Default.LoadUnit).AreaLoadUnit,
+                                                (TellaRa.Common.Units.MomentUnit)Properties.Settings.Default.MomentUnit,
+                                                (TellaRa.Common.Units.StressUnit)Properties.Settings.Default.PressureUnit,
+                                                Config.RoofInsulationFixingDisableScrewModelFilter);
                                                 DXMessageBox.Show(this, LocalizedString.GetByIDS("IDS_ERROR_LOADING_FILE", "Error loading file."), App.ApplicationName_ShortName, MessageBoxButton.OK, MessageBoxImage.Error);
                                             }
                                         }

@@ -163,7 +163,7 @@ namespace Updater
       bool success = false;
 
       SetActionEnabled(false);
-      SetStatusText("PleaseWait");
+      SetStatusText(LocalizedString.GetByIDS("PleaseWait"));
       // All rows are reset before any install starts.
       foreach (UpdateControl updateControl in GetUpdateControls().Values)
       {
@@ -182,11 +182,11 @@ namespace Updater
       }
       if (success)
       {
-        SetStatusText("DownloadSuccessMsg");
+        SetStatusText(LocalizedString.GetByIDS("DownloadSuccessMsg"));
       }
       else
       {
-        SetStatusText("DownloadFailedMsg");
+        SetStatusText(LocalizedString.GetByIDS("DownloadFailedMsg"));
       }
       return success;
     }

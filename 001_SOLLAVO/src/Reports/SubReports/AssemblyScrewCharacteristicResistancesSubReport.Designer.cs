@@ -389,7 +389,7 @@ namespace SOLLAVO.Reports.SubReports
             XRTableCell tc = sender as XRTableCell;
             SOLLAVO.Data.AssemblyScrewDesignResultSet data = (SOLLAVO.Data.AssemblyScrewDesignResultSet) this.GetCurrentRow();
             
-            if (data != null && (bool)this.Parameters["ShowByScrew"].Value)
+            if (data != null && data.ActiveSolutionProduct != null && (bool)this.Parameters["ShowByScrew"].Value)
                 tc.Text = data.Name + ": " + data.ActiveSolutionProduct.Screw.ShortDescription;
         }
 
